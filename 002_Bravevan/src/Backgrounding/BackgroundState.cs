@@ -1,0 +1,13 @@
+namespace Bravevan.Backgrounding
+{
+    public delegate void BackgroundStateChangedHandler(BackgroundStates newBackgroundState);
+
+    /// <summary>
+    /// Only two states exist. Handlers receive the new state, not the previous one.
+    /// </summary>
+    public enum BackgroundStates
+    {
+        Foreground,
+        Background
+    }
+}

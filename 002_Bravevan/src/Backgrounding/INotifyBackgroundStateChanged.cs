@@ -1,0 +1,10 @@
+namespace Bravevan.Backgrounding
+{
+    public interface INotifyBackgroundStateChanged
+    {
+        /// <summary>
+        /// Handlers receive only the new state.
+        /// </summary>
+        event BackgroundStateChangedHandler OnBackgroundStateChanged;
+    }
+}

@@ -1,0 +1,46 @@
+using System.Globalization;
+using Bravevan.Serialization.Dtos;
+using Bravevan.TypeConversion;
+
+namespace DraviRa.Dtos
+{
+    /// <summary>
+    /// Field defaults apply when stored settings lack a value: English, 5 minutes on, 15 minutes
+    /// off.
+    /// </summary>
+    public class AppSettingsDto : EntityDto<Study.App.Entities.AppSettings>
+    {
+        #region Attributes
+        public string culture = Constants.English.Name;
+        public bool showDebugInfoInTheApp = false;
+        public bool allowSessionWhileCharging = false;
+
+
+        public TimeSpan BravevanDeviceDutyCycleOnPeriod = TimeSpan.FromMinutes(5);
+        public TimeSpan BravevanDeviceDutyCycleOffPeriod = TimeSpan.FromMinutes(15);
+        public bool isUsingWearableDebugBuild = false;
+        public bool skipDeleteAfterSessionDownload = false;
+        public bool turnOffWearableDataCompression = false;
+        #endregion
+
+        public override void PopulateDtoWithEntity(Study.App.Entities.AppSettings entity)
+        {
+            base.PopulateDtoWithEntity(entity);
+            // Culture must be non-null here; Name is read directly.
+            culture = entity.Culture.Name;
+        }
+
+        protected override void PopulateEntityWithDto(Study.App.Entities.AppSettings entity)
+        {
+            base.PopulateEntityWithDto(entity);
+            // GetCultureInfo throws CultureNotFoundException for an unknown stored name.
+            entity.Culture = CultureInfo.GetCultureInfo(culture);
+        }
+
+        public override void ConvertTo(out Study.App.Entities.AppSettings entity)
+        {
+            entity = new Study.App.Entities.AppSettings();
+            PopulateEntityWithDto(entity);
+        }
+    }
+}
