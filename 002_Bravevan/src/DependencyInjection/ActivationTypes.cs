@@ -6,6 +6,18 @@ namespace Bravevan.DependencyInjection
         /// Lazy is first and is therefore the default when unset.
         /// </summary>
         Lazy,
-        Eager
+        Eager,
+        /// <summary>
+        /// Each Get makes a new instance.
+        /// </summary>
+        NewInstance,
+        /// <summary>
+        /// Each Get makes a new instance, and one is made at PerformEagerActivations.
+        /// </summary>
+        EagerTransient,
+        Deferred = Lazy,
+        Manual = Lazy,
+        Automatic = Eager,
+        Persistent = Eager
     }
 }

@@ -132,7 +132,7 @@ namespace Bravevan.Serialization
         /// </summary>
         public static readonly ChildClassRegistery ChildClassRegistery = new ChildClassRegistery();
 
-        public static string GetEnumMemberValue<EnumType>(EnumType enumValue)
+        public static string GetEnumMemberValue<EnumType>(this EnumType enumValue)
             where EnumType : Enum
             => GetEnumMemberValue(typeof(EnumType), enumValue);
 
@@ -161,7 +161,7 @@ namespace Bravevan.Serialization
             return attribute.Value ?? enumValue.ToString();
         }
         
-        public static EnumType DeserializeEnum<EnumType>(string stringValue)
+        public static EnumType DeserializeEnum<EnumType>(this string stringValue)
             where EnumType : Enum
         {
             return (EnumType)DeserializeEnum(typeof(EnumType), stringValue);

@@ -34,7 +34,7 @@ namespace Bravevan.TypeConversion
             return converted;
         }
 
-        public static IEnumerable<OutType> ConvertEnumerable<OutType>(IEnumerable<IConvertTo<OutType>> enumerableToConvert)
+        public static IEnumerable<OutType> ConvertEnumerable<OutType>(this IEnumerable<IConvertTo<OutType>> enumerableToConvert)
         {
             if (enumerableToConvert == null)
                 return null;

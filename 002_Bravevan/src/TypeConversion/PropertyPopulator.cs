@@ -24,7 +24,7 @@ namespace Bravevan.TypeConversion
         public readonly Type MasterType;
         public readonly Type OtherType;
 
-        public PropertyPopulator(Type masterType, Type otherType, PropertyMatcher[] propertyMatchers)
+        public PropertyPopulator(Type masterType, Type otherType, params PropertyMatcher[] propertyMatchers)
         {
             MasterType = masterType ?? throw new ArgumentNullException(nameof(masterType));
             OtherType = otherType ?? throw new ArgumentNullException(nameof(otherType));

@@ -50,7 +50,7 @@ namespace Bravevan.Util
             return dictionary;
         }
 
-        public static IEnumerable<StackFrame> FilterStackTrace(StackTrace stacktrace, bool includeSystemMethods = false)
+        public static IEnumerable<StackFrame> FilterStackTrace(this StackTrace stacktrace, bool includeSystemMethods = false)
         {
             IEnumerable<StackFrame> frames = stacktrace.GetFrames();
 

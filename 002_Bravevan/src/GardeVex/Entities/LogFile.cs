@@ -48,7 +48,7 @@ namespace Bravevan.GardeVex.Entities
 
         /// <summary>
         /// Returns (false, null) for names with fewer than four dot-separated parts. A last part
-        /// other than "logs" parses as Event.
+        /// other than "logs" parses as Metrics.
         /// </summary>
         public static (bool, LogFileMetadata?) ParseFileName(string fileName)
         {
@@ -59,7 +59,7 @@ namespace Bravevan.GardeVex.Entities
                 var firmwareVersion = match.Groups[2].Value;
                 var timestamp = match.Groups[3].Value;
                 var logOrEvent = match.Groups[4].Value;
-                var logType = logOrEvent == "logs" ? LogType.Log : LogType.Event;
+                var logType = logOrEvent == "logs" ? LogType.Logs : LogType.Metrics;
                 return (true, new LogFileMetadata
                 {
                     LogType = logType,

@@ -4,9 +4,6 @@ using Bravevan.RestApiClients;
 using Bravevan.RestApiClients.Attributes;
 using Bravevan.RestApiClients.Factories;
 using Bravevan.RestApiClients.Routes.Parameters.Attributes;
-using Alias = Bravevan.RestApiClients.Routes.Parameters.Attributes.AliasAttribute;
-using Filter = Bravevan.RestApiClients.Routes.Parameters.Attributes.FilterAttribute;
-using Locator = Bravevan.RestApiClients.Routes.Parameters.Attributes.LocatorAttribute;
 
 namespace Bravevan.GardeVex.Services
 {

@@ -1,4 +1,5 @@
 using SelbeVan.HapticDevices.Errors;
+using Bravevan.HapticDevices.Entities.V3;
 using Bravevan.Logging;
 using Bravevan.Types;
 using System;

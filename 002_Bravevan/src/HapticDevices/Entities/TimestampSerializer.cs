@@ -1,5 +1,5 @@
 using System;
-using SelbeVan.HapticDevices.WearableUtil;
+using static SelbeVan.HapticDevices.WearableUtil;
 using Bravevan.Util.DatesAndTime;
 
 namespace Bravevan.HapticDevices.Entities

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Bravevan.DependencyInjection;
-using Bravevan.DependencyInjection.Injector;
+using static Bravevan.DependencyInjection.Injector;
 using Bravevan.Logging;
 using Bravevan.Notifications.Entities;
 using Plugin.FirebasePushNotification;

@@ -225,7 +225,7 @@ namespace Bravevan.PublishSubscribe.Managers
         {
             if (ActivePublishers.Count == 0 && ActiveSubscriptions.Count == 0 && RemoteMsgConnection.IsConnected)
             {
-                await RemoteMsgConnection.Disconnect(hardClose: false, wantReconnect: true);
+                await RemoteMsgConnection.Disconnect(shouldRaiseInterruptionError: false, shouldFlushPendingMessages: true);
             }
         }
 

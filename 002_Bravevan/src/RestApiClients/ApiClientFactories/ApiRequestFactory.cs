@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
+using HttpRequestError = Bravevan.Network.Http.HttpRequestError;
 
 namespace Bravevan.RestApiClients.ApiClientFactories
 {

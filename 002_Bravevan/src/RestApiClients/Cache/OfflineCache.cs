@@ -9,6 +9,7 @@ using Bravevan.Network.Connectivity;
 using Bravevan.Network.Http;
 using Bravevan.Serialization;
 using Bravevan.Types;
+using HttpRequestError = Bravevan.Network.Http.HttpRequestError;
 
 namespace Bravevan.RestApiClients.Cache
 {

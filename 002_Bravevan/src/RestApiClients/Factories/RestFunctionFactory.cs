@@ -18,6 +18,7 @@ using Bravevan.Serialization;
 using Bravevan.Serialization.Dtos;
 using Bravevan.Serialization.Entities;
 using Bravevan.TypeConversion;
+using HttpRequestError = Bravevan.Network.Http.HttpRequestError;
 
 namespace Bravevan.RestApiClients.Factories
 {

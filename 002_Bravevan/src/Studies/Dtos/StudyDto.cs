@@ -2,7 +2,6 @@ using Bravevan.PublishSubscribe.Dtos;
 using Bravevan.Serialization;
 using Bravevan.Serialization.Dtos;
 using Bravevan.Studies.Entities;
-using Bravevan.Studies.RestApiClients;
 using Bravevan.TypeConversion;
 using Bravevan.Util;
 using Bravevan.Util.DatesAndTime;

@@ -9,7 +9,7 @@ namespace Bravevan.Droid.BikePowerMeter.Serialization {
     /// </summary>
     internal static class ManufacturerDataDeserializer {
         public static ManufacturersIdentification Deserialize(byte[] data) {
-            var bytesDeserializer = new ByteSerializer(littleEndian: true);
+            var bytesDeserializer = new ByteSerializer(isBigEndian: false);
             var deserialized = new ManufacturersIdentification {
                 HardWareRevision = data[4],
                 ManufacturerID = bytesDeserializer.DeserializeUInt16(new byte[] { data[5], data[6] }),

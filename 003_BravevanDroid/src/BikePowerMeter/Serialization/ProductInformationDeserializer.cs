@@ -3,7 +3,7 @@ using Bravevan.Util.ByteArray;
 
 namespace Bravevan.Droid.BikePowerMeter.Serialization {
     internal static class ProductInformationDeserializer {
-        private static ByteSerializer BytesDeserializer = new ByteSerializer(littleEndian: true);
+        private static ByteSerializer BytesDeserializer = new ByteSerializer(isBigEndian: false);
 
         /// <summary>
         /// Expects at least 9 bytes; the same four bytes feed both the numeric and the dotted

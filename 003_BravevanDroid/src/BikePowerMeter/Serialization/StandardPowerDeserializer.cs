@@ -4,7 +4,7 @@ using Bravevan.Util.ByteArray;
 
 namespace Bravevan.Droid.BikePowerMeter.Serialization {
     internal static class StandardPowerDeserializer {
-        private static ByteSerializer BytesDeserializer = new ByteSerializer(littleEndian: true);
+        private static ByteSerializer BytesDeserializer = new ByteSerializer(isBigEndian: false);
 
         /// <summary>
         /// Expects at least 9 bytes of a standard power page.

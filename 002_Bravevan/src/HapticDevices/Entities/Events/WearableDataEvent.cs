@@ -23,5 +23,7 @@ namespace Bravevan.HapticDevices.Entities.Events
         protected WearableDataEvent(int version) : base(version)
         {
         }
+
+        protected ConvertedType Convert<ConvertedType>() => ConversionUtil.Convert((IConvertTo<ConvertedType>)this);
     }
 }

@@ -63,7 +63,7 @@ namespace Bravevan.MobileDeviceSensors.Entities.Geolocation
                 var readingStart = DateTime.Now;
                 try
                 {
-                    var location = await Geolocation.GetLocationAsync(new GeolocationRequest
+                    var location = await Xamarin.Essentials.Geolocation.GetLocationAsync(new GeolocationRequest
                     {
                         DesiredAccuracy = GeolocationAccuracy.Best,
                         Timeout = TimeSpan.FromSeconds(10)

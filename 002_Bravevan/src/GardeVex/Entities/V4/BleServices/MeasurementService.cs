@@ -48,12 +48,12 @@ namespace Bravevan.GardeVex.Entities.V4.BleServices
 
 		internal MeasurementService(
 			RequestResponseManager requestResponseManager,
-			Version firmwareVersion)
+			System.Version firmwareVersion)
 		{
 			RequestResponseManager = requestResponseManager;
 			// LZSS is only requested from firmware 0.1.10 onwards; 0.1.9 gets None even with
 			// UseCompressionIfPossible set.
-			DefaultCompressionAlgorithm = firmwareVersion >= new Version(0, 1, 10)
+			DefaultCompressionAlgorithm = firmwareVersion >= new System.Version(0, 1, 10)
 				? Compression.Lzss
 				: Compression.None;
 		}

@@ -42,7 +42,7 @@ namespace Bravevan.GardeVex.Entities.V4.BleServices
 		{
 			characteristic.ThrowIfNot(
 				nameof(PipeService),
-				notifiable: true,
+				notifying: true,
 				readable: true);
 
 			Characteristic = characteristic;

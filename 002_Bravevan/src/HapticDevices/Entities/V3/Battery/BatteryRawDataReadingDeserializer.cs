@@ -1,7 +1,7 @@
 using System.Linq;
 using Bravevan.HapticDevices.Entities.V3.MemoryManagement.Constants;
 using Bravevan.HapticDevices.Entities.V3.Version;
-using SelbeVan.HapticDevices.WearableUtil;
+using static SelbeVan.HapticDevices.WearableUtil;
 
 namespace Bravevan.HapticDevices.Entities.V3.Battery
 {

@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 using Bravevan.Bluetooth;
 using Bravevan.HapticDevices.Entities.V3.Hardware;
 using Bravevan.HapticDevices.Entities.V3.NotificationServices;
-using SelbeVan.HapticDevices.WearableUtil;
+using static SelbeVan.HapticDevices.WearableUtil;
 
 namespace Bravevan.HapticDevices.Entities.V3.Battery
 {

@@ -26,6 +26,7 @@ namespace Bravevan.HapticDevices.Entities.V3.Gyroscope
 
         public enum Resolutions : int
         {
+            None = 0,
             _250 = 250,
             _500 = 500,
             _1000 = 1000,
@@ -63,7 +64,7 @@ namespace Bravevan.HapticDevices.Entities.V3.Gyroscope
                 // Each resolution change builds a new deserializer, always paired with the 2G
                 // accelerometer resolution.
                 ReadingDeserializer =
-                    new StreamedMotionReadingDeserializer(AccelerometerSensor.Resolutions._2G, value);
+                    new StreamedMotionReadingDeserializer(AccelerometerSensor.Resolutions._2g, value);
             }
         }
 

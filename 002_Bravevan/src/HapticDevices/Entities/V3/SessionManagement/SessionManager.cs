@@ -10,7 +10,7 @@ using Bravevan.Logging;
 using Bravevan.Util.Threading;
 using System.Threading;
 using System.Threading.Tasks;
-using SelbeVan.HapticDevices.WearableUtil;
+using static SelbeVan.HapticDevices.WearableUtil;
 
 namespace Bravevan.HapticDevices.Entities.V3.SessionManagement
 {
@@ -61,7 +61,7 @@ namespace Bravevan.HapticDevices.Entities.V3.SessionManagement
         {
             // Everything from subscribing to the final await runs inside
             // ConfigurationsManager.Mutex.WaitAndExecute.
-            return ConfigurationsManager.Mutex.WaitAndExecute(async () =>
+            return ConfigurationsManager.Mutex.WaitAndExecute<IEnumerable<SessionInfo>>(async () =>
             {
                 var totalSessionCount = 0;
                 var sessionsList = new List<SessionInfo>();

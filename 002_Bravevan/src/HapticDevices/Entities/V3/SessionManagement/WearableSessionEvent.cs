@@ -6,7 +6,7 @@ using Bravevan.HapticDevices.Entities.V3.Configs;
 using Bravevan.HapticDevices.Entities.V3.MemoryManagement.Constants;
 using Bravevan.Serialization.Entities;
 using Bravevan.TypeConversion;
-using SelbeVan.HapticDevices.WearableUtil;
+using static SelbeVan.HapticDevices.WearableUtil;
 
 namespace Bravevan.HapticDevices.Entities.V3.SessionManagement
 {

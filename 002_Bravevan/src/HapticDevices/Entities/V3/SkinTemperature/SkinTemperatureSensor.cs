@@ -6,7 +6,7 @@ using Bravevan.HapticDevices.Entities.V3.MemoryManagement.Constants;
 using Bravevan.HapticDevices.Entities.V3.Version;
 using Bravevan.Logging;
 using Bravevan.Util;
-using SelbeVan.HapticDevices.WearableUtil;
+using static SelbeVan.HapticDevices.WearableUtil;
 
 namespace Bravevan.HapticDevices.Entities.V3.SkinTemperature
 {
