@@ -16,7 +16,6 @@ using Xamarin.Forms;
 
 namespace DraviRa
 {
-    [global::Xamarin.Forms.Xaml.XamlFilePath("App.xaml")]
     public partial class App : Application
     {
         static readonly Lazy<ILogger> _logger = new Lazy<ILogger>(() => ILoggerFactory.Custom("App"));

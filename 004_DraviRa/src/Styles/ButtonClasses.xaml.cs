@@ -7,7 +7,6 @@ using Bravevan.Xamarin.Views.Buttons;
 
 namespace DraviRa.Styles {
     [global::Xamarin.Forms.Xaml.XamlCompilation(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
-    [XamlFilePath("Styles/ButtonClasses.xaml")]
     public partial class ButtonClasses : ResourceDictionary {
         
         /// <summary>

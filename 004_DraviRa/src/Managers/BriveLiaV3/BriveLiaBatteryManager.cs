@@ -5,7 +5,7 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Bravevan.Util;
 using Bravevan.Reactive;
-using Bravevan.DependencyInjection.Injector;
+using static Bravevan.DependencyInjection.Injector;
 using Bravevan.HapticDevices.Entities.V3.Battery;
 using Bravevan.Logging;
 using DraviRa.Models;

@@ -7,7 +7,7 @@ using System.Reactive.Threading.Tasks;
 using System.Reactive.Linq;
 using Bravevan.Bluetooth.Errors;
 using Bravevan.Bluetooth;
-using Bravevan.DependencyInjection.Injector;
+using static Bravevan.DependencyInjection.Injector;
 using Bravevan.HapticDevices.Entities.V3;
 using Bravevan.Logging;
 using DraviRa.Errors;

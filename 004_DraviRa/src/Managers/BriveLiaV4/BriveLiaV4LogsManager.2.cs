@@ -3,7 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Bravevan.Application.Entities;
-using Bravevan.DependencyInjection.Injector;
+using static Bravevan.DependencyInjection.Injector;
 using Bravevan.GardeVex.Entities.V4;
 using Bravevan.GardeVex.Managers;
 using Bravevan.GardeVex.Services;

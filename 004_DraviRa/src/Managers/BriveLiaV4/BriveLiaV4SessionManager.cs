@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Threading.Tasks;
 using System.Collections.Generic;
-using Bravevan.DependencyInjection.Injector;
+using static Bravevan.DependencyInjection.Injector;
 using Bravevan.Logging;
 using Bravevan.Studies.Entities;
 using Bravevan.Studies.Entities.Consts;

@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using Bravevan.DependencyInjection.Injector;
+using static Bravevan.DependencyInjection.Injector;
 using Bravevan.Logging;
 using Bravevan.Reactive;
 using DraviRa.Managers.BriveLiaV3;

@@ -1,6 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
-using Bravevan.DependencyInjection.Injector;
+using static Bravevan.DependencyInjection.Injector;
 using Bravevan.Logging;
 using Bravevan.Serialization;
 using DraviRa.States;

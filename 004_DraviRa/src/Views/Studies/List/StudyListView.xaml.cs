@@ -10,7 +10,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace DraviRa.Views.Studies.List {
-    [XamlFilePath("Views/Studies/List/StudyListView.xaml")]
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StudyListView : ContentView {
         public StudyListView() {
