@@ -70,8 +70,8 @@ namespace Bravevan.Droid.Effects
 
         private void UpdateEditText()
         {
-            // An unset type counts as No. Every type takes the default branch below.
-            var suggestionType = EntrySuggestion.GetSuggestionType(Element) ?? SuggestionTypes.No;
+            // An unset type counts as None. Every type takes the default branch below.
+            var suggestionType = EntrySuggestion.GetSuggestionType(Element) ?? SuggestionTypes.None;
             switch (suggestionType)
             {
                 default:

@@ -1,0 +1,9 @@
+namespace Bravevan.Xamarin.Entities.UiMessages
+{
+    public enum UiMessageSeverity
+    {
+        Info,
+        Warning,
+        Danger
+    }
+}
