@@ -5,6 +5,7 @@ namespace Bravevan.Common.Dtos { }
 namespace Bravevan.Core { }
 namespace Bravevan.Dtos { }
 namespace Bravevan.Extensions { }
+namespace Bravevan.GardeVex.Entities.ProtoClasses.Settings { }
 namespace Bravevan.HapticDevices.ExtensionMethods { }
 namespace Bravevan.IO.Helpers { }
 namespace Bravevan.Network.Http.Utils { }
@@ -18,6 +19,7 @@ namespace Bravevan.Serialization.Dtos.Converters { }
 namespace Bravevan.Serialization.ExtensionMethods { }
 namespace Bravevan.Serialization.Helpers { }
 namespace Bravevan.Serialization.Interfaces { }
+namespace Bravevan.Serialization.Protobuf { }
 namespace Bravevan.Serialization.SerializationUtil { }
 namespace Bravevan.Serialization.ValueConversion { }
 namespace Bravevan.Threading { }

@@ -11,7 +11,7 @@ using Bravevan.Util.ByteArray;
 
 namespace Bravevan.Protobuf
 {
-	public class ProtobufAdapter
+	public static class ProtobufAdapter
 	{
 		public static byte[] Serialize<TargetType>(TargetType message) where TargetType : class, IMessage<TargetType>
 		{
@@ -81,7 +81,7 @@ namespace Bravevan.Protobuf
 		}
 
 
-		public static TargetType Deserialize<TargetType>(byte[] bytes) where TargetType : class, IMessage<TargetType>, new()
+		public static TargetType Deserialize<TargetType>(this byte[] bytes) where TargetType : class, IMessage<TargetType>, new()
 		{
 			var message = new TargetType();
 

@@ -22,9 +22,6 @@ using Bravevan.GardeVex.Entities.ProtoClasses.Response;
 using Bravevan.GardeVex.Entities.ProtoClasses.Settings;
 using Bravevan.GardeVex.Entities.ProtoClasses.Measurement;
 
-using GetSetRequest = Bravevan.GardeVex.Entities.ProtoClasses.Request.GetSetRequest;
-using GetSetResponse = Bravevan.GardeVex.Entities.ProtoClasses.Response.GetSetResponse;
-
 namespace Bravevan.GardeVex.Entities.V4.BleServices
 {
 	using Compression = Bravevan.GardeVex.Entities.ProtoClasses.Request.Compression;

@@ -27,6 +27,11 @@ namespace Bravevan.HapticDevices.Entities.V3.Haptic
 
         #endregion
 
+        internal HapticActuators(V3MotorInfo[] motorsInfo, IBluetoothCharacteristic motorsCharacteristic) : base(motorsInfo)
+        {
+            MotorsCharacteristic = motorsCharacteristic;
+        }
+
         public override Task PlayHapticIcon(HapticIcon hapticIcon, float lowAmplitudeOffset, float maxAmplitudeFactor) =>
             MotorsCharacteristic.Write(SerializeHapticIcon(hapticIcon, lowAmplitudeOffset, maxAmplitudeFactor));
 
