@@ -1,5 +1,8 @@
 using PropertyChanged;
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 
 namespace Bravevan.Reactive
@@ -15,6 +18,27 @@ namespace Bravevan.Reactive
         protected void RaisePropertyChangedEvent([CallerMemberName] string propertyName = null)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        protected void OnPropertyChanged([CallerMemberName] string propertyName = null) => RaisePropertyChangedEvent(propertyName);
+
+        protected void NotifyPropertyChanged([CallerMemberName] string propertyName = null) => RaisePropertyChangedEvent(propertyName);
+
+        /// <summary>
+        /// The lambda names the property: () => Name raises for "Name".
+        /// </summary>
+        protected void NotifyOfPropertyChange<T>(Expression<Func<T>> property) => RaisePropertyChangedEvent(((MemberExpression)property.Body).Member.Name);
+
+        /// <summary>
+        /// Stores the value and raises PropertyChanged only when it differs from the field's.
+        /// </summary>
+        protected bool SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value)) return false;
+
+            field = value;
+            RaisePropertyChangedEvent(propertyName);
+            return true;
         }
     }
 }

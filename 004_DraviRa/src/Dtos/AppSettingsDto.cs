@@ -1,6 +1,7 @@
 using System.Globalization;
 using Bravevan.Serialization.Dtos;
 using Bravevan.TypeConversion;
+using System;
 
 namespace DraviRa.Dtos
 {

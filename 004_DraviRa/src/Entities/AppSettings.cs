@@ -1,4 +1,6 @@
 using System.Globalization;
+using DraviRa.Dtos;
+using System;
 
 namespace DraviRa.Entities
 {

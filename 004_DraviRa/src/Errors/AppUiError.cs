@@ -1,5 +1,6 @@
 using Bravevan.Types;
 using Bravevan.Xamarin.Entities.UiMessages;
+using System;
 
 namespace DraviRa.Errors;
 

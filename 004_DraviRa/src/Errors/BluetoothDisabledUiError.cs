@@ -1,5 +1,6 @@
 using DraviRa.Errors.i18n;
 using Bravevan.Xamarin.Entities.UiMessages;
+using System;
 
 namespace DraviRa.Errors
 {

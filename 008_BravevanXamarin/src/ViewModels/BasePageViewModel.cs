@@ -31,25 +31,11 @@ namespace Bravevan.Xamarin.ViewModels
         public IObservable<EventPattern<PropertyChangedEventArgs>> PropertyChangedObservable(params string[] propertyNames)
             => IObservableExtensions.PropertyChangedObservable(this, propertyNames);
 
-        protected void OnPropertyChanged([CallerMemberName] string propertyName = null) => RaisePropertyChangedEvent(propertyName);
-
         protected void RaisePropertyChanged([CallerMemberName] string propertyName = null) => RaisePropertyChangedEvent(propertyName);
 
         protected void Raise([CallerMemberName] string propertyName = null) => RaisePropertyChangedEvent(propertyName);
 
         protected void _Notify([CallerMemberName] string propertyName = null) => RaisePropertyChangedEvent(propertyName);
-
-        /// <summary>
-        /// Stores the value and raises PropertyChanged only when it differs from the field's.
-        /// </summary>
-        protected bool SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
-        {
-            if (EqualityComparer<T>.Default.Equals(field, value)) return false;
-
-            field = value;
-            RaisePropertyChangedEvent(propertyName);
-            return true;
-        }
 
         protected bool SetField<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
             => SetProperty(ref field, value, propertyName);

@@ -19,6 +19,7 @@ using Bravevan.Studies.Entities;
 using Bravevan.Util.Threading;
 using Bravevan.Util;
 using Bravevan.HapticDevices.Entities.V3.Buttons;
+using Bravevan.DependencyInjection;
 
 namespace DraviRa.Managers.BriveLiaV3 {
   /// <summary>

@@ -1,3 +1,9 @@
+using Bravevan.DependencyInjection;
+using Bravevan.Logging;
+using System;
+using System.Threading.Tasks;
+using static Bravevan.DependencyInjection.Injector;
+using DraviRa.Models;
 namespace DraviRa.Managers.BriveLiaV3;
 
 [Singleton]

@@ -1,3 +1,11 @@
+using Bravevan.DependencyInjection;
+using Bravevan.HapticDevices.Entities.V3;
+using Bravevan.Logging;
+using Bravevan.Studies.Entities;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using static Bravevan.DependencyInjection.Injector;
+using DraviRa.Models;
 namespace DraviRa.Managers.BriveLiaV3
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using DraviRa.Models;
 namespace DraviRa.Managers.BriveLiaV3;
 
 public static class WearableV3ModelExtensions

@@ -14,6 +14,7 @@ using DraviRa.Managers.BriveLiaV3;
 using DraviRa.Models;
 using Bravevan.Util.Streams;
 using Xamarin.Essentials;
+using Bravevan.DependencyInjection;
 
 namespace DraviRa.Managers.BriveLiaV4 {
   /// <summary>

@@ -13,6 +13,7 @@ using DraviRa.Managers.Wearables;
 using DraviRa.States;
 using Bravevan.Util.DatesAndTime;
 using static DraviRa.Managers.BriveLiaV3.BriveLiaV3SessionManager;
+using Bravevan.DependencyInjection;
 
 namespace DraviRa.Managers.BriveLiaV4 {
   /// <summary>

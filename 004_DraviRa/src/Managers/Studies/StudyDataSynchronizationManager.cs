@@ -12,6 +12,7 @@ using DraviRa.States;
 using Bravevan.Util;
 using Bravevan.Util.Errors;
 using Bravevan.Xamarin.Managers;
+using Bravevan.DependencyInjection;
 
 namespace DraviRa.Managers.Studies
 {

@@ -12,6 +12,7 @@ using Bravevan.Types;
 using Bravevan.Users.Entities;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Bravevan.DependencyInjection;
 
 namespace DraviRa.Managers.Studies
 {

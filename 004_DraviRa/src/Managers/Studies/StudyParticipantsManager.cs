@@ -17,6 +17,7 @@ using Bravevan.Users.Services.Parameters;
 using Bravevan.Util;
 using Bravevan.Util.Errors;
 using Bravevan.Util.Lists;
+using Bravevan.DependencyInjection;
 
 namespace DraviRa.Managers.Studies
 {
