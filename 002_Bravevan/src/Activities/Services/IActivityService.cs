@@ -1,0 +1,12 @@
+namespace Bravevan.Activities.Services
+{
+    using Entities;
+    using Parameters;
+    using Network.Http.Services;
+
+    public interface IActivityService :
+        IGetEntity<Activity, GetActivityParams>,
+        ISearchEntities<Activity, SearchActivitiesParams>
+    {
+    }
+}
