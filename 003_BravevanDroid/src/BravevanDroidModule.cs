@@ -38,7 +38,7 @@ public class BravevanDroidModule : BaseModule
     {
         MakeSureEffectsDontGetLinkedOut ();
 
-        Bind<IWebSocketConnection> ().To<DroidWebSocketAdapter> ().InTransientScope ();
+        Bind<IRemoteMessagingConnection> ().To<DroidWebSocketAdapter> ().InTransientScope ();
 
         // With no languages given, the adapter receives a one-element array holding only
         // ILocalizationAdapter.DefaultCulture.

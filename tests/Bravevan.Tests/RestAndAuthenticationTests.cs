@@ -1,12 +1,15 @@
 using System.Linq;
-using HttpStatusCode = System.Net.HttpStatusCode;
+using System.Net.Http;
 using System.Threading.Tasks;
 using Bravevan.Authentication.Managers;
 using Bravevan.Configurations;
 using Bravevan.DependencyInjection;
 using Bravevan.MobileApp.Services;
-using Bravevan.Network.Http;
+using Bravevan.Studies.Services;
+using Bravevan.Studies.Services.Parameters;
 using Xunit;
+using HttpRequestError = Bravevan.Network.Http.HttpRequestError;
+using HttpStatusCode = System.Net.HttpStatusCode;
 
 namespace Bravevan.Tests
 {
@@ -59,7 +62,7 @@ namespace Bravevan.Tests
         }
 
         [Fact]
-        public async Task OfflineCachedGetIsAnsweredFromTheCacheWhenTheServerIsGone()
+        public async Task WhenTheServerIsGoneOnlyCachedAnswersComeBack()
         {
             var mobileAppData = Injector.Get<IMobileAppDataService>();
             await mobileAppData.Get();
@@ -69,6 +72,7 @@ namespace Bravevan.Tests
             try
             {
                 Assert.Equal("2.1", (await mobileAppData.Get()).MinimalVersion);
+                await Assert.ThrowsAsync<HttpRequestException>(() => Injector.Get<StudyService>().Get(new FindStudyParams { Id = 3 }));
             }
             finally
             {

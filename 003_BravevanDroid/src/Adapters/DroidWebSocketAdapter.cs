@@ -12,7 +12,7 @@ using Bravevan.Network.RemoteMessaging;
 using Bravevan.Types;
 
 namespace Bravevan.Droid.Adapters {
-    public class DroidWebSocketAdapter : IWebSocketConnection {
+    public class DroidWebSocketAdapter : IRemoteMessagingConnection {
         private static readonly ILogger Logger = ILoggerFactory.ForClass("remote-messaging", "websockets");
         
         private ClientWebSocket WebSocketClient;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Bravevan.RestApiClients.Requests;
@@ -89,7 +90,14 @@ namespace Bravevan.RestApiClients.Cache
         private async Task<ResponseType> GetCachedValueOrThrow(ParamsType uriParams, Exception error)
         {
             var uri = Request.UriParams.GenerateUri(uriParams);
-            var cachedResponseString = await StringValueStore.Get($"Http.Offline.Cache{uri}");
+            string cachedResponseString = null;
+            try
+            {
+                cachedResponseString = await StringValueStore.Get($"Http.Offline.Cache{uri}");
+            }
+            catch (KeyNotFoundException)
+            {
+            }
             // A null from the store means nothing was saved for this URI, so the original error
             // propagates.
             if(cachedResponseString != null)
