@@ -15,6 +15,11 @@ namespace Bravevan.Util
         private const int HashCodeSeed = 31;
 
         /// <summary>
+        /// The index of the first item that matches, or -1.
+        /// </summary>
+        public static int IndexOf<T>(this T[] items, Func<T, bool> predicate) => Array.FindIndex(items, item => predicate(item));
+
+        /// <summary>
         /// Agrega todos los elementos del enumerable dado a la coleccion.
         /// </summary>
         public static void AddRange<T>(this ICollection<T> collection, IEnumerable<T> items)

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Bravevan.Util.DatesAndTime
 {
@@ -10,7 +11,19 @@ namespace Bravevan.Util.DatesAndTime
 
         public static long ToUnixTimeSeconds(this DateTime dateTime) => (long)(dateTime.ToUniversalTime() - UnixEpoc).TotalSeconds;
 
-        public static DateTime FromUnixTimeSeconds(long unixSeconds) => UnixEpoc.AddSeconds(unixSeconds);
+        public static DateTime FromUnixTimeSeconds(double unixSeconds) => UnixEpoc.AddSeconds(unixSeconds);
+
+        /// <summary>
+        /// The local date in the current culture, such as "14 December 2026".
+        /// </summary>
+        public static string ToHumanFriendlyDateString(this DateTime dateTime) => dateTime.ToLocalTime().ToString("d MMMM yyyy", CultureInfo.CurrentCulture);
+
+        /// <summary>
+        /// The local date and time to the minute, such as "14 December 2026 09:05".
+        /// </summary>
+        public static string ToHumanFriendlyDateTimeString(this DateTime dateTime) => dateTime.ToLocalTime().ToString("d MMMM yyyy HH:mm", CultureInfo.CurrentCulture);
+
+        public static string ToHumanFriendlyDateTimeString(this DateTime? dateTime) => dateTime?.ToHumanFriendlyDateTimeString();
 
         /// <summary>
         /// Rounds to the nearest whole unit and keeps the Kind.

@@ -117,7 +117,7 @@ namespace DraviRa.Views.UiMessages
                     IconForegroundColor = DefaultAppColors.WarningForeground;
                     break;
                 default:
-                    throw new Types.UnknownEnumMemberError<UiMessageSeverity>(uiMessage.Serverity);
+                    throw new Bravevan.Types.UnknownEnumMemberError<UiMessageSeverity>(uiMessage.Serverity);
             }
 
             // Without an action, ActionCommand and ActionMessage stay null; the button's container

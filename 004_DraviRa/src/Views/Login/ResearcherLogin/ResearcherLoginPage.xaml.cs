@@ -13,7 +13,6 @@ using Bravevan.Xamarin.Constants;
 
 using Ninject;
 
-using Constants = Bravevan.Xamarin.Constants.Constants;
 
 namespace DraviRa.Views.Login.ResearcherLogin
 {

@@ -15,7 +15,6 @@ using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using TypingAssistance;
 using Xamarin.Forms;
 using DraviRa.Managers;
 using DraviRa.Managers.Studies;
