@@ -30,8 +30,8 @@ namespace DraviRa
 	    /// Resolved on every access, not cached, so the container must be configured before the
 	    /// first navigation event.
 	    /// </summary>
-	    private AppManager AppManager => DependencyInjection.Injector.Get<AppManager>();
-	    private AnalyticsManager Analytics => DependencyInjection.Injector.Get<AnalyticsManager>();
+	    private AppManager AppManager => Bravevan.DependencyInjection.Injector.Get<AppManager>();
+	    private AnalyticsManager Analytics => Bravevan.DependencyInjection.Injector.Get<AnalyticsManager>();
 	    private static readonly ILogger Logger = Bravevan.Logging.ILoggerFactory.ForClass();
 
 	    public AppShell()

@@ -9,7 +9,7 @@ namespace DraviRa
         public static readonly Version MinimumSupportedV4FirmwareVersion = new Version(major: 2, minor: 2, build: 0);
 
         public static readonly FileSize EventFilesMaxSize = new FileSize(5u,
-            FileSize.SizeTypes.MegaBytes);
+            FileSize.SizeTypes.MB);
 
         public static readonly CultureInfo French = new CultureInfo("fr-CA");
         public static readonly CultureInfo English = new CultureInfo("en-US");

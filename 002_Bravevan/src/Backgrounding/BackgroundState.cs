@@ -8,6 +8,10 @@ namespace Bravevan.Backgrounding
     public enum BackgroundStates
     {
         Foreground,
-        Background
+        Background,
+        /// <summary>
+        /// Before the application has reported either state.
+        /// </summary>
+        Unknown
     }
 }

@@ -17,6 +17,10 @@ namespace Bravevan.LocalJsonStorage
     {
         private readonly bool KeepStreamOpen;
 
+        public JsonArrayStorage(string storageNamespace) : base(storageNamespace)
+        {
+        }
+
         public JsonArrayStorage(string storageNamespace, FileSize maxFileSize, 
             Algorithms compressionAlgorithm, bool keepStreamOpen = false) : 
             base(storageNamespace, maxFileSize, compressionAlgorithm)

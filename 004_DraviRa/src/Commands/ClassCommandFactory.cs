@@ -32,45 +32,49 @@ namespace DraviRa.Commands
     /// The property is looked up by name on the owner type, and the created command is written into
     /// it on the held instance, so the property needs a setter that accepts the command type.
     /// </summary>
-    public void Assign( string commandPropertyName, Action execute )
+    public ClassCommandFactory<CommandOwnerType> Assign( string commandPropertyName, Action execute )
     {
       var commandProperty = ReflectionUtil.GetProperty( CommandOwnerClass, commandPropertyName );
       // The name comes from the looked-up property rather than the argument, e.g.
       // "LessonPage.StartCommand".
       var command = CommandFactory.Create( CommandOwnerClassName, commandProperty.Name, execute );
       commandProperty.SetValue( CommandOwner, command );
+      return this;
     }
 
-    public void Assign<CommandParamType>( string commandPropertyName, Action<CommandParamType> execute )
+    public ClassCommandFactory<CommandOwnerType> Assign<CommandParamType>( string commandPropertyName, Action<CommandParamType> execute )
     {
       var commandProperty = ReflectionUtil.GetProperty( CommandOwnerClass, commandPropertyName );
       var command = CommandFactory.Create( CommandOwnerClassName, commandProperty.Name, execute );
       commandProperty.SetValue( CommandOwner, command );
+      return this;
     }
 
     /// <summary>
     /// A Func&lt;Task&gt; lambda picks this overload instead of the Action one, so async handlers
     /// become an AsyncCommand rather than a fire-and-forget action.
     /// </summary>
-    public void Assign( string commandPropertyName, Func<Task> executeAsync )
+    public ClassCommandFactory<CommandOwnerType> Assign( string commandPropertyName, Func<Task> executeAsync )
     {
       var commandProperty = ReflectionUtil.GetProperty( CommandOwnerClass, commandPropertyName );
       var command = CommandFactory.Create( CommandOwnerClassName, commandProperty.Name, executeAsync );
       commandProperty.SetValue( CommandOwner, command );
+      return this;
     }
 
-    public void Assign<CommandParamType>( string commandPropertyName, Func<CommandParamType, Task> executeAsync )
+    public ClassCommandFactory<CommandOwnerType> Assign<CommandParamType>( string commandPropertyName, Func<CommandParamType, Task> executeAsync )
     {
       var commandProperty = ReflectionUtil.GetProperty( CommandOwnerClass, commandPropertyName );
       var command = CommandFactory.Create( CommandOwnerClassName, commandProperty.Name, executeAsync );
       commandProperty.SetValue( CommandOwner, command );
+      return this;
     }
 
     /// <summary>
     /// The expression form names the property with a lambda such as x =&gt; x.StartCommand, so
     /// renaming the property stays checked at compile time instead of breaking a string lookup.
     /// </summary>
-    public void Assign(
+    public ClassCommandFactory<CommandOwnerType> Assign(
       Expression<Func<CommandOwnerType, ICommand>> propertyExpression,
       Action execute
     )
@@ -78,9 +82,10 @@ namespace DraviRa.Commands
       var commandProperty = ReflectionUtil.ExtractPropertyNameFromExpression( propertyExpression );
       var command = CommandFactory.Create( CommandOwnerClassName, commandProperty.Name, execute );
       commandProperty.SetValue( CommandOwner, command );
+      return this;
     }
 
-    public void Assign<CommandParamType>(
+    public ClassCommandFactory<CommandOwnerType> Assign<CommandParamType>(
       Expression<Func<CommandOwnerType, ICommand>> propertyExpression,
       Action<CommandParamType> execute
     )
@@ -88,9 +93,10 @@ namespace DraviRa.Commands
       var commandProperty = ReflectionUtil.ExtractPropertyNameFromExpression( propertyExpression );
       var command = CommandFactory.Create( CommandOwnerClassName, commandProperty.Name, execute );
       commandProperty.SetValue( CommandOwner, command );
+      return this;
     }
 
-    public void Assign(
+    public ClassCommandFactory<CommandOwnerType> Assign(
       Expression<Func<CommandOwnerType, ICommand>> propertyExpression,
       Func<Task> executeAsync
     )
@@ -98,9 +104,10 @@ namespace DraviRa.Commands
       var commandProperty = ReflectionUtil.ExtractPropertyNameFromExpression( propertyExpression );
       var command = CommandFactory.Create( CommandOwnerClassName, commandProperty.Name, executeAsync );
       commandProperty.SetValue( CommandOwner, command );
+      return this;
     }
 
-    public void Assign<CommandParamType>(
+    public ClassCommandFactory<CommandOwnerType> Assign<CommandParamType>(
       Expression<Func<CommandOwnerType, ICommand>> propertyExpression,
       Func<CommandParamType, Task> executeAsync
     )
@@ -108,6 +115,7 @@ namespace DraviRa.Commands
       var commandProperty = ReflectionUtil.ExtractPropertyNameFromExpression( propertyExpression );
       var command = CommandFactory.Create( CommandOwnerClassName, commandProperty.Name, executeAsync );
       commandProperty.SetValue( CommandOwner, command );
+      return this;
     }
   }
 }

@@ -11,7 +11,7 @@ namespace DraviRa.Commands
   /// Every command is named "Class.Property", built from the owner's class name and the property
   /// name, and every Assign writes the created command back into that property by reflection.
   /// </summary>
-  public class CommandFactory
+  public static class CommandFactory
   {
     public static ClassCommandFactory<T> ForClass<T>( T classInstance )
     {
@@ -119,7 +119,7 @@ namespace DraviRa.Commands
     /// still be found when CommandOwner is a base type.
     /// </summary>
     public static void Assign<CommandOwner>(
-      CommandOwner ownerInstance,
+      this CommandOwner ownerInstance,
       string commandPropertyName,
       Action execute
     )
@@ -133,7 +133,7 @@ namespace DraviRa.Commands
     }
 
     public static void Assign<CommandOwner, CommandParamType>(
-      CommandOwner ownerInstance,
+      this CommandOwner ownerInstance,
       string commandPropertyName,
       Action<CommandParamType> execute
     )
@@ -145,7 +145,7 @@ namespace DraviRa.Commands
     }
 
     public static void Assign<CommandOwner>(
-      CommandOwner ownerInstance,
+      this CommandOwner ownerInstance,
       string commandPropertyName,
       Func<Task> executeAsync
     )
@@ -157,7 +157,7 @@ namespace DraviRa.Commands
     }
 
     public static void Assign<CommandOwner, CommandParamType>(
-      CommandOwner ownerInstance,
+      this CommandOwner ownerInstance,
       string commandPropertyName,
       Func<CommandParamType, Task> executeAsync
     )

@@ -9,7 +9,7 @@ namespace DraviRa.Dtos
     /// Field defaults apply when stored settings lack a value: English, 5 minutes on, 15 minutes
     /// off.
     /// </summary>
-    public class AppSettingsDto : EntityDto<Study.App.Entities.AppSettings>
+    public class AppSettingsDto : EntityDto<DraviRa.Entities.AppSettings>
     {
         #region Attributes
         public string culture = Constants.English.Name;
@@ -24,23 +24,23 @@ namespace DraviRa.Dtos
         public bool turnOffWearableDataCompression = false;
         #endregion
 
-        public override void PopulateDtoWithEntity(Study.App.Entities.AppSettings entity)
+        public override void PopulateDtoWithEntity(DraviRa.Entities.AppSettings entity)
         {
             base.PopulateDtoWithEntity(entity);
             // Culture must be non-null here; Name is read directly.
             culture = entity.Culture.Name;
         }
 
-        protected override void PopulateEntityWithDto(Study.App.Entities.AppSettings entity)
+        protected override void PopulateEntityWithDto(DraviRa.Entities.AppSettings entity)
         {
             base.PopulateEntityWithDto(entity);
             // GetCultureInfo throws CultureNotFoundException for an unknown stored name.
             entity.Culture = CultureInfo.GetCultureInfo(culture);
         }
 
-        public override void ConvertTo(out Study.App.Entities.AppSettings entity)
+        public override void ConvertTo(out DraviRa.Entities.AppSettings entity)
         {
-            entity = new Study.App.Entities.AppSettings();
+            entity = new DraviRa.Entities.AppSettings();
             PopulateEntityWithDto(entity);
         }
     }

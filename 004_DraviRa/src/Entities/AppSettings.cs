@@ -1,6 +1,8 @@
 using System.Globalization;
 using DraviRa.Dtos;
 using System;
+using Bravevan.Serialization.Entities;
+using Bravevan.TypeConversion;
 
 namespace DraviRa.Entities
 {

@@ -43,7 +43,7 @@ namespace DraviRa.Managers {
 		private              BriveLiaV3LogsManager BriveLiaV3LogsManager => Injector.Get<BriveLiaV3LogsManager>();
 		private              StudyParticipantsManager StudyParticipantsManager => Injector.Get<StudyParticipantsManager>();
 		public               AppManager() {
-			Errors.OnIgnoredError += (IgnoredError ignoredError) => Analytics.TrackError(ignoredError);
+			Bravevan.Util.Errors.Errors.OnIgnoredError += (IgnoredError ignoredError) => Analytics.TrackError(ignoredError);
 		}
 
 		/// <summary>

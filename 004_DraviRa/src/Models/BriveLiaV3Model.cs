@@ -21,7 +21,7 @@ namespace DraviRa.Models
           private static readonly ILogger Logger = ILoggerFactory.ForClass();
 
           #region Brivelia properties
-          public DeviceTypes DeviceType => DeviceTypes.BravevanV3Haptic;
+          public DeviceTypes DeviceType => DeviceTypes.BravevanV3;
 
           /// <summary>
           /// Text form of the numeric id taken from WearableInfo, so WearableInfo must be non-null

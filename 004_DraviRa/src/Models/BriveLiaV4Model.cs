@@ -21,7 +21,7 @@ namespace DraviRa.Models
         private static readonly ILogger Logger = ILoggerFactory.ForClass();
 
         #region Brivelia properties
-        public DeviceTypes DeviceType => DeviceTypes.BravevanV4Haptic;
+        public DeviceTypes DeviceType => DeviceTypes.BravevanV4;
 
         /// <summary>
         /// Text form of the connection code given at construction, so it never changes over the

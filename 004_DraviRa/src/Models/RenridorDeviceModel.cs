@@ -34,7 +34,7 @@ namespace DraviRa.Models
             }
         }
 
-        public DeviceTypes DeviceType => DeviceTypes.RenridorHrm;
+        public DeviceTypes DeviceType => DeviceTypes.Renridor;
 
         public bool IsConnected => ConnectionState == ConnectionStates.Connected;
 

@@ -21,7 +21,33 @@ namespace Bravevan.Studies.Entities
 			[EnumMember(Value = "downloaded")]
 			Downloaded,
 			[EnumMember(Value = "deleted")]
-			Deleted
+			Deleted,
+			[EnumMember(Value = "not-set")]
+			NotSet,
+			[EnumMember(Value = "scheduled")]
+			Scheduled,
+			[EnumMember(Value = "triggered")]
+			Triggered,
+			[EnumMember(Value = "incomplete")]
+			Incomplete,
+			[EnumMember(Value = "completed")]
+			Completed,
+			[EnumMember(Value = "ended")]
+			Ended,
+			[EnumMember(Value = "unsynchronized")]
+			Unsynchronized,
+			[EnumMember(Value = "upload-in-progress")]
+			UploadInProgress,
+			[EnumMember(Value = "clearing-wearable-device")]
+			ClearingWearableDevice,
+			[EnumMember(Value = "wearable-device-cleared")]
+			WearableDeviceCleared,
+			[EnumMember(Value = "faulty")]
+			Faulty,
+			[EnumMember(Value = "error")]
+			Error,
+			[EnumMember(Value = "expired")]
+			Expired
 		}
 
 		public int? Id { get; set; }

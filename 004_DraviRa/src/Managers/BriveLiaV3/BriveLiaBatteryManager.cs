@@ -60,7 +60,7 @@ namespace DraviRa.Managers.BriveLiaV3 {
 
     private static IDisposable UpdateModelOnNewBatteryReading(
       BriveLiaV3Model wearableModel,
-      HapticDevices.Entities.V3.HapticDevice device) {
+      Bravevan.HapticDevices.Entities.V3.HapticDevice device) {
       var batteryService = device.Battery;
 
       return Observable.FromEvent<BatteryReading>(
@@ -76,7 +76,7 @@ namespace DraviRa.Managers.BriveLiaV3 {
     private static IDisposable
       UpdateModelChargingStateOnChargerStateChanged(
         BriveLiaV3Model wearableModel,
-        HapticDevices.Entities.V3.HapticDevice device) {
+        Bravevan.HapticDevices.Entities.V3.HapticDevice device) {
       return Observable.FromEvent<bool>(
                          h => device.Battery.OnChargerConnectionChanged +=
                                 h,

@@ -96,7 +96,7 @@ namespace DraviRa.Managers.BriveLiaV3 {
           // The buttons are turned on only when no session is running on the band.
           if (!bravevanDeviceModel.HasAnOngoingSession)
             await bravevanDeviceModel.WearableDevice.Buttons.TurnOn(
-                                  HapticFeedbackLevel.Normal);
+                                  HapticFeedbackLevel.Medium);
 
           await SynchronizeStudySessionsWithDeviceSessions(bravevanDeviceModel);
 

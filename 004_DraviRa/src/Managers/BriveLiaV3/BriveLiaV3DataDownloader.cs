@@ -28,7 +28,7 @@ namespace DraviRa.Managers.BriveLiaV3
         public BriveLiaV3Model WearableModel { get; }
         private StudyDataManager StudyDataManager => Injector.Get<StudyDataManager>();
         private StudySessionManager StudySessionManager => Injector.Get<StudySessionManager>();
-        private HapticDevices.Entities.V3.HapticDevice WearableDevice => WearableModel.WearableDevice;
+        private Bravevan.HapticDevices.Entities.V3.HapticDevice WearableDevice => WearableModel.WearableDevice;
         private readonly BravevanDeviceConfigs ActivityDeviceConfigs;
         private readonly SensorDeviceSession[] SessionsToDownload;
         private readonly SegmentedProgress OverallProgressTracker;
@@ -120,7 +120,7 @@ namespace DraviRa.Managers.BriveLiaV3
 
                     deviceSessionRecord =
                         studySession.SensorDeviceSessions
-                            .FirstOrDefault(ds => ds.DeviceSessionId == $"{wearableSessionInfo.SessionId}" && ds.DeviceType == DeviceTypes.Wearable);
+                            .FirstOrDefault(ds => ds.DeviceSessionId == $"{wearableSessionInfo.SessionId}" && ds.DeviceType == DeviceTypes.BravevanV3);
 
                     // The session is deleted from the device only after its data and the
                     // Downloaded state have been committed, so data is not removed from the device
@@ -367,14 +367,14 @@ namespace DraviRa.Managers.BriveLiaV3
         /// runs without a pause. The search assumes events are in time order.
         /// </summary>
         private static DateTime GetNextSessionPauseEventTime(WearableSessionEvent[] sessionEvents, DateTime greaterThan) => 
-            sessionEvents.Where(e => e.EventType == EventTypes.SessionPause).FirstOrDefault(e => e.EventTime > greaterThan)?.EventTime ?? DateTime.MaxValue;
+            sessionEvents.Where(e => e.EventType == EventTypes.PauseSession).FirstOrDefault(e => e.EventTime > greaterThan)?.EventTime ?? DateTime.MaxValue;
 
         /// <summary>
         /// Returns null when no resume comes after the given time. Callers treat this as the end of
         /// the data.
         /// </summary>
         private static DateTime? GetNextSessionResumeEventTime(WearableSessionEvent[] sessionEvents, DateTime greaterThan) =>
-            sessionEvents.Where(e => e.EventType == EventTypes.SessionResume).FirstOrDefault(e => e.EventTime > greaterThan)?.EventTime;
+            sessionEvents.Where(e => e.EventType == EventTypes.ResumeSession).FirstOrDefault(e => e.EventTime > greaterThan)?.EventTime;
 
         private async Task DeleteWearableSession(SessionInfo session)
         {

@@ -4,6 +4,12 @@ using Bravevan.Studies.Entities;
 using System.Threading.Tasks;
 using static Bravevan.DependencyInjection.Injector;
 using DraviRa.Models;
+using DraviRa.States;
+using System.Reactive.Disposables;
+using System.Reactive.Linq;
+using System.Linq;
+using Bravevan.Xamarin.Managers;
+using Bravevan.Reactive;
 namespace DraviRa.Managers.BriveLiaV3
 {
     /// <summary>
@@ -72,8 +78,8 @@ namespace DraviRa.Managers.BriveLiaV3
             // Run Downloader
             var downloader = new BriveLiaV3DataDownloader(
                 wearableModel: wearableModel,
-                sessionsToDownload: sessionsToDownload,
-                deviceConfigs: activity.SensorDeviceConfigs.Bravevan);
+                sensorSessionsToDownload: sessionsToDownload,
+                activityDeviceConfigs: activity.SensorDeviceConfigs.Bravevan);
             // The download task keeps running after a disconnection wins the race below; it is not
             // awaited on that path, so its later faults go unobserved here.
             Task downloadTask = downloader.Start(studySession);

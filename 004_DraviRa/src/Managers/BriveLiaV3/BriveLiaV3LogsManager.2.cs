@@ -4,6 +4,12 @@ using System;
 using System.Threading.Tasks;
 using static Bravevan.DependencyInjection.Injector;
 using DraviRa.Models;
+using Bravevan.Application.Entities;
+using Bravevan.HapticDevices.Dtos.V3.Logs;
+using Bravevan.HapticDevices.Entities.V3.Logs;
+using Xamarin.Essentials;
+using Bravevan.LocalJsonStorage;
+using System.Linq;
 namespace DraviRa.Managers.BriveLiaV3;
 
 [Singleton]
@@ -16,7 +22,7 @@ public class BriveLiaV3LogsManager
     /// </summary>
     private readonly JsonArrayStorage<WearableLog, WearableLogDto> Storage = new ("wearable-logs");
 
-    private GardeVex.Services.WearableLogsService WearableLogsService { get; } = Injector.Get<GardeVex.Services.WearableLogsService>();
+    private Bravevan.GardeVex.Services.WearableLogsService WearableLogsService { get; } = Injector.Get<Bravevan.GardeVex.Services.WearableLogsService>();
     private AnalyticsManager Analytics => Injector.Get<AnalyticsManager>();
     private bool HasLogsToUpload => Storage.FileContentIds.Any();
     private bool HasInternet => Connectivity.NetworkAccess == NetworkAccess.Internet;

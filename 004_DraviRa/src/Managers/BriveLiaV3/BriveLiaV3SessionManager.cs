@@ -6,6 +6,14 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using static Bravevan.DependencyInjection.Injector;
 using DraviRa.Models;
+using Bravevan.HapticDevices.Entities.V3.HeartRate;
+using Bravevan.HapticDevices.Entities.V3.SensorsConfiguration;
+using Bravevan.HapticDevices.Entities.V3.SessionManagement;
+using Bravevan.Util.DatesAndTime;
+using DraviRa.Errors;
+using DraviRa.Managers.Wearables;
+using DraviRa.States;
+using System.Linq;
 namespace DraviRa.Managers.BriveLiaV3
 {
     /// <summary>
@@ -157,7 +165,7 @@ namespace DraviRa.Managers.BriveLiaV3
             }
 
             // Hardcoded to use sport activity mode with no moving average.
-            await device.HeartRate.SetActivityMode(ActivityModes.SportMode);
+            await device.HeartRate.SetActivityMode(ActivityModes.WeightsAndSports);
             // A window of 1 averages a single sample.
             await device.HeartRate.SetMovingAverageWindow(1);
 
@@ -172,7 +180,7 @@ namespace DraviRa.Managers.BriveLiaV3
             await Task.Delay(500);
             
             // Hardcoded to use ECG as highest accuracy.
-            await device.HeartRate.SetAccuracy(HeartRateSensorAccuracies.Raw);
+            await device.HeartRate.SetAccuracy(HeartRateSensorAccuracies.Best);
             // Buttons stay off for the session; StopSession turns them on again.
             await device.Buttons.TurnOff();
         }
@@ -186,11 +194,11 @@ namespace DraviRa.Managers.BriveLiaV3
             // rounded to the second.
             SensorDeviceSession sensorDeviceSessionRecord = new()
             {
-                DeviceType = DeviceTypes.BriveLia,
+                DeviceType = DeviceTypes.BravevanV3,
                 DeviceId = wearable.DeviceId ?? "",
                 State = SensorDeviceSession.States.Incomplete,
                 DeviceSessionId = $"{wearableSession.SessionId}",
-                StartTime = wearableSession.LocalStartTime.RoundTo(TimeUnits.Second),
+                StartTime = wearableSession.LocalStartTime.RoundTo(TimeUnits.Seconds),
                 DeviceMode = activity.SensorDeviceConfigs.Bravevan.DutyCycle == null ? "memory" : "duty-cycle",
             };
 

@@ -1,4 +1,5 @@
 using DraviRa.Models;
+using Bravevan.HapticDevices.Entities.StudyEvents;
 namespace DraviRa.Managers.BriveLiaV3;
 
 public static class WearableV3ModelExtensions

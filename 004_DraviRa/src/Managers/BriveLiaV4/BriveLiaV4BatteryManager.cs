@@ -65,7 +65,7 @@ namespace DraviRa.Managers.BriveLiaV4
                     // Charging is true only for the Active state; every other state reads as not
                     // charging.
                     wearableModel.BatteryLevelPercentage = (int?) batteryNotification.Level;
-                    wearableModel.IsCharging = batteryNotification.ChargingState == Bravevan.GardeVex.Entities.ProtoClasses.Notification.ChargingState.Active;
+                    wearableModel.IsCharging = batteryNotification.ChargingState == Bravevan.GardeVex.Entities.ProtoClasses.Notification.ChargingState.Charging;
                 });
         }
     }

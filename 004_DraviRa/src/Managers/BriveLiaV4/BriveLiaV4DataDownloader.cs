@@ -283,7 +283,7 @@ namespace DraviRa.Managers.BriveLiaV4
         {
             try
             {
-                await BackgroundingManager.EnableCapability(BackgroundingCapabilities.BluetoothApiConsumption);
+                await BackgroundingManager.EnableCapability(BackgroundingCapabilities.BluetoothCentral);
 
                 WearableModel.DownloadProgress = 0;
                 WearableModel.IsDownloading = true;
@@ -329,7 +329,7 @@ namespace DraviRa.Managers.BriveLiaV4
                         deviceSessionRecord = studySession.SensorDeviceSessions
                             .FirstOrDefault(
                                 ds => ds.DeviceSessionId == $"{wearableSessionId}"
-                                      && ds.DeviceType == DeviceTypes.OmhWearableV4);
+                                      && ds.DeviceType == DeviceTypes.BravevanV4);
 
                         await this.DeleteWearableSession(wearableSessionId);
 
@@ -342,7 +342,7 @@ namespace DraviRa.Managers.BriveLiaV4
             {
                 WearableModel.IsDownloading = false;
 
-                await BackgroundingManager.DisableCapability(BackgroundingCapabilities.BluetoothApiConsumption);
+                await BackgroundingManager.DisableCapability(BackgroundingCapabilities.BluetoothCentral);
             }
         });
 

@@ -47,7 +47,7 @@ namespace DraviRa.Managers.BriveLiaV4 {
         var file = await Storage.CreateFile(
           deviceInfo.Name,
           versionString,
-          GardeVex.Entities.LogType.Log);
+          Bravevan.GardeVex.Entities.LogType.Logs);
 
         // The whole record is serialized into a single JSON object, and the raw log bytes are
         // carried as Base64 so they fit in a JSON string.
@@ -78,7 +78,7 @@ namespace DraviRa.Managers.BriveLiaV4 {
     /// 2.1.0 with Pre "rc1" gives "2.1.0-rc1".
     /// </summary>
     public static string GenerateVersionString(
-      GardeVex.Entities.ProtoClasses.Response.WearableInfo deviceInfo) {
+      Bravevan.GardeVex.Entities.ProtoClasses.Response.WearableInfo deviceInfo) {
       var version = deviceInfo.FirmwareVersion;
       var versionString = $"{version.Major}.{version.Minor}.{version.Patch}";
       if (!string.IsNullOrEmpty(version.Pre)) {

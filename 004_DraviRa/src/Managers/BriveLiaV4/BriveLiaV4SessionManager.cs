@@ -69,7 +69,7 @@ namespace DraviRa.Managers.BriveLiaV4 {
                       ? new EdaConfig { DutyCycle = dutyCycleConfigs }
                       : null,
                    HeartRate = sensors.Contains(
-                     BravevanDeviceConfigs.SensorNames.HeartRate)
+                     BravevanDeviceConfigs.SensorNames.Ppg)
                       ? new HeartRateConfig {
                            DutyCycle = dutyCycleConfigs
                          }
@@ -154,7 +154,7 @@ namespace DraviRa.Managers.BriveLiaV4 {
                 StudyActivity activity,
                 SessionInfo wearableSession) {
       return new SensorDeviceSession {
-        DeviceType = DeviceTypes.WearableV4,
+        DeviceType = DeviceTypes.BravevanV4,
         DeviceId = wearable.DeviceId ?? "",
         State = SensorDeviceSession.States.Completed,
         DeviceSessionId = $"{wearableSession.Config.Id}",

@@ -24,6 +24,7 @@ using Bravevan.Util.Threading;
 using Bravevan.Xamarin.Entities.UiMessages;
 using Polly;
 using Polly.Retry;
+using WearableInfo = Bravevan.GardeVex.Entities.ProtoClasses.Response.WearableInfo;
 
 namespace DraviRa.Managers.BriveLiaV4
 {

@@ -54,7 +54,7 @@ namespace DraviRa.Managers.RenridorWearable
                 AppManager.ExecuteSafely(async () =>
                 {
                     await StudyDataManager.CommitEvent(
-                        new Renridor.Entities.StudyEvents.RenridorHrDataEvent
+                        new Bravevan.Renridor.Entities.StudyEvents.RenridorHrDataEvent
                         {
                             Time = DateTime.Now,
                             Reading = renridorHrData,
@@ -70,7 +70,7 @@ namespace DraviRa.Managers.RenridorWearable
                     AppManager.ExecuteSafely(async () =>
                     {
                         await StudyDataManager.CommitEvent(
-                            new Renridor.Entities.StudyEvents.RenridorEcgDataEvent
+                            new Bravevan.Renridor.Entities.StudyEvents.RenridorEcgDataEvent
                             {
                                 Time = DateTime.Now,
                                 Reading = renridorEcgData,

@@ -115,7 +115,7 @@ namespace DraviRa.Managers.RenridorWearable
         private SensorDeviceSession CreateSensorDeviceSessionObject(RenridorDeviceModel renridorDeviceModel) =>
                     new SensorDeviceSession
                     {
-                        DeviceType = DeviceTypes.Renridor_H10,
+                        DeviceType = DeviceTypes.Renridor,
                         DeviceId = renridorDeviceModel.DeviceId ?? "",
                         State = SensorDeviceSession.States.NotSet,
                         DeviceSessionId = null,

@@ -44,7 +44,7 @@ namespace DraviRa.Managers.Studies
             // Returning to the foreground with a study selected starts a sync, at most once every
             // five minutes however often the app is backgrounded.
             AppState.PropertyChangedObservable(nameof(AppState.BackgroundState))
-                .Where(_ => AppState.BackgroundState == Backgrounding.BackgroundStates.InForeground)
+                .Where(_ => AppState.BackgroundState == Bravevan.Backgrounding.BackgroundStates.Foreground)
                 .Where(_ => StudyState.CurrentStudy != null)
                 .ThrottleFirst(TimeSpan.FromMinutes(5))
                 .SubscribeSafely(_ => SynchronizeStudyData());
@@ -53,7 +53,7 @@ namespace DraviRa.Managers.Studies
             // minute; the foreground and current study checks run when the change fires, not when
             // the delay ends.
             AppState.PropertyChangedObservable(nameof(AppState.HasInternet))
-                .Where(_ => AppState.BackgroundState == Backgrounding.BackgroundStates.InForeground)
+                .Where(_ => AppState.BackgroundState == Bravevan.Backgrounding.BackgroundStates.Foreground)
                 .Where(_ => StudyState.CurrentStudy != null)
                 .Delay(TimeSpan.FromSeconds(5))
                 .ThrottleFirst(TimeSpan.FromMinutes(1))
@@ -120,6 +120,6 @@ namespace DraviRa.Managers.Studies
         /// <summary>
         /// Any exception from the action is swallowed.
         /// </summary>
-        private void FireAndForget(Func<Task> asyncAction) => Errors.Ignore<Exception>(asyncAction);
+        private void FireAndForget(Func<Task> asyncAction) => Bravevan.Util.Errors.Errors.Ignore<Exception>(asyncAction);
     }
 }

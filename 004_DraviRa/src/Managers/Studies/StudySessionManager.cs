@@ -133,7 +133,7 @@ namespace DraviRa.Managers.Studies {
 		}
 
 		public Task<StudySession> CompleteSession(StudySession session) {
-			session.State = SessionStates.Complete;
+			session.State = SessionStates.Completed;
 			session.EndTime = System.DateTime.Now;
 			return CommitSession(session);
 		}
@@ -142,7 +142,7 @@ namespace DraviRa.Managers.Studies {
 			return
 				StudyState.StudySessions
 					.Where(session => session.ParticipantId == participantId)
-					.Where(session => session.State == SessionStates.Active)
+					.Where(session => session.State == SessionStates.Started)
 					.OrderByDescending(session => session.StartTime)
 					.FirstOrDefault();
 		}

@@ -22,7 +22,7 @@ namespace DraviRa.Managers.Wearables {
 			}
 
 			var bravevanDeviceSessionRecords = allDeviceSessionOfStudySession
-				.Where(ds => ds.DeviceType == DeviceTypes.BriveLiaV3 && ds.DeviceId == (bravevanDeviceModel.DeviceId ?? ""));
+				.Where(ds => ds.DeviceType == DeviceTypes.BravevanV3 && ds.DeviceId == (bravevanDeviceModel.DeviceId ?? ""));
 
 			foreach (SensorDeviceSession sensorDeviceSessionRecord in bravevanDeviceSessionRecords) {
 				// A Scheduled record becomes Triggered unless it is the session that is recording
@@ -73,7 +73,7 @@ namespace DraviRa.Managers.Wearables {
 			}
 
 			var bravevanDeviceSessionRecords = allDeviceSessionOfStudySession
-				.Where(ds => ds.DeviceType == DeviceTypes.BriveLiaV4 && ds.DeviceId == (bravevanDeviceModel.DeviceId ?? ""));
+				.Where(ds => ds.DeviceType == DeviceTypes.BravevanV4 && ds.DeviceId == (bravevanDeviceModel.DeviceId ?? ""));
 
 			foreach (SensorDeviceSession sensorDeviceSessionRecord in bravevanDeviceSessionRecords) {
 				if (sensorDeviceSessionRecord.State == SensorDeviceSession.States.Scheduled) {

@@ -100,7 +100,7 @@ namespace DraviRa.Managers.Wearables
 
         private ISensorDeviceModel CreateNewModel(DeviceTypes deviceType, string deviceId)
         {
-            if (deviceType == DeviceTypes.BriveLiaV3)
+            if (deviceType == DeviceTypes.BravevanV3)
             {
                 // Parsing throws on a non-numeric id, and the cast keeps only the low 16 bits, so
                 // 70000 becomes 4464.
@@ -108,14 +108,14 @@ namespace DraviRa.Managers.Wearables
                 return new BriveLiaV3Model(new WearableInfo() { DeviceId = id });
             }
 
-            if (deviceType == DeviceTypes.BriveLia)
+            if (deviceType == DeviceTypes.BravevanV4)
             {
-                // The BriveLia type maps to the V4 model and takes the full int id.
+                // The V4 model takes the full int id.
                 var id = Int32.Parse(deviceId);
                 return new BriveLiaV4Model(id);
             }
 
-            if (deviceType == DeviceTypes.RenridorDevice)
+            if (deviceType == DeviceTypes.Renridor)
             {
                 // Renridor ids are kept as the raw string, with no parsing.
                 return new RenridorDeviceModel() { DeviceId = deviceId };

@@ -13,7 +13,7 @@ namespace DraviRa.Views.StudySessions
     /// </summary>
     public class BriveLiaV4ViewModel : BasePropertyChangedNotifier, ISensorDeviceViewModel
     {
-        private static readonly Logging.ILogger Logger = Logging.ILoggerFactory.ForClass();
+        private static readonly Bravevan.Logging.ILogger Logger = Bravevan.Logging.ILoggerFactory.ForClass();
         
         /// <summary>
         /// All three commands are stored as given; the view model does not create or check them.

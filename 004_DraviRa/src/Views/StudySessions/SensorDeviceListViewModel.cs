@@ -102,7 +102,7 @@ namespace DraviRa.Views.StudySessions
     /// </summary>
     private ICommand CreateConnectToBriveLiaV3Command() => CommandFactory.Create<BriveLiaV3ViewModel>(
       nameof(BriveLiaV3ViewModel), nameof(BriveLiaV3ViewModel.ConnectCommand),
-      async deviceViewModel => await Errors.Ignore<TaskCanceledException>(async () =>
+      async deviceViewModel => await Bravevan.Util.Errors.Errors.Ignore<TaskCanceledException>(async () =>
       {
         await this.BravevanV3ConnectionManager.Connect(deviceViewModel.WearableModel);
         this.OnDeviceConnected?.Invoke(deviceViewModel.DeviceModel);
@@ -142,7 +142,7 @@ namespace DraviRa.Views.StudySessions
 
     private ICommand CreateConnectToBriveLiaV4Command() => CommandFactory.Create<BriveLiaV4ViewModel>(
       nameof(BriveLiaV4ViewModel), nameof(BriveLiaV4ViewModel.ConnectCommand),
-      async deviceViewModel => await Errors.Ignore<TaskCanceledException>(async () =>
+      async deviceViewModel => await Bravevan.Util.Errors.Errors.Ignore<TaskCanceledException>(async () =>
       {
         await this.BravevanV4ConnectionManager.Connect(deviceViewModel.WearableModel);
         this.OnDeviceConnected?.Invoke(deviceViewModel.DeviceModel);
@@ -178,7 +178,7 @@ namespace DraviRa.Views.StudySessions
 
     private ICommand CreateConnectToRenridorWearableCommand() => CommandFactory.Create<RenridorWearableViewModel>(
       nameof(RenridorWearableViewModel), nameof(RenridorWearableViewModel.ConnectCommand),
-      async deviceViewModel => await Errors.Ignore<TaskCanceledException>(async () =>
+      async deviceViewModel => await Bravevan.Util.Errors.Errors.Ignore<TaskCanceledException>(async () =>
       {
         await this.RenridorConnectionManager.ConnectTo(deviceViewModel.RenridorDeviceModel);
         this.OnDeviceConnected?.Invoke(deviceViewModel.RenridorDeviceModel);

@@ -17,13 +17,13 @@ namespace DraviRa.Views.Controls.ItemPicker
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ItemPickerPage : BaseContentPage
     {
-        public ItemPickerPage() : base(DependencyInjection.Injector.Get<ItemPickerPageViewModel>())
+        public ItemPickerPage() : base(Bravevan.DependencyInjection.Injector.Get<ItemPickerPageViewModel>())
         {
             InitializeComponent();
         }
     }
 
-    public class ItemPickerPageViewModel : Xamarin.ViewModels.BasePageViewModel
+    public class ItemPickerPageViewModel : Bravevan.Xamarin.ViewModels.BasePageViewModel
     {
         public string Title
         {

@@ -142,7 +142,7 @@ namespace DraviRa.Views.Login.ParticipantLogin
             {
                 ShowErrorMessage = true;
                 LoginButtonIsEnabled = false;
-                LoginUserMessage = i18n.CannotLoginWithoutInternet;
+                LoginUserMessage = i18n.Content.CannotLoginWithoutInternet;
             }
             
             // 6 is currently the required length of the temporary login code

@@ -295,7 +295,7 @@ namespace DraviRa.Views.Login.ResearcherLogin
                 // The error is owned by this view model, so RemoveAllOwnedBy(this) at the start of
                 // the next command clears it. Blocking scope applies to every failure after the
                 // cancel filtering, including study loading.
-                throw new UiError(this, UiPresentationScopes.Blocking, error.Message, error);
+                throw new UiError(this, UiPresentationScopes.Global, error.Message, error);
             }
         }
 

@@ -16,7 +16,7 @@ namespace DraviRa.Views.Participants.Details;
 /// </summary>
 public class ActivityViewModel : BasePropertyChangedNotifier
 {
-    private static readonly Logging.ILogger Logger = Logging.ILoggerFactory.ForClass();
+    private static readonly Bravevan.Logging.ILogger Logger = Bravevan.Logging.ILoggerFactory.ForClass();
 
     private ICommand _command;
     private StudySession _latestOngoingSession;

@@ -288,7 +288,7 @@ namespace DraviRa.Views.Participants.Details
         /// </summary>
         private static StudySession? FindLastOngoingSessionForActivityAndParticipant(IEnumerable<StudySession> participantSessions, StudyActivity activity) =>
             participantSessions
-                .Where(session => session.State == SessionStates.Ongoing && session.ActivityId == activity.Id)
+                .Where(session => session.State == SessionStates.Started && session.ActivityId == activity.Id)
                 .OrderByDescending(session => session.StartTime)
                 .FirstOrDefault();
     }

@@ -7,6 +7,7 @@ using DraviRa.States;
 using Bravevan.Studies.Entities;
 using Bravevan.DependencyInjection;
 using Bravevan.Util.DatesAndTime;
+using DraviRa.Views.StudySessions.Details;
 
 namespace DraviRa.Views.Participants.Details
 {

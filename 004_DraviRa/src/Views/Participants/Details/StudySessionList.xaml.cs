@@ -16,7 +16,7 @@ namespace DraviRa.Views.Participants.Details {
         /// Registers the bindable properties of this view.
         /// </summary>
         static ClassBindable<StudySessionList> Bindable = new ClassBindable<StudySessionList>();
-        public static readonly BindableProperty ParticipantSessionsProperty = Bindable.Property<ObservableCollection<SessionViewModel>>("ParticipantSessions", bindingMode: BindingMode.TwoWay);
+        public static readonly BindableProperty ParticipantSessionsProperty = Bindable.Property<ObservableCollection<SessionViewModel>>("ParticipantSessions", defaultBindingMode: BindingMode.TwoWay);
         public ObservableCollection<SessionViewModel> ParticipantSessions {
             get => (ObservableCollection<SessionViewModel>)GetValue(ParticipantSessionsProperty);
             set {

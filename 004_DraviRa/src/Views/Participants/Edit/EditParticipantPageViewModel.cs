@@ -295,7 +295,7 @@ public partial class EditParticipantPageViewModel : Bravevan.Xamarin.ViewModels.
     {
         // The error is owned by this view model so SaveParticipant and DiscardAndClose can clear
         // every error it raised with RemoveAllOwnedBy.
-        var uiError = new UiError(this, UiPresentationScopes.OnPage, errorMessage);
+        var uiError = new UiError(this, UiPresentationScopes.Page, errorMessage);
         // Errors are grouped by property name so that editing that property removes only its own
         // errors from UiState.
         var existing = PageUiErrors.GetOrDefault(propertyName, () => new());

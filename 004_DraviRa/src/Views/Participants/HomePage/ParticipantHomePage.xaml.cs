@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using Bravevan.Studies.Entities.Questionnaires;
 using Bravevan.Xamarin.Views;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace DraviRa.Views.Participants.HomePage
 {

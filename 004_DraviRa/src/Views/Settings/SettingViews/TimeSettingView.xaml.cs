@@ -9,7 +9,7 @@ namespace DraviRa.Views.Settings.SettingViews
     public partial class TimeSettingView : StackLayout
     {
         #region Bindables
-        private static Xamarin.Bindables.ClassBindable<TimeSettingView> Bindable = new Xamarin.Bindables.ClassBindable<TimeSettingView>();
+        private static Bravevan.Xamarin.Bindables.ClassBindable<TimeSettingView> Bindable = new Bravevan.Xamarin.Bindables.ClassBindable<TimeSettingView>();
         /// <summary>
         /// Two-way by default, so a picked time reaches the bound source.
         /// </summary>

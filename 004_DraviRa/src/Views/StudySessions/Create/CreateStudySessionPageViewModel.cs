@@ -191,7 +191,7 @@ namespace DraviRa.Views.StudySessions.Create
                 WearableState.ParticipantWearables
                 .Concat(WearableState.StudyWearables)
                 .ToArray();
-            SensorDeviceListViewModel = new SensorDeviceListViewModel(Activity, allDevices);
+            SensorDeviceListViewModel = new SensorDeviceListViewModel(Activity, allDevices, () => null);
             SensorDeviceListViewModel.OnDeviceConnected += device =>
             {
                 UpdateWetherStudySessionCanBeStart();
@@ -220,7 +220,7 @@ namespace DraviRa.Views.StudySessions.Create
                 // Memory recording is started on V4 devices first, then on V3 devices, and both
                 // happen before the commit. If either call throws, the later steps do not run and
                 // no session is committed.
-                if (Activity.SensorDeviceConfigs?.Bravevan?.Recording == Bravevan.Studies.Entities.BravevanDeviceConfigs.RecordingTypes.Memory)
+                if (Activity.SensorDeviceConfigs?.Bravevan?.Recording == Bravevan.Studies.Entities.BravevanDeviceConfigs.RecordingTypes.Persistent)
                 {
                     await BriveLiaV4SessionManager.StartMemorySession(SensorDeviceListViewModel.ConnectedBravevanV4Devices, Activity, studySession);
                     await BriveLiaV3SessionManager.StartMemorySession(SensorDeviceListViewModel.ConnectedBravevanV3Devices, Activity, studySession);
@@ -254,8 +254,8 @@ namespace DraviRa.Views.StudySessions.Create
                 ActivityId = Activity.Id,
                 ParticipantId = Participant.Id,
                 StartTime = DateTime.Now,
-                State = SessionStates.Opened,
-                CommitStage = CommitStages.ReadyToCommit
+                State = SessionStates.Started,
+                CommitStage = CommitStages.Client
             };
 
 

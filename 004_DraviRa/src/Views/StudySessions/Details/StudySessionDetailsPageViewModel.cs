@@ -38,7 +38,7 @@ namespace DraviRa.Views.StudySessions.Details {
         /// <summary>
         /// The displayed session.
         /// </summary>
-        public Studies.Entities.StudySession Session {
+        public Bravevan.Studies.Entities.StudySession Session {
             get => _session;
             set {
                 _session = value;
@@ -57,11 +57,11 @@ namespace DraviRa.Views.StudySessions.Details {
         /// <summary>
         /// Whether or not the session is ongoing. Opposite of <see cref="SessionIsFinished"/>.
         /// </summary>
-        public bool SessionIsOngoing => Session.State == Bravevan.Studies.Entities.SessionStates.Ongoing;
+        public bool SessionIsOngoing => Session.State == Bravevan.Studies.Entities.SessionStates.Started;
         /// <summary>
         /// Used to describe a session state.
         /// </summary>
-        public string CompletionText => Session.State == Studies.Entities.SessionStates.Completed
+        public string CompletionText => Session.State == Bravevan.Studies.Entities.SessionStates.Completed
             ? Content.Completed
             : Content.Abandoned;
 
@@ -205,7 +205,7 @@ namespace DraviRa.Views.StudySessions.Details {
                         QuestionnairesManager.SetupNewQuestionnaire(questionnaireVm.Questionnaire);
                         // The session key goes into the query string so the questionnaire page can
                         // resolve the same session.
-                        await Shell.Current.GoToAsync($"{nameof(Views.StudySessions.Details.QuestionnairePage)}?sessionUniqueKey={SessionUniqueKey}");
+                        await Shell.Current.GoToAsync($"{nameof(Views.Questionnaires.QuestionnairePage)}?sessionUniqueKey={SessionUniqueKey}");
                     }
                 });
 
@@ -316,7 +316,7 @@ namespace DraviRa.Views.StudySessions.Details {
                     annotation, 
                     Session, 
                     _evt => StudyDataManager.CommitEvent(_evt, Session),
-                    Session.State != Bravevan.Studies.Entities.SessionStates.Ongoing
+                    Session.State != Bravevan.Studies.Entities.SessionStates.Started
                 ))
                 .ToArray();
             Annotations = annotations;
@@ -333,7 +333,7 @@ namespace DraviRa.Views.StudySessions.Details {
                                 .OrderBy(q => q.ActivityAssociations.First(a => a.ActivityId == Activity.Id).Order)
                                 .Select(questionnaire => new QuestionnaireViewModel(
                                         questionnaire, 
-                                        Session.State != Bravevan.Studies.Entities.SessionStates.Ongoing
+                                        Session.State != Bravevan.Studies.Entities.SessionStates.Started
                                     ))
                                 .ToArray();
         }
@@ -454,7 +454,7 @@ namespace DraviRa.Views.StudySessions.Details {
         /// previous flag.
         /// </summary>
         private void CheckIfV3HasDataReadyToBeDownloaded(HapticDeviceModel bravevanDevice,
-            Studies.Entities.StudySession session) {
+            Bravevan.Studies.Entities.StudySession session) {
             if (bravevanDevice.IsConnected) {
                 var onDeviceSessionsIds = bravevanDevice.SessionsCache.Select(s => $"{s.SessionId}")
                     .ToArray();
@@ -462,7 +462,7 @@ namespace DraviRa.Views.StudySessions.Details {
                 // DeviceId is empty.
                 var deviceSessionsNotYetFullyDownloaded = session.SensorDeviceSessions.Where(ds =>
                     ds.State == SensorDeviceSession.States.Unsynchronized
-                    && ds.DeviceType == Bravevan.Studies.Entities.DeviceTypes.BriveLiaV3
+                    && ds.DeviceType == Bravevan.Studies.Entities.DeviceTypes.BravevanV3
                     && ds.DeviceId == (bravevanDevice.DeviceId ?? "")).ToArray();
                 var deviceViewModel = SensorDeviceListViewModel.GetViewModelForDeviceV3(bravevanDevice);
                 deviceViewModel.HasDataReadyToBeDownloaded = deviceSessionsNotYetFullyDownloaded.Any(ds =>
@@ -471,13 +471,13 @@ namespace DraviRa.Views.StudySessions.Details {
         }
 
         private void CheckIfV4HasDataReadyToBeDownloaded(GardeVexensorDeviceModel bravevanDevice,
-            Studies.Entities.StudySession session) {
+            Bravevan.Studies.Entities.StudySession session) {
             if (bravevanDevice.IsConnected) {
                 var onDeviceSessionsIds = bravevanDevice.SessionIdsCache.Select(id => $"{id}")
                     .ToArray();
                 var deviceSessionsNotYetFullyDownloaded = session.SensorDeviceSessions.Where(ds =>
                     ds.State == SensorDeviceSession.States.Unsynchronized
-                    && ds.DeviceType == Bravevan.Studies.Entities.DeviceTypes.BriveLiaV4
+                    && ds.DeviceType == Bravevan.Studies.Entities.DeviceTypes.BravevanV4
                     && ds.DeviceId == (bravevanDevice.DeviceId ?? "")).ToArray();
                 var deviceViewModel = SensorDeviceListViewModel.GetViewModelForDeviceV4(bravevanDevice);
                 deviceViewModel.HasDataReadyToBeDownloaded = deviceSessionsNotYetFullyDownloaded.Any(ds =>
@@ -494,10 +494,10 @@ namespace DraviRa.Views.StudySessions.Details {
         private async Task<bool> StopV3OngoingWearableSessionIfNeedBe(HapticDeviceModel bravevanDevice) {
             if (bravevanDevice.IsConnected) {
                 var session = Session;
-                if (session.State != SessionStates.Ongoing) {
+                if (session.State != SessionStates.Started) {
                     if (bravevanDevice.HasAnOngoingSession) {
                         var sensorDeviceSessionsForTheOngoingSession = session.SensorDeviceSessions.FirstOrDefault(ds =>
-                            ds.DeviceType == DeviceTypes.BriveLiaV3
+                            ds.DeviceType == DeviceTypes.BravevanV3
                             && ds.DeviceId == (bravevanDevice.DeviceId ?? "")
                             && ds.DeviceSessionId == $"{bravevanDevice.OngoingSession.SessionId}"
                             && ds.State == SensorDeviceSession.States.Ongoing
@@ -522,10 +522,10 @@ namespace DraviRa.Views.StudySessions.Details {
         private async Task<bool> StopV4OngoingWearableSessionIfNeedBe(GardeVexensorDeviceModel bravevanDevice) {
             if (bravevanDevice.IsConnected) {
                 var session = Session;
-                if (session.State != SessionStates.Ongoing) {
+                if (session.State != SessionStates.Started) {
                     if (bravevanDevice.HasAnOngoingSession) {
                         var sensorDeviceSessionsForTheOngoingSession = session.SensorDeviceSessions.FirstOrDefault(ds =>
-                            ds.DeviceType == DeviceTypes.BriveLiaV4
+                            ds.DeviceType == DeviceTypes.BravevanV4
                             && ds.DeviceId == (bravevanDevice.DeviceId ?? "")
                             && ds.DeviceSessionId == $"{bravevanDevice.OngoingSession.Config.Id}"
                             && ds.State == SensorDeviceSession.States.Ongoing
@@ -544,7 +544,7 @@ namespace DraviRa.Views.StudySessions.Details {
 
         #region Fields
 
-        private Studies.Entities.StudySession _session;
+        private Bravevan.Studies.Entities.StudySession _session;
         private StudyActivity _activity = null!;
         private StudyParticipant _participant = null!;
         private ICommand _completeSessionCommand = null!;
