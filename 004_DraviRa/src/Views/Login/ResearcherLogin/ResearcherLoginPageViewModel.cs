@@ -20,6 +20,7 @@ using Xamarin.Forms;
 using static Bravevan.DependencyInjection.Injector;
 
 using Bravevan.Authentication.Entities;
+using Bravevan.DependencyInjection;
 
 namespace DraviRa.Views.Login.ResearcherLogin
 {
@@ -31,32 +32,32 @@ namespace DraviRa.Views.Login.ResearcherLogin
         /// <summary>
         /// Gets a the ui state.
         /// </summary>
-        private UiState UiState => Get<UiState>();
+        private UiState UiState => Injector.Get<UiState>();
 
         /// <summary>
         /// Gets a the app manager
         /// </summary>
-        private AppManager AppManager => Get<AppManager>();
+        private AppManager AppManager => Injector.Get<AppManager>();
 
         /// <summary>
         /// Gets a the user manager
         /// </summary>
-        private UserManager UserManager => Get<UserManager>();
+        private UserManager UserManager => Injector.Get<UserManager>();
 
         /// <summary>
         /// Gets a the study manager
         /// </summary>
-        private StudyManager StudyManager => Get<StudyManager>();
+        private StudyManager StudyManager => Injector.Get<StudyManager>();
 
         /// <summary>
         /// Gets a the connectivity adapter
         /// </summary>
-        private ConnectivityAdapter ConnectivityAdapter => Get<ConnectivityAdapter>();
+        private ConnectivityAdapter ConnectivityAdapter => Injector.Get<ConnectivityAdapter>();
 
         /// <summary>
         /// Gets a the authentication manager
         /// </summary>
-        private AuthenticationManager AuthenticationManager => Get<AuthenticationManager>();
+        private AuthenticationManager AuthenticationManager => Injector.Get<AuthenticationManager>();
         private bool _canGoogleLogout = false;
         /// <summary>
         /// Gets or sets if the view can logout from google account.

@@ -22,6 +22,7 @@ using System.Windows.Input;
 using Xamarin.Forms;
 using static Bravevan.DependencyInjection.Injector;
 using Shell = Xamarin.Forms.Shell;
+using Bravevan.DependencyInjection;
 
 namespace DraviRa.Views.StudySessions.Create
 {
@@ -126,14 +127,14 @@ namespace DraviRa.Views.StudySessions.Create
         }
 
 
-        private AppManager AppManager => Get<AppManager>();
-        private StudyState StudyState => Get<StudyState>();
-        private WearableState WearableState => Get<WearableState>();
-        private RenridorDataManager RenridorDataManager => Get<RenridorDataManager>();
-        private RenridorSensorsManager RenridorSensorsManager => Get<RenridorSensorsManager>();
-        private StudySessionManager StudySessionManager => Get<StudySessionManager>();
-        private BriveLiaV3SessionManager BriveLiaV3SessionManager => Get<BriveLiaV3SessionManager>();
-        private BriveLiaV4SessionManager BriveLiaV4SessionManager => Get<BriveLiaV4SessionManager>();
+        private AppManager AppManager => Injector.Get<AppManager>();
+        private StudyState StudyState => Injector.Get<StudyState>();
+        private WearableState WearableState => Injector.Get<WearableState>();
+        private RenridorDataManager RenridorDataManager => Injector.Get<RenridorDataManager>();
+        private RenridorSensorsManager RenridorSensorsManager => Injector.Get<RenridorSensorsManager>();
+        private StudySessionManager StudySessionManager => Injector.Get<StudySessionManager>();
+        private BriveLiaV3SessionManager BriveLiaV3SessionManager => Injector.Get<BriveLiaV3SessionManager>();
+        private BriveLiaV4SessionManager BriveLiaV4SessionManager => Injector.Get<BriveLiaV4SessionManager>();
 
 
         private int ActivityId;
