@@ -7,6 +7,7 @@ using Bravevan.Reactive;
 using DraviRa.Commands;
 using DraviRa.Managers;
 using DraviRa.States;
+using DraviRa.Views.Settings.BugReporting;
 using Bravevan.Util;
 using Bravevan.Xamarin.Managers;
 using Bravevan.Xamarin.ViewModels;
