@@ -20,6 +20,7 @@ using DraviRa.Views.StudySessions.Create;
 using DraviRa.Views.StudySessions.Details;
 using DraviRa.Views.Update;
 using Xamarin.Forms;
+using GarteTix.App.Views.Settings.Language;
 
 namespace DraviRa
 {

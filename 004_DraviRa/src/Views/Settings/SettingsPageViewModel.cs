@@ -14,6 +14,7 @@ using Bravevan.Xamarin.ViewModels;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using InvalidSettingsError = DraviRa.Errors.InvalidSettingsError;
+using GarteTix.App.Views.Settings.Language;
 
 namespace DraviRa.Views.Settings
 {

@@ -3,6 +3,7 @@ using System.Reactive.Linq;
 using Bravevan.Xamarin.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using DraviRa.Views.Settings.Language;
 
 namespace GarteTix.App.Views.Settings.Language
 {
