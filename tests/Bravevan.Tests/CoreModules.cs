@@ -9,11 +9,13 @@ using Bravevan.Configurations;
 using Bravevan.DependencyInjection;
 using Bravevan.DeviceFirmwareUpdate;
 using Bravevan.FilesDatabase;
+using Bravevan.GardeVex;
 using Bravevan.KeyValueStores;
 using Bravevan.MobileApp;
 using Bravevan.MobileDeviceSensors;
 using Bravevan.Notifications;
 using Bravevan.RestApiClients;
+using Bravevan.Studies;
 using Xunit;
 
 namespace Bravevan.Tests
@@ -43,11 +45,13 @@ namespace Bravevan.Tests
             Injector.LoadModule(new MobileDeviceSensorsModule());
             Injector.LoadModule(new BluetoothModule());
             Injector.LoadModule(new DeviceFirmwareUpdateModule());
+            Injector.LoadModule(new GardeVexModule(new BriveLiaEndpoints { FirmwareVersion = "/firmware-version", WearableUser = "/wearable-user", WearableLogs = "/wearable-logs" }));
             Injector.LoadModule(new ApplicationModule());
             Injector.LoadModule(new NotificationsModule());
             Injector.LoadModule(new AuthenticationModule());
             Injector.LoadModule(new ActivitiesModule());
             Injector.LoadModule(new FilesModule(new FilesDbEndpoints { FileInfo = "/file-info" }));
+            Injector.LoadModule(new StudiesModule());
             Injector.LoadModule(new MobileAppDataModule());
 
             Injector.Get<ServerConfigs>().Host = Server.Url;

@@ -146,8 +146,11 @@ namespace DraviRa.Managers {
 			};
 		}
 
+		/// <summary>
+		/// The "server-url" preference, when set, points the app at another server.
+		/// </summary>
 		private async Task<string?> FindServerUrl() {
-			return "https://backend.studies.example";
+			return Preferences.Get("server-url", "https://backend.studies.example");
 		}
 	}
 }
