@@ -1,180 +1,83 @@
-using System.Collections.Generic;
-using System.IO;
-using System.IO.Compression;
-using System.Linq;
-using System.Threading.Tasks;
 using Bravevan.DependencyInjection;
-using Bravevan.HapticDevices.Entities.V3.SessionManagement;
 using Bravevan.Logging;
-using Bravevan.Network.Http.Services;
-using Bravevan.Serialization;
-using Bravevan.Studies.Entities;
-using DraviRa.ApiClients;
+using System;
+using System.Threading.Tasks;
+using static Bravevan.DependencyInjection.Injector;
 using DraviRa.Models;
-using DraviRa.States;
-using Bravevan.Util;
-using Xamarin.Forms;
+using Bravevan.Application.Entities;
+using Bravevan.HapticDevices.Dtos.V3.Logs;
+using Bravevan.HapticDevices.Entities.V3.Logs;
+using Xamarin.Essentials;
+using Bravevan.LocalJsonStorage;
+using System.Linq;
+namespace DraviRa.Managers.BriveLiaV3;
 
-namespace DraviRa.Managers.BriveLiaV3 {
-	/// <summary>
-	/// Clears out local V3 session logs that the server no longer needs, and uploads the rest
-	/// through the sensor adapter.
-	/// </summary>
-	public class BriveLiaV3LogsManager {
-		private readonly ILogger                      Logger = ILoggerFactory.ForClass();
-		private readonly ExecutionFlag                UploadExecutionFlag = new ExecutionFlag();
-		private          StudyState                   StudyState => Injector.Get<StudyState>();
-		private          StudyActivityManager ActivityManager =>Injector.Get<StudyActivityManager>(); 
-		public async Task Initialize() {
-			// Makes sure DeleteSessionsThatFailedUploading() is executed on the main thread.
-			await ToForeground();
-			// Only V3 devices already in StudyState are handled; the iterator is lazy, so Devices
-			// is read at enumeration time.
-			foreach (var briveLiaModel in LoadAllSynchedV3BriveLiaModels()) {
-				foreach (var session in briveLiaModel.AllGardeVexessionData) {
-					Logger.Trace($"{session.FileName}");
-				}
-				await DeleteSessionsThatFailedUploading(briveLiaModel);
-			}
-		}
+[Singleton]
+public class BriveLiaV3LogsManager
+{
+    private static readonly ILogger Logger = ILoggerFactory.ForClass();
+    /// <summary>
+    /// Logs are stored as JSON arrays under the "wearable-logs" key; Initialize must run before
+    /// Download or UploadV3Logs use it.
+    /// </summary>
+    private readonly JsonArrayStorage<WearableLog, WearableLogDto> Storage = new ("wearable-logs");
 
-		/// <summary>
-		/// Uploads and deletes all BriveLiaV3SessionData (including) ongoing sessions.
-		/// </summary>
-		/// <param name="model">BravevanDevice to upload and delete logs from.</param>
-		public async Task UploadAndDeleteAllDeviceLogs(BriveLiaV3Model model) {
-			// Uploads run under one flag that is shared with UploadAllFaultyDeviceSessions, so the
-			// two never run at the same time for this manager.
-			await UploadExecutionFlag.Reserve(async () => {
-				ThrowIfNoLocalLogsToUpload(model);
-				Logger.Trace("Stopping the ongoing session.");
-				// The session is stopped before anything is cached, so the cached list also
-				// includes the session that was recording.
-				await ConnectedHapticsDevicesManager.Instance.BriveLiaV3GraphQlApiClient.StopOngoingSession();
-				await model.SessionsManager.CacheSessionsList();
-				model.EventsManager.CacheEventsList();
-				// Save all ongoing sessions state
-				ongoingSession = GetOngoingSessionState(model);
-				await DeleteSessionsThatFailedUploading(model);
-				foreach (var session in model.AllGardeVexessionData) {
-					await UploadDeviceSessionLogsAndDecoratedDeviceSessionModel(model.HapticLogSensorAdapter, model.SelectedFirmware, session, false);
-				}
-				// Waits while session data is still present; the last two arguments are passed to
-				// DoWhile as 5 and 1000.
-				await AppUtil.DoWhile(() => model.AllGardeVexessionData.Length > 0, 5, 1000);
-				Logger.TryTrace("Data uploaded without errors " + ongoingSession);
-				// -1 means there was no ongoing session to restore.
-				if (ongoingSession.BravevanSessionId != -1) {
-					Logger.Trace("Restoring session ...");
-					await RestorePeripheralState(model.HapticLogSensorAdapter, model.SelectedFirmware, ongoingSession, model.AllGardeVexessionData);
-				}
-			});
-		}
+    private Bravevan.GardeVex.Services.WearableLogsService WearableLogsService { get; } = Injector.Get<Bravevan.GardeVex.Services.WearableLogsService>();
+    private AnalyticsManager Analytics => Injector.Get<AnalyticsManager>();
+    private bool HasLogsToUpload => Storage.FileContentIds.Any();
+    private bool HasInternet => Connectivity.NetworkAccess == NetworkAccess.Internet;
 
-		private void ThrowIfNoLocalLogsToUpload(BriveLiaV3Model model) {
-			if (StudyState.CurrentUserState.ParticipantStudyMembership == null) {
-				throw new Types.Error($"{nameof(StudyBravevanDeviceUsersManager)} is not initialized");
-			}
-			if (model.AllGardeVexessionData.Length == 0) {
-				throw new Types.Error("no-logs", "There were no haptic logs to upload");
-			}
-		}
+    public async Task Initialize() => await Storage.Initialize();
 
-		private async Task UploadDeviceSessionLogsAndDecoratedDeviceSessionModel(HapticLogSensorAdapter hapticLogSensorAdapter, Firmware selectedFirmware, BriveLiaV3SessionData session, bool isRestoringSession) {
-			string fileName = session.FileName;
-			Logger.Trace($"Uploading {fileName}..");
-			try {
-				await hapticLogSensorAdapter.UploadAndDecorate(selectedFirmware, session);
-				Logger.Trace($"{fileName} uploaded, deleting from memory. isRestoringSession?: {isRestoringSession}");
-			} catch (System.Exception) {
-				Logger.Trace($"{fileName} failed uploading, will be removed on next AppStart");
-				// The exception is rethrown, so one failed session ends the upload loop early.
-				throw;
-			}
-		}
+    public async Task Download(BriveLiaV3Model wearable)
+    {
+        try
+        {
+            // The device logs are cleared only after every log was written locally, so a failed
+            // write leaves them on the device for the next download.
+            var wearableLogs = await wearable.WearableDevice.Logs.GetWearableLogs();
 
-		private IEnumerable<BriveLiaV3Model> LoadAllSynchedV3BriveLiaModels() {
-			foreach (BriveLiaV3Model deviceModel in StudyState.Devices.OfType<BriveLiaV3Model>()) {
-				yield return deviceModel;
-			}
-		}
-		
-		private async Task DeleteSessionsThatFailedUploading(BriveLiaV3Model briveLiaModel) {
-			Logger.Info($"briveLiaModel.LocalSessions.Count {briveLiaModel.LocalSessions.Count}");
-			if (briveLiaModel.AllGardeVexessionData.Length == 0) {
-				return;
-			}
-			foreach (var localSession in briveLiaModel.LocalSessions) {
-				SensorDeviceSession sessionSensorData = await GetSensorDeviceSessionOrNull(briveLiaModel, localSession);
-				Logger.Info($"sessionSensorData State: {sessionSensorData == null} ");
-				if (sessionSensorData != null) {
-					Logger.Info($"sessionSensorData State: {sessionSensorData.State} {localSession.IsFaulty}");
-				}
-				// A local log is deleted when the server has no record of it, or its record is
-				// Faulty, ProcessingComplete or UploadCanceled.
-				if (sessionSensorData == null || sessionSensorData.State == SensorDeviceSession.States.Faulty || sessionSensorData.State == SensorDeviceSession.States.ProcessingComplete || sessionSensorData.State == SensorDeviceSession.States.UploadCanceled) {
-					Logger.Trace($"Deleting log {briveLiaModel.SessionLogFilePath(localSession)} due to uploading faulanydiner state");
-					File.Delete(briveLiaModel.SessionLogFilePath(localSession));
-				}
-			}
-		}
-		
-		public async Task UploadAllFaultyDeviceSessions(BriveLiaV3Model wearable) {
-			await UploadExecutionFlag.Reserve(async () => {
-				// The ongoing state is captured only when there is a current study session;
-				// otherwise the earlier static snapshot stays as it was.
-				StudySession currentStudySession = wearable.DetermineActivityAndProtocol();
-				if (currentStudySession != null) {
-					ongoingSession = GetOngoingSessionState(wearable);
-				}
-				await wearable.SessionsManager.CacheSessionsList();
-				await DeleteSessionsThatFailedUploading(wearable);
-				foreach (var session in wearable.AllGardeVexessionData) {
-					var sessionSensorData = await GetSensorDeviceSessionOrNull(wearable, session);
-					// Only sessions with no server record or a Faulty record are uploaded again
-					// here.
-					if (sessionSensorData == null || sessionSensorData.State == SensorDeviceSession.States.Faulty) {
-						Logger.Info($"Data: {JsonUtil.SerializeUnityFriendly(session.SessionData)}");
-						await UploadDeviceSessionLogsAndDecoratedDeviceSessionModel(wearable.HapticLogSensorAdapter, wearable.SelectedFirmware, session, false);
-					}
-				}
-				if (currentStudySession != null) {
-					Logger.Trace("Restoring session ...");
-					await RestorePeripheralState(wearable.HapticLogSensorAdapter, wearable.SelectedFirmware, ongoingSession, wearable.AllGardeVexessionData);
-				}
-			});
-		}
+            foreach (var log in wearableLogs)
+            {
+                log.MobileAppInfo = new MobileAppInfo
+                {
+                    Version = AppInfo.Version,
+                    PackageName = AppInfo.PackageName,
+                };
+                await Storage.Write(log, wearable.BravevanDeviceId);
+            }
+            
+            await wearable.WearableDevice.Logs.ClearWearableLogs();
+        }
+        catch (Exception e)
+        {
+            // Any failure is logged and tracked but not rethrown, so callers cannot tell a failed
+            // download from a successful one.
+            Logger.Error(e);
+            Analytics.TrackError(e);
+        }
+    }
 
-		private async Task<SensorDeviceSession> GetSensorDeviceSessionOrNull(BriveLiaV3Model model, BriveLiaV3SessionData session) {
-			var sessionId = model.UnityService.GetSessionIdFromFileName(session.FileName);
-			return await ActivityManager.GetSensorDeviceSessionFor(model, sessionId);
-		}
+    public async Task UploadV3Logs()
+    {
+        // Skips entirely when offline; stored logs stay on disk until a later call finds internet.
+        if (!HasLogsToUpload || !HasInternet)
+        {
+            return;
+        }
+        
+        foreach (var logFileId in Storage.FileContentIds)
+        {
+            foreach (var logFile in Storage.GetFiles(logFileId))
+            {
+                await Storage.GetFileStream(
+                    logFile, 
+                    stream => WearableLogsService.UploadV3Logs(stream));
 
-		// Store the current state of device after the last ongoing study session to avoid losing it
-		private static OngoingSessionState ongoingSession = new OngoingSessionState();
-
-		/// <summary>
-		/// Returns the current state of the device.
-		/// </summary><returns>
-		/// A OngoingSessionState containing information such as device's name, BravevanSessionId, LoggingState
-		/// </returns>
-		private OngoingSessionState GetOngoingSessionState(BriveLiaV3Model wearable) {
-			// GetOngoingSessionState requires a selected activity and protocol; if either is null
-			// this throws.
-			var peripheralIdentifier = wearable.UnityService.GetPeripheralName(wearable.HardwareId);
-			var bravevanDeviceSessionId = wearable.SessionsManager.GetOngoingSessionStateBravevanSessionId();
-			var oss = new OngoingSessionState {
-				OngoingFirmwareName = peripheralIdentifier,
-				BravevanSessionId = (int) bravevanDeviceSessionId,
-				SelectedActivity = StudyState.CurrentUserState.SelectedActivity.Id,
-				SelectedProtocol = StudyState.CurrentUserState.SelectedProtocol.Id
-			};
-			return oss;
-		}
-
-		private async Task RestorePeripheralState(HapticLogSensorAdapter hapticLogSensorAdapter, Firmware selectedFirmware, OngoingSessionState ongoingSessionState, BriveLiaV3SessionData[] allSessionData) {
-		}
-
-		private static async Task ToForeground() => await Device.InvokeOnMainThreadAsync(() => { });
-	}
+                // Each file is deleted only after its stream was handed to the upload; an
+                // exception stops the loop and keeps the remaining files.
+                await Storage.Delete(logFile);
+            }
+        }
+    }
 }
