@@ -16,6 +16,9 @@ using Bravevan.Xamarin.Adapters.GuidedAccess;
 using Ninject;
 using Plugin.CurrentActivity;
 
+// The group under which Bravevan.Xamarin's routing effects find the effects of this library.
+[assembly: Xamarin.Forms.ResolutionGroupName("Bravevan")]
+
 namespace Bravevan.Droid;
 
 public class BravevanDroidModule : BaseModule

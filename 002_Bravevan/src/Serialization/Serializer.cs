@@ -113,7 +113,7 @@ namespace Bravevan.Serialization
             }
         }
 
-        public static string ToJson(object objectToSerialize)
+        public static string ToJson(this object objectToSerialize)
         {
             // Uses the polymorphic settings, so member names keep their declared casing.
             return JsonConvert.SerializeObject(objectToSerialize, PolymorphicSerializerSettings);

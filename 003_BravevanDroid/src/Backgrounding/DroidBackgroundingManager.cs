@@ -39,26 +39,20 @@ namespace Bravevan.Droid.Backgrounding
             {
                 // Each of these three capabilities starts the service again. On a running service,
                 // StartService delivers another intent rather than creating a second instance.
-                case BackgroundingCapabilities.BackgroundHttpRequests:
+                case BackgroundingCapabilities.HttpRequests:
                     StartForegroundService();
                     return Task.CompletedTask;
 
-                case BackgroundingCapabilities.AccurateLocationUpdates:
+                case BackgroundingCapabilities.LocationApi:
                     throw new NotImplementedException();
 
-                case BackgroundingCapabilities.IBeacon:
-                    throw new NotImplementedException();
-
-                case BackgroundingCapabilities.BluetoothLEDevices:
+                case BackgroundingCapabilities.BluetoothCentral:
                     StartForegroundService();
                     return Task.CompletedTask;
 
-                case BackgroundingCapabilities.Bridge:
+                case BackgroundingCapabilities.FileTransfer:
                     StartForegroundService();
                     return Task.CompletedTask;
-
-                case BackgroundingCapabilities.AntWirelessDevices:
-                    throw new NotImplementedException();
 
                 default:
                     throw new NotImplementedException($"Unknown capability: {capability}!");
@@ -69,15 +63,15 @@ namespace Bravevan.Droid.Backgrounding
         {
             switch (capability)
             {
-                case BackgroundingCapabilities.BackgroundHttpRequests:
+                case BackgroundingCapabilities.HttpRequests:
                     {
                         // The service stops only when none of the three capabilities that start it
                         // is still enabled. This relies on EnabledCapabilities no longer holding
                         // the capability being disabled when this runs, or the check never passes.
                         var shallWeKillService =
-                            !EnabledCapabilities.Contains(BackgroundingCapabilities.Bridge) &&
-                            !EnabledCapabilities.Contains(BackgroundingCapabilities.BluetoothLEDevices) &&
-                            !EnabledCapabilities.Contains(BackgroundingCapabilities.BackgroundHttpRequests);;
+                            !EnabledCapabilities.Contains(BackgroundingCapabilities.FileTransfer) &&
+                            !EnabledCapabilities.Contains(BackgroundingCapabilities.BluetoothCentral) &&
+                            !EnabledCapabilities.Contains(BackgroundingCapabilities.HttpRequests);;
 
                         if (shallWeKillService)
                         {
@@ -87,20 +81,17 @@ namespace Bravevan.Droid.Backgrounding
                         return Task.CompletedTask;
                     }
 
-                case BackgroundingCapabilities.AccurateLocationUpdates:
+                case BackgroundingCapabilities.LocationApi:
                     throw new NotImplementedException();
 
-                case BackgroundingCapabilities.IBeacon:
-                    throw new NotImplementedException();
-
-                case BackgroundingCapabilities.BluetoothLEDevices:
+                case BackgroundingCapabilities.BluetoothCentral:
                     {
-                        // Same condition as for BackgroundHttpRequests, so disabling Bluetooth LE
+                        // Same condition as for HttpRequests, so disabling Bluetooth LE
                         // leaves the service running while HTTP or Bridge still needs it.
                         var shallWeKillService =
-                            !EnabledCapabilities.Contains(BackgroundingCapabilities.Bridge) &&
-                            !EnabledCapabilities.Contains(BackgroundingCapabilities.BluetoothLEDevices) &&
-                            !EnabledCapabilities.Contains(BackgroundingCapabilities.BackgroundHttpRequests);;
+                            !EnabledCapabilities.Contains(BackgroundingCapabilities.FileTransfer) &&
+                            !EnabledCapabilities.Contains(BackgroundingCapabilities.BluetoothCentral) &&
+                            !EnabledCapabilities.Contains(BackgroundingCapabilities.HttpRequests);;
 
                         if (shallWeKillService)
                         {
@@ -110,14 +101,14 @@ namespace Bravevan.Droid.Backgrounding
                         return Task.CompletedTask;
                     }
 
-                case BackgroundingCapabilities.Bridge:
+                case BackgroundingCapabilities.FileTransfer:
                     {
                         // Same condition again, so whichever of the three is disabled last is the
                         // one that stops the service.
                         var shallWeKillService =
-                            !EnabledCapabilities.Contains(BackgroundingCapabilities.Bridge) &&
-                            !EnabledCapabilities.Contains(BackgroundingCapabilities.BluetoothLEDevices) &&
-                            !EnabledCapabilities.Contains(BackgroundingCapabilities.BackgroundHttpRequests);;
+                            !EnabledCapabilities.Contains(BackgroundingCapabilities.FileTransfer) &&
+                            !EnabledCapabilities.Contains(BackgroundingCapabilities.BluetoothCentral) &&
+                            !EnabledCapabilities.Contains(BackgroundingCapabilities.HttpRequests);;
 
                         if (shallWeKillService)
                         {
@@ -126,9 +117,6 @@ namespace Bravevan.Droid.Backgrounding
 
                         return Task.CompletedTask;
                     }
-
-                case BackgroundingCapabilities.AntWirelessDevices:
-                    throw new NotImplementedException();
 
                 default:
                     throw new NotImplementedException($"Unknown capability: {capability}!");

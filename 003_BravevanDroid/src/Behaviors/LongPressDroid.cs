@@ -10,6 +10,8 @@ using View = Android.Views.View;
 // Bravevan
 using Xamarin = Bravevan.Xamarin;
 
+[assembly: global::Xamarin.Forms.ExportEffect(typeof(Bravevan.Droid.Behaviors.LongPressDroid), "LongPress")]
+
 namespace Bravevan.Droid.Behaviors
 {
     public class LongPressDroid : PlatformEffect

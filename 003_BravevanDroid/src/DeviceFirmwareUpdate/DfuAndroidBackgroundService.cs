@@ -10,6 +10,6 @@ namespace Bravevan.Droid.DeviceFirmwareUpdate
         /// <summary>
         /// The service's notifications target the type of the application context object.
         /// </summary>
-        protected override Class NotificationTarget => Class.FromType(Application.Context.GetType());
+        protected override Class NotificationTarget => Class.FromType(Android.App.Application.Context.GetType());
     }
 }

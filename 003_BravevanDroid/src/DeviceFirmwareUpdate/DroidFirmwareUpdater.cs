@@ -25,7 +25,7 @@ namespace Bravevan.Droid.DeviceFirmwareUpdate
         public DroidFirmwareUpdater()
         {
             // Registered once per instance and never unregistered here.
-            DfuServiceListenerHelper.RegisterLogListener(Application.Context, new DfuLogListener());
+            DfuServiceListenerHelper.RegisterLogListener(Android.App.Application.Context, new DfuLogListener());
         }
 
         public override FirmwareUpdateProcess Start(
@@ -57,12 +57,12 @@ namespace Bravevan.Droid.DeviceFirmwareUpdate
             var dfuProcess = new DroidFirmwareUpdateProcess();
             
             var progressListener = new DfuProgressListener(dfuProcess);
-            DfuServiceListenerHelper.RegisterProgressListener(Application.Context, progressListener);
+            DfuServiceListenerHelper.RegisterProgressListener(Android.App.Application.Context, progressListener);
             // Unregisters the listener however the task ends, so a finished process stops
             // receiving events.
             dfuProcess.FirmwareUpdateTask.ContinueWith(_ =>
             {
-                DfuServiceListenerHelper.UnregisterProgressListener(Application.Context, progressListener);
+                DfuServiceListenerHelper.UnregisterProgressListener(Android.App.Application.Context, progressListener);
             });
             
             return dfuProcess;
@@ -82,7 +82,7 @@ namespace Bravevan.Droid.DeviceFirmwareUpdate
         {
             // No URI is given, so the package is located by its path only.
             dfuService.SetZip(null, pathToLocalZip);
-            return dfuService.Start(Application.Context, Java.Lang.Class.FromType(typeof(DfuAndroidBackgroundService)));
+            return dfuService.Start(Android.App.Application.Context, Java.Lang.Class.FromType(typeof(DfuAndroidBackgroundService)));
         }
 
         private void AbortDfuOnCancellationRequested(DfuServiceController controller, CancellationToken abortToken)
@@ -99,7 +99,7 @@ namespace Bravevan.Droid.DeviceFirmwareUpdate
         private static void CheckPermissions(string pathToLocalZip)
         {
             var isReadExternalStoargeAccessGranted =
-                Application.Context.CheckSelfPermission(Manifest.Permission.ReadExternalStorage) ==
+                Android.App.Application.Context.CheckSelfPermission(Manifest.Permission.ReadExternalStorage) ==
                 Permission.Granted;
 
             var file = new File(pathToLocalZip);

@@ -6,6 +6,8 @@ using Bravevan.Xamarin.Effects;
 using Xamarin.Forms.Material.Android;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: global::Xamarin.Forms.ExportEffect(typeof(Bravevan.Droid.Effects.EntrySuggestionDroid), "EntrySuggestion")]
+
 namespace Bravevan.Droid.Effects
 {
     /// <summary>

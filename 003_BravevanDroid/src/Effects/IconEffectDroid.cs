@@ -4,6 +4,8 @@ using Android.Widget;
 using Bravevan.Xamarin.Effects;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: global::Xamarin.Forms.ExportEffect(typeof(Bravevan.Droid.Effects.IconEffectDroid), "IconEffect")]
+
 namespace Bravevan.Droid.Effects
 {
     /// <summary>

@@ -1,6 +1,8 @@
 using System;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: global::Xamarin.Forms.ExportEffect(typeof(Bravevan.Droid.Effects.NoDecorationEffectDroid), "NoDecorationEffect")]
+
 namespace Bravevan.Droid.Effects
 {
     /// <summary>

@@ -1,6 +1,8 @@
 using Android.Widget;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: global::Xamarin.Forms.ExportEffect(typeof(Bravevan.Droid.Effects.NoDefaultPaddingEffectDroid), "NoDefaultPaddingEffect")]
+
 namespace Bravevan.Droid.Effects
 {
     public class NoDefaultPaddingEffectDroid : PlatformEffect

@@ -4,6 +4,8 @@ using Android.Widget;
 using Xamarin.Forms.Material.Android;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: global::Xamarin.Forms.ExportEffect(typeof(Bravevan.Droid.Effects.NoFullScreenOnFocusDroid), "NoFullScreenOnFocus")]
+
 namespace Bravevan.Droid.Effects
 {
     /// <summary>

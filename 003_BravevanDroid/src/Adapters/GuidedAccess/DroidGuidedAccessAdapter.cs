@@ -10,7 +10,7 @@ namespace Bravevan.Droid.Adapters.GuidedAccess
     public class DroidGuidedAccessAdapter : Xamarin.Adapters.GuidedAccess.IGuidedAccessAdapter {
         private static readonly ILogger Logger = ILoggerFactory.ForClass("guided-access");
         
-        ActivityManager _activityManager = ActivityManager.FromContext(Application.Context);
+        ActivityManager _activityManager = ActivityManager.FromContext(Android.App.Application.Context);
         public bool IsGuidedAccessEnabled { get; set; }
         public event Action<bool> OnGuidedAccessChanged;
 

@@ -76,11 +76,27 @@ namespace Bravevan.Droid.Backgrounding.BackgroundHttpClient
             throw new Exception("Service not connected!");
         }
 
+        public Task<HttpResponseMessage> GetFile(string uri, Dictionary<string, string> headers = null, CancellationToken? ct = null)
+        {
+            if (IsActivated)
+                return BackgroundServiceBinder.Service.HttpClient.GetFile(uri, headers, ct);
+
+            throw new Exception("Service not connected!");
+        }
+
         public Task<HttpResponseMessage> Post(string uri, string body, Dictionary<string, string> headers = null, CancellationToken? ct = null)
         {
             Logger.TraceFn();
             if (IsActivated)
                 return BackgroundServiceBinder.Service.HttpClient.Post(uri, body, headers, ct);
+
+            throw new Exception("Service not connected!");
+        }
+
+        public Task<HttpResponseMessage> PostFile(string uri, System.IO.Stream fileStream, Dictionary<string, string> headers = null, CancellationToken? ct = null)
+        {
+            if (IsActivated)
+                return BackgroundServiceBinder.Service.HttpClient.PostFile(uri, fileStream, headers, ct);
 
             throw new Exception("Service not connected!");
         }

@@ -53,7 +53,7 @@ namespace Bravevan.Droid.Bluetooth.Managers
             };
             // autoConnect false makes a direct connection attempt instead of waiting for the
             // device in the background.
-            BluetoothGatt gatt = Device.DroidDevice.ConnectGatt(Application.Context, false, gattCallback);
+            BluetoothGatt gatt = Device.DroidDevice.ConnectGatt(Android.App.Application.Context, false, gattCallback);
 
             Device.DroidGatt = gatt;
             ConnectedDevices.Add(Device);

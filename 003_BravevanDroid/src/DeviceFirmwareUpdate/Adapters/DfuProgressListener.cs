@@ -65,7 +65,7 @@ namespace Bravevan.Droid.DeviceFirmwareUpdate.Adapters
 
         public override void OnDfuProcessStarted(string device)
         {
-            DfuProcess.Status = DfuProcessStatus.Started;
+            DfuProcess.Status = DfuProcessStatus.InProgress;
         }
 
         public override void OnDfuCompleted(string device)

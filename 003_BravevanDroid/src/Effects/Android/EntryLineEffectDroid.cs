@@ -6,6 +6,8 @@ using Bravevan.Xamarin.Effects.Android;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: global::Xamarin.Forms.ExportEffect(typeof(Bravevan.Droid.Effects.Android.EntryLineEffectDroid), "EntryLine")]
+
 namespace Bravevan.Droid.Effects.Android
 {
     /// <summary>

@@ -4,6 +4,8 @@ using Android.Widget;
 using Bravevan.Logging;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: global::Xamarin.Forms.ExportEffect(typeof(Bravevan.Droid.Effects.Labels.MultilinedJustifiedEffectDroid), "MultilinedJustified")]
+
 namespace Bravevan.Droid.Effects.Labels
 {
     /// <summary>
