@@ -6,30 +6,6 @@ using Java.Interop;
 namespace Com.Evralix.Ant.Channel
 {
     /// <summary>
-    /// Represents the interface com.evralix.ant.channel.IAntAdapterEventHandler.
-    /// </summary>
-    // Metadata.xml XPath interface reference: path="/api/package[@name='com.evralix.ant.channel']/interface[@name='IAntAdapterEventHandler']"
-    [Register ("com/evralix/ant/channel/IAntAdapterEventHandler", "", "Com.Evralix.Ant.Channel.IAntAdapterEventHandlerInvoker")]
-    partial interface IAntAdapterEventHandler : IJavaObject {
-
-        // Metadata.xml XPath method reference: path="/api/package[@name='com.evralix.ant.channel']/interface[@name='IAntAdapterEventHandler']/method[@name='onBackgroundScanStateChange' and count(parameter)=1 and parameter[1][@type='com.evralix.ant.channel.BackgroundScanState']]"
-        [Register ("onBackgroundScanStateChange", "(Lcom/evralix/ant/channel/BackgroundScanState;)V", "GetOnBackgroundScanStateChange_Lcom_evralix_ant_channel_BackgroundScanState_Handler:Com.Evralix.Ant.Channel.IAntAdapterEventHandlerInvoker, AntPlusLibrary.Droid")]
-        void OnBackgroundScanStateChange (global::Com.Evralix.Ant.Channel.BackgroundScanState? p0);
-
-        // Metadata.xml XPath method reference: path="/api/package[@name='com.evralix.ant.channel']/interface[@name='IAntAdapterEventHandler']/method[@name='onBurstStateChange' and count(parameter)=1 and parameter[1][@type='com.evralix.ant.channel.BurstState']]"
-        [Register ("onBurstStateChange", "(Lcom/evralix/ant/channel/BurstState;)V", "GetOnBurstStateChange_Lcom_evralix_ant_channel_BurstState_Handler:Com.Evralix.Ant.Channel.IAntAdapterEventHandlerInvoker, AntPlusLibrary.Droid")]
-        void OnBurstStateChange (global::Com.Evralix.Ant.Channel.BurstState? p0);
-
-        // Metadata.xml XPath method reference: path="/api/package[@name='com.evralix.ant.channel']/interface[@name='IAntAdapterEventHandler']/method[@name='onEventBufferSettingsChange' and count(parameter)=1 and parameter[1][@type='com.evralix.ant.channel.EventBufferSettings']]"
-        [Register ("onEventBufferSettingsChange", "(Lcom/evralix/ant/channel/EventBufferSettings;)V", "GetOnEventBufferSettingsChange_Lcom_evralix_ant_channel_EventBufferSettings_Handler:Com.Evralix.Ant.Channel.IAntAdapterEventHandlerInvoker, AntPlusLibrary.Droid")]
-        void OnEventBufferSettingsChange (global::Com.Evralix.Ant.Channel.EventBufferSettings? p0);
-
-        // Metadata.xml XPath method reference: path="/api/package[@name='com.evralix.ant.channel']/interface[@name='IAntAdapterEventHandler']/method[@name='onLibConfigChange' and count(parameter)=1 and parameter[1][@type='com.evralix.ant.message.LibConfig']]"
-        [Register ("onLibConfigChange", "(Lcom/evralix/ant/message/LibConfig;)V", "GetOnLibConfigChange_Lcom_evralix_ant_message_LibConfig_Handler:Com.Evralix.Ant.Channel.IAntAdapterEventHandlerInvoker, AntPlusLibrary.Droid")]
-        void OnLibConfigChange (global::Com.Evralix.Ant.Message.LibConfig? p0);
-    }
-
-    /// <summary>
     /// Managed proxy for a Java object that implements the interface, used when such an object
     /// reaches managed code. Calls on it are forwarded to Java through JNI.
     /// </summary>

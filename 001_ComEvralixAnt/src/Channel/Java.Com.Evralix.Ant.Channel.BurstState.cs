@@ -10,7 +10,7 @@ namespace Com.Evralix.Ant.Channel
 	/// callable wrapper from being generated, so this name must match the real Java class exactly.
 	/// </summary>
 	[global::Android.Runtime.RegisterAttribute ("com/evralix/ant/channel/BurstState", DoNotGenerateAcw=true)]
-	public sealed class BurstState : global::Java.Lang.Object, global::Android.OS.IParcelable
+	public sealed unsafe class BurstState : global::Java.Lang.Object, global::Android.OS.IParcelable
 	{
 		[global::Android.Runtime.RegisterAttribute ("CREATOR")]
 		public static global::Android.OS.IParcelableCreator? Creator {

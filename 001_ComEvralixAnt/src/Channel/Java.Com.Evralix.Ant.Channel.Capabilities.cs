@@ -11,7 +11,7 @@ namespace Com.Evralix.Ant.Channel
 	/// HasCapabilities or NumberOfCapabilities.
 	/// </summary>
 	[global::Android.Runtime.RegisterAttribute ("com/evralix/ant/channel/Capabilities", DoNotGenerateAcw=true)]
-	public sealed class Capabilities : global::Java.Lang.Object, global::Android.OS.IParcelable
+	public sealed unsafe class Capabilities : global::Java.Lang.Object, global::Android.OS.IParcelable
 	{
 		[global::Android.Runtime.RegisterAttribute ("CREATOR")]
 		public static global::Android.OS.IParcelableCreator? Creator {

@@ -7,7 +7,7 @@ namespace Com.Evralix.Ant.Channel
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.evralix.ant.channel']/class[@name='ChannelNotAvailableException']"
 	[global::Android.Runtime.RegisterAttribute ("com/evralix/ant/channel/ChannelNotAvailableException", DoNotGenerateAcw=true)]
-	public sealed class ChannelNotAvailableException : global::Java.Lang.Exception, global::Android.OS.IParcelable
+	public sealed unsafe class ChannelNotAvailableException : global::Java.Lang.Exception, global::Android.OS.IParcelable
 	{
 
 		/// <summary>

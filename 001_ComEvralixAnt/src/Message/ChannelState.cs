@@ -6,7 +6,7 @@ using Java.Interop;
 namespace Com.Evralix.Ant.Message {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.evralix.ant.message']/class[@name='ChannelState']"
 	[global::Android.Runtime.Register ("com/evralix/ant/message/ChannelState", DoNotGenerateAcw=true)]
-	public sealed class ChannelState : global::Java.Lang.Enum {
+	public sealed unsafe class ChannelState : global::Java.Lang.Enum {
 		/// <summary>
 		/// Wraps a Java enum. The class is sealed and its constructor internal, so instances come
 		/// only from Java: the static fields, ValueOf, Values and Create.

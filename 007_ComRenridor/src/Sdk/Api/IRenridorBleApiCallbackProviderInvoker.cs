@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Renridor.Sdk.Api
 {
@@ -441,7 +442,7 @@ namespace Com.Renridor.Sdk.Api
 			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			// The Java Set is surfaced as a collection of DeviceStreamingFeature. Its handle stays
 			// borrowed from the caller and is not released here.
-			global::System.Collections.Generic.ICollection<global::RenridorBleApi.DeviceStreamingFeature>? p1 = global::Android.Runtime.JavaSet<global::RenridorBleApi.DeviceStreamingFeature>.FromJniHandle (native_p1, JniHandleOwnership.DoNotTransfer)!;
+			global::System.Collections.Generic.ICollection<global::Com.Renridor.Sdk.Api.RenridorBleApi.DeviceStreamingFeature>? p1 = global::Android.Runtime.JavaSet<global::Com.Renridor.Sdk.Api.RenridorBleApi.DeviceStreamingFeature>.FromJniHandle (native_p1, JniHandleOwnership.DoNotTransfer)!;
 			__this.StreamingFeaturesReady (p0!, p1!);
 		}
 #pragma warning restore 0169
@@ -451,14 +452,14 @@ namespace Com.Renridor.Sdk.Api
 		/// The managed collection must hold DeviceStreamingFeature values so it can be turned into
 		/// a Java Set matching the Ljava/util/Set; signature.
 		/// </summary>
-		public unsafe void StreamingFeaturesReady (string p0, global::System.Collections.Generic.ICollection<global::RenridorBleApi.DeviceStreamingFeature> p1)
+		public unsafe void StreamingFeaturesReady (string p0, global::System.Collections.Generic.ICollection<global::Com.Renridor.Sdk.Api.RenridorBleApi.DeviceStreamingFeature> p1)
 		{
 			if (id_streamingFeaturesReady_Ljava_lang_String_Ljava_util_Set_ == IntPtr.Zero)
 				id_streamingFeaturesReady_Ljava_lang_String_Ljava_util_Set_ = JNIEnv.GetMethodID (class_ref, "streamingFeaturesReady", "(Ljava/lang/String;Ljava/util/Set;)V");
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			// ToLocalJniHandle yields a local reference that this method owns, so it is deleted
 			// together with the string once the Java call returns.
-			IntPtr native_p1 = global::Android.Runtime.JavaSet<global::RenridorBleApi.DeviceStreamingFeature>.ToLocalJniHandle (p1);
+			IntPtr native_p1 = global::Android.Runtime.JavaSet<global::Com.Renridor.Sdk.Api.RenridorBleApi.DeviceStreamingFeature>.ToLocalJniHandle (p1);
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (native_p0);
 			__args [1] = new JValue (native_p1);

@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Renridor.Androidcommunications.Api.Ble.Exceptions {
 	[global::Android.Runtime.Register ("com/renridor/androidcommunications/api/ble/exceptions/BleTimeout", DoNotGenerateAcw=true)]

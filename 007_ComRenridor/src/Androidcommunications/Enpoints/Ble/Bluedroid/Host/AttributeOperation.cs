@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Renridor.Androidcommunications.Enpoints.Ble.Bluedroid.Host {
 	[global::Android.Runtime.Register ("com/renridor/androidcommunications/enpoints/ble/bluedroid/host/AttributeOperation", DoNotGenerateAcw=true)]

@@ -4,11 +4,8 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Com.Renridor.Androidcommunications.Api.Ble.Model.Gatt.Client {
-	[global::Android.Runtime.Register ("com/renridor/androidcommunications/api/ble/model/gatt/client/BlePMDClient", DoNotGenerateAcw=true)]
-	public partial class BlePMDClient : global::Com.Renridor.Androidcommunications.Api.Ble.Model.Gatt.Client.BleGattBase {
-		[global::Android.Runtime.Register ("com/renridor/androidcommunications/api/ble/model/gatt/client/BlePMDClient$EcgData", DoNotGenerateAcw=true)]
+	public partial class BlePMDClient : global::Com.Renridor.Androidcommunications.Api.Ble.Model.Gatt.BleGattBase {
 		public partial class EcgData : global::Java.Lang.Object {
-			[global::Android.Runtime.Register ("com/renridor/androidcommunications/api/ble/model/gatt/client/BlePMDClient$EcgData$EcgSample", DoNotGenerateAcw=true)]
 			public partial class EcgSample : global::Java.Lang.Object {
 				[global::Android.Runtime.Register ("type")]
 				public global::Com.Renridor.Androidcommunications.Api.Ble.Model.Gatt.Client.BlePMDClient.PmdEcgDataType Type {

@@ -4,15 +4,13 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Com.Renridor.Androidcommunications.Api.Ble.Model.Gatt.Client {
-	[global::Android.Runtime.Register ("com/renridor/androidcommunications/api/ble/model/gatt/client/BlePMDClient", DoNotGenerateAcw=true)]
-	public partial class BlePMDClient : global::Com.Renridor.Androidcommunications.Api.Ble.Model.Gatt.Client.BleGattBase {
+	public partial class BlePMDClient : global::Com.Renridor.Androidcommunications.Api.Ble.Model.Gatt.BleGattBase {
 
 		/// <summary>
 		/// The protocol response packet's uint16 value can represent response code of the protocol and by this class
 		/// convert it to <see cref="Com.Renridor.Androidcommunications.Api.Ble.Model.Gatt.Client.BlePMDClient.PmdControlPointResponse.PmdControlPointResponseCode"/>.
 		/// In the protocol this is error_code type  <see cref="Com.Renridor.Androidcommunications.Api.Ble.Model.Gatt.Client.BlePMDClient.PmdControlPointResponse.PmdControlPointResponseCode"/> 
 		/// </summary>
-		[global::Android.Runtime.Register ("com/renridor/androidcommunications/api/ble/model/gatt/client/BlePMDClient$PmdControlPointResponse", DoNotGenerateAcw=true)]
 		public partial class PmdControlPointResponse : global::Java.Lang.Object {
 
 			// Metadata.xml XPath class reference: path="/api/package[@name='com.renridor.androidcommunications.api.ble.model.gatt.client']/class[@name='BlePMDClient.PmdControlPointResponse']"
@@ -578,6 +576,18 @@ namespace Com.Renridor.Androidcommunications.Api.Ble.Model.Gatt.Client {
 			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 				get { return _members; }
 			}
+
+			protected override IntPtr ThresholdClass {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			protected override global::System.Type ThresholdType {
+				get { return _members.ManagedPeerType; }
+			}
+
+			internal PmdMeasurementType (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+			static readonly JniPeerMembers _members = new XAPeerMembers ("com/renridor/androidcommunications/api/ble/model/gatt/client/BlePMDClient$PmdMeasurementType", typeof (PmdMeasurementType));
 		}
 	}
 }

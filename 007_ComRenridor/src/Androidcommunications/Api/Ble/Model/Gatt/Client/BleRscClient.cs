@@ -9,7 +9,7 @@ using ReactiveX.RxJava3.Core;
 namespace Com.Renridor.Androidcommunications.Api.Ble.Model.Gatt.Client
 {
 	[Register("com/renridor/androidcommunications/api/ble/model/gatt/client/BleRscClient", DoNotGenerateAcw = true)]
-	public class BleRscClient : BleGattBase
+	public unsafe class BleRscClient : BleGattBase
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers("com/renridor/androidcommunications/api/ble/model/gatt/client/BleRscClient", typeof(BleRscClient));
 

@@ -12,7 +12,7 @@ namespace Com.Renridor.Androidcommunications.Api.Ble.Model.Gatt.Client {
 	 * - PMD Data point for notification stream.
 	 * <br></br>
 	 */
-	public partial class BlePMDClient : global::Com.Renridor.Androidcommunications.Api.Ble.Model.Gatt.Client.BleGattBase {
+	public partial class BlePMDClient : global::Com.Renridor.Androidcommunications.Api.Ble.Model.Gatt.BleGattBase {
 		/// <summary>
 		/// Every id in this class is resolved against this Java class name. Renaming or moving the
 		/// Java class breaks lookups at run time.

@@ -1,0 +1,40 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Evralix.Ant.Message {
+
+	// Metadata.xml XPath enum reference: path="/api/package[@name='com.evralix.ant.message']/enum[@name='HighPrioritySearchTimeout']"
+	[global::Android.Runtime.Register ("com/evralix/ant/message/HighPrioritySearchTimeout", DoNotGenerateAcw=true)]
+	public sealed class HighPrioritySearchTimeout : global::Java.Lang.Enum {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/evralix/ant/message/HighPrioritySearchTimeout", typeof (HighPrioritySearchTimeout));
+
+		internal static new IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal HighPrioritySearchTimeout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}
