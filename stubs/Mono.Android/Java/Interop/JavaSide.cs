@@ -146,7 +146,7 @@ namespace Java.Interop
             var jniName = ClassNameOf(target);
             if (jniName != null)
             {
-                var bound = type.Assembly.GetTypes().FirstOrDefault(t => type.IsAssignableFrom(t) && RegisteredName(t) == jniName);
+                var bound = BoundTypes(jniName).Where(type.IsAssignableFrom).OrderBy(t => t.IsAbstract || t.IsInterface).FirstOrDefault();
                 if (bound != null)
                     type = bound;
             }
@@ -164,6 +164,30 @@ namespace Java.Interop
             => type.GetCustomAttributes(typeof(RegisterAttribute), false).Cast<RegisterAttribute>().FirstOrDefault()?.Name;
 
         /// <summary>
+        /// The managed types bound to a Java class, in every loaded assembly that binds Java (as Mono.Android's type map).
+        /// </summary>
+        private static IEnumerable<Type> BoundTypes(string jniName)
+        {
+            var assemblies = AppDomain.CurrentDomain.GetAssemblies();
+            lock (TypeMapLock)
+            {
+                if (TypeMapAssemblies != assemblies.Length)
+                {
+                    var self = typeof(JavaSide).Assembly;
+                    TypeMap = assemblies.Where(a => a == self || a.GetReferencedAssemblies().Any(r => r.Name == self.GetName().Name))
+                        .SelectMany(a => a.GetTypes()).Where(t => t.IsDefined(typeof(RegisterAttribute), false))
+                        .ToLookup(RegisteredName);
+                    TypeMapAssemblies = assemblies.Length;
+                }
+                return TypeMap[jniName];
+            }
+        }
+
+        private static readonly object TypeMapLock = new object();
+        private static ILookup<string, Type> TypeMap;
+        private static int TypeMapAssemblies;
+
+        /// <summary>
         /// The JNI class name of a Java-side object.
         /// </summary>
         public static string ClassNameOf(object target)
@@ -176,6 +200,8 @@ namespace Java.Interop
                     return "java/lang/String";
                 case JavaEnumConstant constant:
                     return constant.JniClass;
+                case JavaException exception:
+                    return exception.JniClass;
                 case IJavaPeerable peer:
                     return RegisteredName(peer.GetType()) ?? "java/lang/Object";
                 default:
@@ -199,7 +225,7 @@ namespace Java.Interop
             var parameters = JniSignature.Parameters(signature);
             foreach (var ctor in fake.GetConstructors())
                 if (Fits(ctor.GetParameters(), parameters))
-                    return ctor.Invoke(Convert(ctor.GetParameters(), rawArgs));
+                    return Run(() => ctor.Invoke(Convert(ctor.GetParameters(), rawArgs)));
             throw new MissingMethodException(jniName, "<init>" + signature);
         }
 
@@ -219,7 +245,7 @@ namespace Java.Interop
             var flags = BindingFlags.Public | (isStatic ? BindingFlags.Static : BindingFlags.Instance);
             foreach (var method in type.GetMethods(flags))
                 if (method.Name == name && Fits(method.GetParameters(), parameters))
-                    return method.Invoke(target, Convert(method.GetParameters(), rawArgs));
+                    return Run(() => method.Invoke(target, Convert(method.GetParameters(), rawArgs)));
             if (name == "toString" && parameters.Length == 0 && !isStatic)
                 return target.ToString();
             if (name == "hashCode" && parameters.Length == 0 && !isStatic)
@@ -228,6 +254,68 @@ namespace Java.Interop
                 return Equals(target, Target((IntPtr)rawArgs[0]));
             return null;
         }
+
+        /// <summary>
+        /// A call that the Java side makes on one of its objects: a fake's member of that name, or the method of a
+        /// managed peer (a managed object that is its own Java object) that is bound to that Java method. Arguments
+        /// and result are Java-side objects (fakes, strings, arrays, boxed primitives, peers).
+        /// </summary>
+        public static object Call(object target, string encodedMember, params object[] args)
+        {
+            var rawArgs = args.Select(ToJni).ToArray();
+            if (!(target is IJavaPeerable peer))
+                return Invoke(target, ClassNameOf(target), encodedMember, rawArgs);
+            var dot = encodedMember.IndexOf('.');
+            var method = PeerMethod(peer.GetType(), encodedMember.Substring(0, dot), encodedMember.Substring(dot + 1));
+            if (method == null)
+                throw new MissingMethodException(peer.GetType().FullName, encodedMember);
+            var result = Run(() => method.Invoke(peer, Convert(method.GetParameters(), rawArgs)));
+            return result is IJavaObject java ? Target(java.Handle) : result;
+        }
+
+        private static readonly ConcurrentDictionary<(Type, string), MethodInfo> PeerMethods = new ConcurrentDictionary<(Type, string), MethodInfo>();
+
+        /// <summary>
+        /// The managed method that a Java method reaches on a peer: the one its binding registers for that name and
+        /// signature (on the peer's class, a base class or an interface), else the one named as C# names it.
+        /// </summary>
+        private static MethodInfo PeerMethod(Type type, string name, string signature)
+            => PeerMethods.GetOrAdd((type, name + "." + signature), _ =>
+            {
+                var flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+                for (var t = type; t != null; t = t.BaseType)
+                    foreach (var method in t.GetMethods(flags).Concat(t.GetInterfaces().SelectMany(i => i.GetMethods())))
+                        if (method.GetCustomAttribute<RegisterAttribute>() is RegisterAttribute register && register.Name == name && register.Signature == signature)
+                            return method;
+                var csName = char.ToUpperInvariant(name[0]) + name.Substring(1);
+                var count = JniSignature.Parameters(signature).Length;
+                return type.GetMethods().FirstOrDefault(m => m.Name == csName && m.GetParameters().Length == count);
+            });
+
+        /// <summary>
+        /// Runs a reflected member; what it throws reaches the caller as itself, a Java-side exception as the managed
+        /// peer of its Java class (as a Java exception does through JNI).
+        /// </summary>
+        private static object Run(Func<object> member)
+        {
+            try
+            {
+                return member();
+            }
+            catch (TargetInvocationException e) when (e.InnerException != null)
+            {
+                if (e.InnerException is JavaException java)
+                    throw (System.Exception)GetPeer(HandleOf(java), typeof(Java.Lang.Throwable));
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// A constant of a Java enum, the same object as its static field gives.
+        /// </summary>
+        public static object EnumConstant(string jniClass, string name)
+            => StaticValues.GetOrAdd(jniClass + "." + name, _ => new JavaEnumConstant(jniClass, name));
 
         /// <summary>
         /// A Java field of an object, or a static one of a class. An unknown static field whose type is its own class
@@ -252,7 +340,7 @@ namespace Java.Interop
                 if (StaticValues.TryGetValue(jniClass + "." + name, out var value))
                     return value;
                 if (fieldType == "L" + jniClass + ";")
-                    return StaticValues.GetOrAdd(jniClass + "." + name, _ => new JavaEnumConstant(jniClass, name));
+                    return EnumConstant(jniClass, name);
             }
             else if (target is IJavaPeerable && StaticValues.TryGetValue(HandleOf(target) + "." + name, out var own))
                 return own;
@@ -308,7 +396,29 @@ namespace Java.Interop
                 return target;
             if (typeof(IJavaPeerable).IsAssignableFrom(type) || type.IsInterface && typeof(IJavaObject).IsAssignableFrom(type))
                 return GetPeer(handle, type);
+            if (target is IEnumerable && CollectionWrapper(type, target) is Type wrapper)
+                return wrapper.GetMethod("FromJniHandle").Invoke(null, new object[] { handle, JniHandleOwnership.DoNotTransfer });
             return target;
+        }
+
+        /// <summary>
+        /// The wrapper that hands a Java array, list, set or map to managed code as the collection type asked for.
+        /// </summary>
+        private static Type CollectionWrapper(Type type, object target)
+        {
+            if (type.IsArray)
+                return typeof(JavaArray<>).MakeGenericType(type.GetElementType());
+            if (!type.IsGenericType)
+                return type == typeof(IDictionary) ? typeof(JavaDictionary) : type == typeof(IList) ? typeof(JavaList) : type == typeof(ICollection) ? typeof(JavaSet) : null;
+            var definition = type.GetGenericTypeDefinition();
+            var arguments = type.GetGenericArguments();
+            if (definition == typeof(IDictionary<,>))
+                return typeof(JavaDictionary<,>).MakeGenericType(arguments);
+            if (definition == typeof(ICollection<>) && !(target is IList))
+                return typeof(JavaSet<>).MakeGenericType(arguments);
+            if (definition == typeof(IList<>) || definition == typeof(ICollection<>) || definition == typeof(IEnumerable<>))
+                return typeof(JavaList<>).MakeGenericType(arguments);
+            return null;
         }
 
         /// <summary>
@@ -368,6 +478,20 @@ namespace Java.Interop
         public string name() => Name;
 
         public override string ToString() => Name;
+    }
+
+    /// <summary>
+    /// An exception of the Java side, of a Java class: thrown by a fake, or handed to a Java error callback.
+    /// </summary>
+    public class JavaException : System.Exception
+    {
+        public JavaException(string jniClass, string message) : base(message) => JniClass = jniClass;
+
+        public string JniClass { get; }
+
+        public string getMessage() => Message;
+
+        public override string ToString() => JniClass.Replace('/', '.') + ": " + Message;
     }
 
     internal static class JniSignature
