@@ -19,25 +19,25 @@ namespace Bravevan.Droid.BikePowerMeter.Serialization {
         }
         /// <summary>
         /// Maps the 16-bit manufacturer ID to a supported maker; any ID not listed here yields
-        /// Invalid.
+        /// Unknown.
         /// </summary>
         public static SupportedManufacturers GetManufacturer(ManufacturersIdentification manufacturerData) {
-            SupportedManufacturers manufacturer = SupportedManufacturers.Invalid;
+            SupportedManufacturers manufacturer = SupportedManufacturers.Unknown;
             switch (manufacturerData.ManufacturerID) {
                 case 9:
-                manufacturer = SupportedManufacturers.ANTPlus;
+                manufacturer = SupportedManufacturers.Saris;
                 break;
 
                 case 89:
-                manufacturer = SupportedManufacturers.PowerTap;
+                manufacturer = SupportedManufacturers.Tacx;
                 break;
 
                 case 32:
-                manufacturer = SupportedManufacturers.SRM;
+                manufacturer = SupportedManufacturers.WahooFitness;
                 break;
 
                 case 263:
-                manufacturer = SupportedManufacturers.Favero;
+                manufacturer = SupportedManufacturers.Assioma;
                 break;
             }
             

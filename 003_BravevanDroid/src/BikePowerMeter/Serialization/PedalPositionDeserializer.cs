@@ -30,15 +30,15 @@ namespace Bravevan.Droid.BikePowerMeter.Serialization {
 
             switch (bitMask)
             {
-                case 0: return RiderPositions.Standing0;
-                case 1: return RiderPositions.Seated1;
-                case 2: return RiderPositions.Standing2;
-                case 3: return RiderPositions.Unknown3;
+                case 0: return RiderPositions.SeatedOrNa;
+                case 1: return RiderPositions.TransitionToSeated;
+                case 2: return RiderPositions.Standing;
+                case 3: return RiderPositions.TransitionToStanding;
             }
 
             // Never reached, since a two-bit value always matches a case; it only satisfies the
             // compiler.
-            return RiderPositions.Standing0;
+            return RiderPositions.SeatedOrNa;
         }
 
         private static int? DeserializePCO(byte pcoValue)

@@ -34,9 +34,9 @@ namespace Bravevan.Droid.BikePowerMeter.Serialization {
             // Top bit 0 maps to left, 1 maps to right. 0x32 gives left at 50, 0xB2 gives right at
             // 50.
             if (powerPercentageByte >> 7 == 0x00) {
-                return SensorPosition.left;
+                return SensorPosition.Left;
             } 
-            return SensorPosition.right;
+            return SensorPosition.Right;
         }
     }
 }

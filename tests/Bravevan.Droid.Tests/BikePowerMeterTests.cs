@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Bravevan.BikePowerMeter;
+using Bravevan.BikePowerMeter.Entities;
+using Bravevan.BikePowerMeter.Entities.Data.BikePower;
+using Bravevan.DependencyInjection;
+using Bravevan.Droid.BikePowerMeter;
+using Bravevan.Tests;
+using JavaSideFakes.Ant;
+using Xunit;
+
+namespace Bravevan.Droid.Tests
+{
+    /// <summary>
+    /// The ANT+ power meter adapter as the Android layer binds it, over the ANT Radio Service's Java side with a power
+    /// meter in range.
+    /// </summary>
+    [Collection(nameof(CoreModules))]
+    public class BikePowerMeterTests
+    {
+        private readonly IBikePowerMeterAdapter Adapter;
+
+        public BikePowerMeterTests()
+        {
+            if (!Injector.IsLoaded<BikePowerMeterDroidModule>())
+                Injector.LoadModule(new BikePowerMeterDroidModule(Android.App.Application.Context));
+            Adapter = Injector.Get<IBikePowerMeterAdapter>();
+        }
+
+        /// <summary>
+        /// A standard power page: event count 1, 50 % on the left pedal, 90 rpm, accumulated power 10000 W, 250 W now.
+        /// </summary>
+        private static void SendStandardPower(AntDevice powerMeter) => powerMeter.Broadcast(0x10, 0x01, 0x32, 0x5A, 0x10, 0x27, 0xFA, 0x00);
+
+        [Fact]
+        public async Task FindsAPowerMeterOnAScanAndReadsItsStandardPower()
+        {
+            var powerMeter = AntRadio.Install().AddDevice(4711);
+            using var controller = await Adapter.Start();
+
+            var found = new List<DeviceInfo>();
+            using (var scan = controller.ScanForDevices())
+            using (scan.Subscribe(found.Add))
+                SendStandardPower(powerMeter);
+            Assert.Equal(4711, found.Single().DeviceId);
+
+            using var meter = controller.Connect(found.Single());
+            var power = new List<StandardPower>();
+            using (meter.OnStandardPowerData().Subscribe(power.Add))
+                SendStandardPower(powerMeter);
+
+            Assert.Equal(BikePowerMeterConnectionStates.Connected, meter.ConnectionState);
+            Assert.Equal(250, power.Single().InstantaneousPower);
+            Assert.Equal(90, power.Single().InstantaneousCadence);
+            Assert.Equal(50, power.Single().TotalPowerPercentage);
+            Assert.Equal(SensorPosition.Left, power.Single().Position);
+        }
+
+        [Fact]
+        public async Task CyclingDynamicsAreAskedForWithAcknowledgedCommandsAndRaiseTheChannelRate()
+        {
+            var radio = AntRadio.Install();
+            var powerMeter = radio.AddDevice(4712);
+            var commands = new List<byte[]>();
+            powerMeter.OnAcknowledgedData += command =>
+            {
+                commands.Add(command);
+                // A request for a page (0x46) is answered with the page asked for.
+                if (command[0] == 0x46)
+                    powerMeter.Broadcast(command[6], 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF);
+            };
+            using var controller = await Adapter.Start();
+            using var meter = controller.Connect(new DeviceInfo(4712));
+            SendStandardPower(powerMeter);
+
+            await meter.EnableCyclingDynamics();
+
+            Assert.Equal(new byte[] { 0x46, 0x02 }, commands.Select(c => c[0]));
+            Assert.Equal(4096 - 5, radio.AcquiredChannels.Single().Period);
+        }
+
+        [Fact]
+        public async Task ASearchEventPutsTheMeterBackToSearchingUntilItsNextPage()
+        {
+            var radio = AntRadio.Install();
+            var powerMeter = radio.AddDevice(4713);
+            using var controller = await Adapter.Start();
+            using var meter = controller.Connect(new DeviceInfo(4713));
+            var states = new List<BikePowerMeterConnectionStates>();
+            meter.OnConnectionStateChanged += states.Add;
+
+            SendStandardPower(powerMeter);
+            radio.AcquiredChannels.Single().SendEvent("RX_FAIL_GO_TO_SEARCH");
+            SendStandardPower(powerMeter);
+
+            Assert.Equal(new[] { BikePowerMeterConnectionStates.Connected, BikePowerMeterConnectionStates.Searching, BikePowerMeterConnectionStates.Connected }, states);
+        }
+
+        [Fact]
+        public async Task StartFailsWithoutTheAntRadioService()
+        {
+            AntRadio.Uninstall();
+
+            var error = await Assert.ThrowsAsync<Exception>(() => Adapter.Start());
+
+            Assert.Contains("ANT Radio Service is installed", error.Message);
+        }
+    }
+}
