@@ -89,11 +89,18 @@ namespace Android.Content
         {
             PackageName = context?.PackageName ?? ActivityThread.PackageName;
             Type = type;
+            ClassName = type.FullName;
+        }
+
+        public ComponentName(string pkg, string cls)
+        {
+            PackageName = pkg;
+            ClassName = cls;
         }
 
         public string PackageName { get; }
 
-        public string ClassName => Type.FullName;
+        public string ClassName { get; }
 
         internal Type Type { get; }
     }
