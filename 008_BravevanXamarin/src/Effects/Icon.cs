@@ -4,12 +4,13 @@ using Xamarin.Forms;
 namespace Bravevan.Xamarin.Effects
 {
     /// <summary>
-    /// The tint of an image. Setting it adds an IconEffect unless the image has one already.
+    /// The tint of an image. Setting it, to White as well as the default, adds an IconEffect unless the image has one
+    /// already.
     /// </summary>
     public static class Icon
     {
         public static readonly BindableProperty ColorProperty = BindableProperty.CreateAttached(
-            "Color", typeof(Color), typeof(Icon), Color.White, propertyChanged: (bindable, _, __) => AddIconEffect(bindable));
+            "Color", typeof(Color), typeof(Icon), Color.White, coerceValue: (bindable, value) => { AddIconEffect(bindable); return value; });
 
         public static Color GetColor(BindableObject view) => (Color)view.GetValue(ColorProperty);
 
