@@ -5,9 +5,9 @@ using ReactiveX.RxJava3.Functions;
 namespace Bravevan.Xamarin.RenridorSdk.Droid
 {
     /// <summary>
-    /// Holds a .NET function meant to serve as an RxJava mapping function.
+    /// Wraps a .NET function as an RxJava mapping function.
     /// </summary>
-    public class RxFunction<T> : Java.Lang.Object, IFunction
+    public class RxFunction<T> : Java.Lang.Object, IFunction where T : class, IJavaObject
     {
         readonly Func<T, Java.Lang.Object> Callback;
 
@@ -15,5 +15,7 @@ namespace Bravevan.Xamarin.RenridorSdk.Droid
         {
             Callback = function;
         }
+
+        public Java.Lang.Object Apply(Java.Lang.Object p0) => Callback(p0.JavaCast<T>());
     }
 }

@@ -183,7 +183,7 @@ namespace JavaSideFakes.Renridor
         /// One value of the Device Information service, by its characteristic's UUID.
         /// </summary>
         public void SendDeviceInformation(string uuid, string value)
-            => ConnectedTo?.Callback("disInformationReceived.(Ljava/lang/String;Ljava/util/UUID;Ljava/lang/String;)V", DeviceId, new UUID(uuid), value);
+            => ConnectedTo?.Callback("disInformationReceived.(Ljava/lang/String;Ljava/util/UUID;Ljava/lang/String;)V", DeviceId, Java.Util.UUID.FromString(uuid), value);
 
         /// <summary>
         /// ECG samples in microvolts, to the ECG streams under way.
@@ -647,15 +647,5 @@ namespace JavaSideFakes.Renridor
             this.interval = interval;
             this.samples = samples;
         }
-    }
-
-    [JavaClass("java/util/UUID")]
-    internal sealed class UUID
-    {
-        private readonly Guid Value;
-
-        public UUID(string value) => Value = Guid.Parse(value);
-
-        public override string ToString() => Value.ToString();
     }
 }

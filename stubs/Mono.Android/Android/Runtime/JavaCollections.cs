@@ -11,15 +11,16 @@ namespace Android.Runtime
     internal static class JavaCollections
     {
         /// <summary>
-        /// A Java-side element as T: a reference becomes its managed peer.
+        /// A Java-side element as T: a reference becomes its managed peer (a Java.Lang.Object where any object will do),
+        /// a string or a boxed primitive stays as it is.
         /// </summary>
         public static object Element(object element, Type type)
         {
-            if (element == null || type.IsInstanceOfType(element))
+            if (element == null || type.IsInstanceOfType(element) && (type != typeof(object) || element is string || element.GetType().IsPrimitive))
                 return element;
             if (element is IntPtr handle)
                 return JavaSide.ConvertTo(type, handle);
-            return JavaSide.ConvertTo(type, JavaSide.HandleOf(element));
+            return JavaSide.ConvertTo(type == typeof(object) ? typeof(Java.Lang.Object) : type, JavaSide.HandleOf(element));
         }
 
         public static IEnumerable<T> Elements<T>(IEnumerable source) => source.Cast<object>().Select(e => (T)Element(e, typeof(T)));
