@@ -145,7 +145,7 @@ namespace DraviRa.Views.Questionnaires.QuestionViews
         }
         
         private AppManager AppManager => Injector.Get<AppManager>();
-        private VoiceRecordingsManager VoiceRecordingsManager => Injector.Get<VoiceRecordingsManager>();
+        private VoiceRecordingsManager VoiceRecordingsManager { get; } = Injector.Get<VoiceRecordingsManager>();
         private IAudioRecordingsAdapter AudioRecordingsAdapter => Injector.Get<IAudioRecordingsAdapter>();
 
         public VoiceQuestionViewModel(Bravevan.Studies.Entities.Questionnaires.Question question)
