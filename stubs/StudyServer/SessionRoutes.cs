@@ -108,12 +108,16 @@ namespace StudyServer
 
                 lock (store)
                 {
-                    if (!store.Sessions.Any(session => Store.Int(session["id"]) == sessionId)) return Api.Error(404, $"No study session {sessionId}.");
+                    var session = store.Sessions.FirstOrDefault(s => Store.Int(s["id"]) == sessionId);
+                    if (session == null) return Api.Error(404, $"No study session {sessionId}.");
                     store.Uploads.Add((request.Path + request.QueryString, bytes));
                     foreach (var studyEvent in events.OfType<JsonObject>())
                     {
                         studyEvent["id"] ??= store.NextId();
                         studyEvent["sessionId"] = sessionId;
+                        // The app reads the participant of an event it searches for (its voice
+                        // recordings are filed under it) but sends none in event files.
+                        studyEvent["participantId"] ??= session["participantId"]?.DeepClone();
                         store.Keep(store.Events, studyEvent);
                     }
                     return Api.Ok();
