@@ -5,7 +5,6 @@ using Bravevan.Application;
 using Bravevan.ApplicationUtils;
 using Bravevan.Authentication;
 using Bravevan.Bluetooth;
-using Bravevan.Configurations;
 using Bravevan.DependencyInjection;
 using Bravevan.DeviceFirmwareUpdate;
 using Bravevan.FilesDatabase;
@@ -21,8 +20,8 @@ using Xunit;
 namespace Bravevan.Tests
 {
     /// <summary>
-    /// The library's modules loaded once, in the order the app's start loads them, with the server
-    /// at a loopback address and the app's data in a fresh folder. Disposing it is the app's death.
+    /// The library's modules loaded once, in the order the app's start loads them, with the app's
+    /// data in a fresh folder. Disposing it is the app's death.
     /// </summary>
     public sealed class CoreModules : INotifyApplicationWillDie, IDisposable
     {
@@ -31,8 +30,6 @@ namespace Bravevan.Tests
         private readonly string UserDataFolder = Directory.CreateTempSubdirectory().FullName;
 
         public event Action OnApplicationDeath;
-
-        public LoopbackServer Server { get; } = new LoopbackServer();
 
         public CoreModules()
         {
@@ -53,14 +50,11 @@ namespace Bravevan.Tests
             Injector.LoadModule(new FilesModule(new FilesDbEndpoints { FileInfo = "/file-info" }));
             Injector.LoadModule(new StudiesModule());
             Injector.LoadModule(new MobileAppDataModule());
-
-            Injector.Get<ServerConfigs>().Host = Server.Url;
         }
 
         public void Dispose()
         {
             OnApplicationDeath?.Invoke();
-            Server.Dispose();
             Directory.Delete(UserDataFolder, true);
         }
     }

@@ -14,7 +14,7 @@ using HttpStatusCode = System.Net.HttpStatusCode;
 namespace Bravevan.Tests
 {
     [Collection(nameof(CoreModules))]
-    public class RestAndAuthenticationTests
+    public class RestAndAuthenticationTests : IClassFixture<LoopbackServer>
     {
         private const string SessionJson = "{\"uuid\":\"session-7\",\"rawSessionAccessToken\":\"token-7\",\"expirationTime\":\"2999-01-01T00:00:00Z\",\"user\":{\"id\":\"participant-7\"}}";
 
@@ -22,9 +22,10 @@ namespace Bravevan.Tests
 
         private AuthenticationManager AuthenticationManager => Injector.Get<AuthenticationManager>();
 
-        public RestAndAuthenticationTests(CoreModules modules)
+        public RestAndAuthenticationTests(LoopbackServer server)
         {
-            Server = modules.Server;
+            Server = server;
+            Injector.Get<ServerConfigs>().Host = Server.Url;
             Server.Answer("POST /authentication/login/temporary-code", body => body == "\"abc123\""
                 ? (200, SessionJson)
                 : (401, "{\"message\":\"Unknown login code\"}"));

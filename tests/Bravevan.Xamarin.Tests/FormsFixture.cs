@@ -11,7 +11,7 @@ namespace Bravevan.Xamarin.Tests
 {
     /// <summary>
     /// Lets Forms create pages off a phone: the platform services run everything on the calling
-    /// thread.
+    /// thread, with no animations.
     /// </summary>
     public static class FormsFixture
     {
@@ -26,7 +26,7 @@ namespace Bravevan.Xamarin.Tests
             public string RuntimePlatform => "Test";
             public OSAppTheme RequestedTheme => OSAppTheme.Unspecified;
             public void BeginInvokeOnMainThread(Action action) => action();
-            public Ticker CreateTicker() => throw new NotSupportedException();
+            public Ticker CreateTicker() => new NoAnimations();
             public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
             public string GetHash(string input) => input;
             public string GetMD5Hash(string input) => input;
@@ -38,6 +38,16 @@ namespace Bravevan.Xamarin.Tests
             public void OpenUriAction(Uri uri) => throw new NotSupportedException();
             public void QuitApplication() { }
             public void StartTimer(TimeSpan interval, Func<bool> callback) => throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// Animations jump to their end, as on a phone whose animations are turned off.
+        /// </summary>
+        private class NoAnimations : Ticker
+        {
+            public override bool SystemEnabled => false;
+            protected override void EnableTimer() { }
+            protected override void DisableTimer() { }
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
+using Bravevan.Configurations;
 using Bravevan.DependencyInjection;
 using Bravevan.Xamarin.Views;
 using Bravevan.Xamarin.ViewModels;
@@ -9,6 +10,7 @@ using DraviRa.Managers;
 using DraviRa.Managers.Questionnaires;
 using DraviRa.States;
 using DraviRa.Views.Update;
+using StudyServer;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xunit;
@@ -53,13 +55,20 @@ namespace DraviRa.Tests
         [Fact]
         public async Task AnOutdatedAppIsSentToTheForcedUpdatePage()
         {
-            Start.Modules.Server.Answer("GET /mobile-app/data", _ => (200, "{\"minimalVersion\": \"999.0\"}"));
-            Preferences.Set("server-url", Start.Modules.Server.Url);
+            using var server = Server.Start(minimalVersion: "999.0");
+            Preferences.Set("server-url", server.Url);
+            try
+            {
+                var shell = await Start.Restart();
 
-            await Injector.Get<AppManager>().InitializeApp();
-
-            var shell = Assert.IsType<AppShell>(Application.Current.MainPage);
-            Assert.IsType<ForcedUpdatePage>(shell.CurrentPage);
+                Assert.IsType<ForcedUpdatePage>(shell.CurrentPage);
+                Assert.Equal("999.0", ((ForcedUpdatePageViewModel)shell.CurrentPage.BindingContext).MinimalVersionString);
+            }
+            finally
+            {
+                Preferences.Set("server-url", Start.Server.Url);
+                Injector.Get<ServerConfigs>().Host = Start.Server.Url;
+            }
         }
     }
 }

@@ -6,8 +6,8 @@ using Bravevan.DependencyInjection;
 using Bravevan.Studies.Entities;
 using Bravevan.Studies.Entities.StudyEvents;
 using Bravevan.Studies.LocalStorage;
-using Bravevan.Tests;
 using DraviRa.Managers.Studies;
+using StudyServer;
 using Xunit;
 
 namespace DraviRa.Tests
@@ -25,28 +25,27 @@ namespace DraviRa.Tests
         [Fact]
         public async Task AnEventKeptWhileOfflineIsUploadedAtTheNextSync()
         {
-            var server = Start.Modules.Server;
-            var uploaded = "";
-            server.Answer("POST /study-session/commit", _ => (200, "{\"type\": \"StudySessionDto\", \"id\": 7, \"activityId\": 3, \"participantId\": \"p1\", \"state\": \"started\"}"));
-            server.Answer("POST /study-events/upload/session-id/7", body => { uploaded = body; return (200, "{}"); });
             var studyData = Injector.Get<StudyDataManager>();
             var localStorage = Injector.Get<LocalStudyDataStorageAdapter>();
-            await studyData.Initialize();
-
-            var session = await studyData.CommitSession(new StudySession { ActivityId = 3, ParticipantId = "p1", State = SessionStates.Started, StartTime = DateTime.Now });
+            var session = await studyData.CommitSession(new StudySession { ActivityId = 2, ParticipantId = "p1", State = SessionStates.Started, StartTime = DateTime.Now });
             await studyData.CommitEvent(new AnnotationEvent { Time = DateTime.Now }, session);
 
             var serverConfigs = Injector.Get<ServerConfigs>();
-            serverConfigs.Host = LoopbackServer.UnusedAddress();
+            using (var stopped = Server.Start())
+                serverConfigs.Host = stopped.Url;
             await Assert.ThrowsAnyAsync<Exception>(() => studyData.UploadAllStoredSessions());
             Assert.NotEmpty(localStorage.GetAllEventFilesFor(session));
 
-            serverConfigs.Host = server.Url;
+            serverConfigs.Host = Start.Server.Url;
             await studyData.UploadAllStoredSessions();
 
-            Assert.Contains("AnnotationEventDto", uploaded);
-            var serverSession = localStorage.StoredSessions.Single(stored => stored.Id == 7);
-            Assert.Empty(localStorage.GetAllEventFilesFor(serverSession));
+            int? serverId;
+            lock (Start.Server.Store)
+            {
+                serverId = Store.Int(Start.Server.Store.Sessions.Single(s => Store.Str(s["participantId"]) == "p1")["id"]);
+                Assert.Contains(Start.Server.Store.Events, e => Store.Str(e["type"]) == "AnnotationEventDto" && Store.Int(e["sessionId"]) == serverId);
+            }
+            Assert.Empty(localStorage.GetAllEventFilesFor(localStorage.StoredSessions.Single(stored => stored.Id == serverId)));
         }
     }
 }
