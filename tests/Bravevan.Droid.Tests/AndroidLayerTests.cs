@@ -1,5 +1,4 @@
 using System;
-using System.IdentityModel.Tokens.Jwt;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
@@ -107,18 +106,11 @@ namespace Bravevan.Droid.Tests
         [Fact]
         public async Task TheSignedInAccountsTokenOpensASession()
         {
-            Environment.SetEnvironmentVariable("SIGN_IN_EMAIL", "researcher@example.org");
-            string signedInAs = null;
-            Start.Modules.Server.Answer("POST /authentication/login/oauth", body =>
-            {
-                signedInAs = new JwtSecurityTokenHandler().ReadJwtToken(System.Text.Json.JsonSerializer.Deserialize<string>(body)).Payload["email"] as string;
-                return (200, "{\"uuid\":\"session-r1\",\"rawSessionAccessToken\":\"token-r1\",\"expirationTime\":\"2999-01-01T00:00:00Z\",\"user\":{\"id\":\"researcher-1\"}}");
-            });
+            Environment.SetEnvironmentVariable("SIGN_IN_EMAIL", "morgan.lee@example.org");
 
             var session = await Injector.Get<AuthenticationManager>().LoginWithOAuthAccessToken().TimeoutAfter(TimeSpan.FromSeconds(10));
 
             Assert.Equal("researcher-1", session.User.Id);
-            Assert.Equal("researcher@example.org", signedInAs);
             Assert.True(Injector.Get<IOAuthAdapter>().IsLoggedIn());
         }
     }

@@ -28,14 +28,15 @@ namespace Bravevan.Droid.Tests
     {
         public CoreModules Modules { get; } = new CoreModules();
 
+        public StudyServer.Server Server { get; } = StudyServer.Server.Start(minimalVersion: "999.0");
+
         public Instrumentation Instrumentation { get; } = new Instrumentation();
 
         public StartActivity Activity { get; } = new StartActivity();
 
         public DroidStart()
         {
-            Modules.Server.Answer("GET /mobile-app/data", _ => (200, "{\"minimalVersion\": \"999.0\"}"));
-            global::Xamarin.Essentials.Preferences.Set("server-url", Modules.Server.Url);
+            global::Xamarin.Essentials.Preferences.Set("server-url", Server.Url);
             Instrumentation.CallActivityOnCreate(Activity, null);
             Instrumentation.CallActivityOnStart(Activity);
             Instrumentation.CallActivityOnResume(Activity);
@@ -63,6 +64,7 @@ namespace Bravevan.Droid.Tests
             Instrumentation.CallActivityOnStop(Activity);
             Instrumentation.CallActivityOnDestroy(Activity);
             Modules.Dispose();
+            Server.Dispose();
         }
     }
 
