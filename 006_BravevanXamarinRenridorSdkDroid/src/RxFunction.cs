@@ -15,5 +15,7 @@ namespace Bravevan.Xamarin.RenridorSdk.Droid
         {
             Callback = function;
         }
+
+        public Java.Lang.Object Apply(Java.Lang.Object p0) => throw new NotImplementedException("TEMPORARY: branch renridor writes Apply");
     }
 }
