@@ -2,6 +2,8 @@
 // notification, and has none shown to clear.
 using System;
 using System.Collections.Generic;
+using Android.App;
+using Android.Content;
 
 namespace Plugin.FirebasePushNotification
 {
@@ -47,8 +49,19 @@ namespace Plugin.FirebasePushNotification
         }
     }
 
-    class FirebasePushNotificationManager : IFirebasePushNotification
+    public class FirebasePushNotificationManager : IFirebasePushNotification
     {
+        /// <summary>
+        /// The app starts the plugin from its Application; a reset token would be asked anew of the push service.
+        /// </summary>
+        public static void Initialize(Context context, bool resetToken) { }
+
+        /// <summary>
+        /// A launching intent carries a push notification's data only when the user opened the app from one, and none
+        /// reaches this machine: there is nothing to report as opened.
+        /// </summary>
+        public static void ProcessIntent(Activity activity, Intent intent) { }
+
         public string Token => null;
 
 #pragma warning disable CS0067 // nothing raises them: no push service reaches this machine

@@ -31,6 +31,15 @@ namespace Xamarin.Forms.Platform.Android
             application.SendStart();
         }
 
+        /// <summary>
+        /// The shown page handles the back key first.
+        /// </summary>
+        public override void OnBackPressed()
+        {
+            if (Application?.MainPage?.SendBackButtonPressed() != true)
+                base.OnBackPressed();
+        }
+
         protected override void OnPause()
         {
             base.OnPause();

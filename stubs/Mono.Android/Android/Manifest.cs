@@ -9,6 +9,7 @@ namespace Android
             public const string BluetoothConnect = "android.permission.BLUETOOTH_CONNECT";
             public const string BluetoothScan = "android.permission.BLUETOOTH_SCAN";
             public const string ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE";
+            public const string RecordAudio = "android.permission.RECORD_AUDIO";
         }
     }
 }

@@ -70,6 +70,7 @@ namespace Android.App
             {
                 case Context.ActivityService: return ActivityManager.Instance;
                 case Context.BluetoothService: return BluetoothManager.Instance;
+                case Context.LocationService: return Locations.LocationManager.Instance;
                 case Context.NotificationService: return NotificationManager.Instance;
                 default: return null;
             }

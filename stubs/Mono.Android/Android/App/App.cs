@@ -30,9 +30,26 @@ namespace Android.App
 
         public Window Window => window ??= new Window();
 
+        /// <summary>
+        /// The intent that started the activity.
+        /// </summary>
+        public Intent Intent { get; set; }
+
         internal int Theme { get; private set; }
 
         internal bool IsPaused { get; private set; }
+
+        public bool IsFinishing { get; private set; }
+
+        /// <summary>
+        /// The system then pauses, stops and destroys the activity.
+        /// </summary>
+        public void Finish() => IsFinishing = true;
+
+        /// <summary>
+        /// The back key: it finishes the activity unless the activity handles it.
+        /// </summary>
+        public virtual void OnBackPressed() => Finish();
 
         public virtual void SetTheme(int resid) => Theme = resid;
 

@@ -18,6 +18,7 @@ namespace Android.Content
 
         public const string ActivityService = "activity";
         public const string BluetoothService = "bluetooth";
+        public const string LocationService = "location";
         public const string NotificationService = "notification";
 
         public virtual string PackageName => ActivityThread.PackageName;
@@ -29,6 +30,8 @@ namespace Android.Content
         public virtual AssetManager Assets => new AssetManager();
 
         public virtual Context ApplicationContext => Application.Context;
+
+        public virtual Looper MainLooper => Looper.MainLooper;
 
         public virtual ComponentName StartService(Intent service) => ActivityThread.StartService(this, service);
 
