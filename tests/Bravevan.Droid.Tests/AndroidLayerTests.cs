@@ -12,6 +12,7 @@ using Bravevan.Bluetooth;
 using Bravevan.Bluetooth.DeviceIdentifiers;
 using Bravevan.DependencyInjection;
 using Bravevan.Localization;
+using Bravevan.MobileDeviceSensors;
 using Bravevan.Util.Threading;
 using Bravevan.Xamarin.Effects;
 using DraviRa;
@@ -67,6 +68,26 @@ namespace Bravevan.Droid.Tests
                 scan.Cancel();
                 FakePeripherals.Unregister(peripheral);
             }
+        }
+
+        [Fact]
+        public async Task AVoiceRecordingIsTheMicrophonesSilenceBehindItsWavHeader()
+        {
+            var recordings = Injector.Get<IAudioRecordingsAdapter>();
+            await recordings.Initialize();
+
+            var recording = await recordings.StartRecorder("voice-" + Guid.NewGuid());
+            await Task.Delay(500);
+            var file = await recordings.StopRecorder();
+            await recording;
+
+            var wav = new System.IO.MemoryStream();
+            await recordings.GetFileStream(file, stream => stream.CopyToAsync(wav));
+            var bytes = wav.ToArray();
+            Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(bytes, 0, 4));
+            Assert.Equal((1, 44100, 16), (BitConverter.ToInt16(bytes, 22), BitConverter.ToInt32(bytes, 24), BitConverter.ToInt16(bytes, 34)));
+            Assert.Equal(bytes.Length - 44, BitConverter.ToInt32(bytes, 40));
+            Assert.True(bytes.Length > 44 && bytes.Skip(44).All(sample => sample == 0));
         }
 
         [Fact]

@@ -8,7 +8,7 @@ using Bravevan.DependencyInjection;
 using Bravevan.Droid;
 using Bravevan.Droid.Authentication;
 using Bravevan.Droid.Bluetooth;
-using Bravevan.MobileDeviceSensors.Entities.Geolocation;
+using Bravevan.Droid.MobileDeviceSensors;
 using Bravevan.Tests;
 using Bravevan.Xamarin;
 using DraviRa;
@@ -81,19 +81,11 @@ namespace Bravevan.Droid.Tests
 
             Injector.LoadModule(new BravevanDroidModule(this, Constants.SupportedLanguages));
             Injector.LoadModule(new CoreXamarinModule());
-            // The Android sensors module is not written yet; location services are on.
-            Injector.Rebind<GeolocationSensor>().ToConstant(new LocationServicesOn());
+            Injector.LoadModule(new MobileDeviceSensorsDroidModule(this));
             Injector.LoadModule(new BluetoothDroidModule(this));
             Injector.LoadModule(new AuthenticationDroidModule(this, new OAuthOptions("tallatec.us.auth0.com", "YOUR_AUTH0_CLIENT_ID", "openid email")));
 
             LoadApplication(global::Xamarin.Forms.Application.Current ?? new App());
-        }
-
-        private class LocationServicesOn : GeolocationSensor
-        {
-            public override Task CheckPermissions() => Task.CompletedTask;
-
-            public override bool IsDeviceLocationEnabled() => true;
         }
     }
 

@@ -13,6 +13,7 @@ using Xamarin.Forms.Platform.Android;
 using Ninject.Activation;
 using Ninject.Modules;
 
+using Bravevan;
 using Bravevan.DependencyInjection;
 using Bravevan.Xamarin;
 using Bravevan.Droid;
@@ -191,7 +192,7 @@ namespace DraviRa.Droid
             Injector.LoadModule(new BackgroundingModule(this));
             // The factory returns a new notification with the fixed id 9999 each time it is
             // called.
-            Injector.LoadModule(new DroidBackgroundingModule(this, this, () => new Notifications.Entities.Notification
+            Injector.LoadModule(new DroidBackgroundingModule(this, this, () => new Bravevan.Notifications.Entities.Notification
             {
                 Id = 9999,
                 Title = "Downloading data"
