@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reactive.Linq;
+using System.Reactive.Threading.Tasks;
 using System.Threading.Tasks;
 using Bravevan.BikePowerMeter;
 using Bravevan.BikePowerMeter.Entities;
 using Bravevan.BikePowerMeter.Entities.Data.BikePower;
 using Bravevan.DependencyInjection;
 using Bravevan.Droid.BikePowerMeter;
+using Bravevan.Util.Threading;
+using DeviceStandIns;
 using JavaSideFakes.Ant;
 using Xunit;
 
@@ -17,9 +21,10 @@ namespace Bravevan.Droid.Tests
     /// meter in range.
     /// </summary>
     [Collection(nameof(DroidStart))]
-    public class BikePowerMeterTests
+    public class BikePowerMeterTests : IDisposable
     {
         private readonly IBikePowerMeterAdapter Adapter;
+        private PowerMeter PowerMeter;
 
         public BikePowerMeterTests()
         {
@@ -36,43 +41,35 @@ namespace Bravevan.Droid.Tests
         [Fact]
         public async Task FindsAPowerMeterOnAScanAndReadsItsStandardPower()
         {
-            var powerMeter = AntRadio.Install().AddDevice(4711);
+            AntRadio.Install();
+            PowerMeter = (PowerMeter)Devices.Register("power-meter", "4711");
             using var controller = await Adapter.Start();
 
-            var found = new List<DeviceInfo>();
+            DeviceInfo found;
             using (var scan = controller.ScanForDevices())
-            using (scan.Subscribe(found.Add))
-                SendStandardPower(powerMeter);
-            Assert.Equal(4711, found.Single().DeviceId);
+                found = await scan.FirstAsync().ToTask().TimeoutAfter(TimeSpan.FromSeconds(5));
+            Assert.Equal(4711, found.DeviceId);
 
-            using var meter = controller.Connect(found.Single());
-            var power = new List<StandardPower>();
-            using (meter.OnStandardPowerData().Subscribe(power.Add))
-                SendStandardPower(powerMeter);
+            using var meter = controller.Connect(found);
+            var power = await meter.OnStandardPowerData().FirstAsync().ToTask().TimeoutAfter(TimeSpan.FromSeconds(5));
 
             Assert.Equal(BikePowerMeterConnectionStates.Connected, meter.ConnectionState);
-            Assert.Equal(250, power.Single().InstantaneousPower);
-            Assert.Equal(90, power.Single().InstantaneousCadence);
-            Assert.Equal(50, power.Single().TotalPowerPercentage);
-            Assert.Equal(SensorPosition.Left, power.Single().Position);
+            Assert.Equal(250, power.InstantaneousPower);
+            Assert.Equal(90, power.InstantaneousCadence);
+            Assert.Equal(50, power.TotalPowerPercentage);
+            Assert.Equal(SensorPosition.Left, power.Position);
         }
 
         [Fact]
         public async Task CyclingDynamicsAreAskedForWithAcknowledgedCommandsAndRaiseTheChannelRate()
         {
             var radio = AntRadio.Install();
-            var powerMeter = radio.AddDevice(4712);
+            PowerMeter = (PowerMeter)Devices.Register("power-meter", "4712");
             var commands = new List<byte[]>();
-            powerMeter.OnAcknowledgedData += command =>
-            {
-                commands.Add(command);
-                // A request for a page (0x46) is answered with the page asked for.
-                if (command[0] == 0x46)
-                    powerMeter.Broadcast(command[6], 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF);
-            };
+            PowerMeter.AntDevice.OnAcknowledgedData += commands.Add;
             using var controller = await Adapter.Start();
             using var meter = controller.Connect(new DeviceInfo(4712));
-            SendStandardPower(powerMeter);
+            await meter.OnStandardPowerData().FirstAsync().ToTask().TimeoutAfter(TimeSpan.FromSeconds(5));
 
             await meter.EnableCyclingDynamics();
 
@@ -105,6 +102,12 @@ namespace Bravevan.Droid.Tests
             var error = await Assert.ThrowsAsync<Exception>(() => Adapter.Start());
 
             Assert.Contains("ANT Radio Service is installed", error.Message);
+        }
+
+        public void Dispose()
+        {
+            if (PowerMeter != null)
+                Devices.Unregister(PowerMeter);
         }
     }
 }

@@ -69,6 +69,7 @@ namespace Bravevan.Droid.Tests
     /// <summary>
     /// What the app's MainActivity does for the Android layer, with its sign-in callback.
     /// </summary>
+    [Activity(MainLauncher = true)]
     [IntentFilter(new[] { Intent.ActionView }, DataScheme = "ca.tallatec.study.app.droid", DataHost = "tallatec.us.auth0.com", DataPathPrefix = "/android/ca.tallatec.study.app.droid/callback", Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable })]
     public class StartActivity : BravevanBaseActivity
     {

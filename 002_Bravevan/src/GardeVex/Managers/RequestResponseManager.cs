@@ -63,7 +63,10 @@ namespace Bravevan.GardeVex.Managers
 
             var streamObservable = Observable
                 .FromEvent<Response>(h => PipeService.OnWearableResponse += h, h => PipeService.OnWearableResponse -= h)
-                .Where(r => r.Id == requestId);
+                .Where(r => r.Id == requestId)
+                .Replay();
+            // Listens before the write, as SendRequest does, and keeps the responses until the caller subscribes.
+            var streamListening = streamObservable.Connect();
 
             // Any deserialization error on the pipe ends this stream with an error, whatever its
             // request Id.
@@ -82,7 +85,7 @@ namespace Bravevan.GardeVex.Managers
             // disposed.
             return streamObservable
                 .Merge(errorObservable)
-                .Finally(() => PipeService.OnDeserializationError -= OnDeserializationError);
+                .Finally(() => { PipeService.OnDeserializationError -= OnDeserializationError; streamListening.Dispose(); });
         }
     }
 }

@@ -77,10 +77,12 @@ namespace DraviRa.Managers.BriveLiaV3 {
       UpdateModelChargingStateOnChargerStateChanged(
         BriveLiaV3Model wearableModel,
         Bravevan.HapticDevices.Entities.V3.HapticDevice device) {
+      var batteryService = device.Battery;
+
       return Observable.FromEvent<bool>(
-                         h => device.Battery.OnChargerConnectionChanged +=
+                         h => batteryService.OnChargerConnectionChanged +=
                                 h,
-                         h => device.Battery.OnChargerConnectionChanged -=
+                         h => batteryService.OnChargerConnectionChanged -=
                                 h)
                        .SubscribeSafely(isCharding => {
                          wearableModel.IsCharging = isCharding;

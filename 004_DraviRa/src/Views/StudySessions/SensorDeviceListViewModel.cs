@@ -122,10 +122,11 @@ namespace DraviRa.Views.StudySessions
       {
         var studySession = this.GetSession();
 
-        // Only ended recordings of this device type and this wearable are downloaded; a null
-        // DeviceId is compared as empty, so it matches only sessions whose DeviceId is also empty.
+        // Only the recordings of this device type and this wearable that completing the session stopped
+        // (Unsynchronized) are downloaded; a null DeviceId is compared as empty, so it matches only
+        // sessions whose DeviceId is also empty.
         SensorDeviceSession[] sessionsToDownload = studySession.SensorDeviceSessions.Where(ds =>
-          ds.State == SensorDeviceSession.States.Ended &&
+          ds.State == SensorDeviceSession.States.Unsynchronized &&
           ds.DeviceType == DeviceTypes.BravevanV3 &&
           ds.DeviceId == (deviceViewModel.WearableModel.DeviceId ?? "")
         ).ToArray();
@@ -165,7 +166,7 @@ namespace DraviRa.Views.StudySessions
         // Same filter as the V3 download but restricted to BravevanV4 sessions, so each command only
         // pulls recordings of its own device type.
         SensorDeviceSession[] sessionsToDownload = studySession.SensorDeviceSessions.Where(ds =>
-          ds.State == SensorDeviceSession.States.Ended &&
+          ds.State == SensorDeviceSession.States.Unsynchronized &&
           ds.DeviceType == DeviceTypes.BravevanV4 &&
           ds.DeviceId == (deviceViewModel.WearableModel.DeviceId ?? "")
         ).ToArray();

@@ -1,6 +1,8 @@
 // Stand-in for Mono.Android's Java.Util UUID and Locale.
 using System;
 using System.Globalization;
+using Android.Runtime;
+using Java.Interop;
 
 namespace Java.Util
 {
@@ -9,6 +11,11 @@ namespace Java.Util
         private readonly Guid Value;
 
         private UUID(Guid value) => Value = value;
+
+        /// <summary>
+        /// Wraps a UUID of the Java side.
+        /// </summary>
+        private UUID(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) => Value = Guid.Parse(JavaSide.Target(handle).ToString());
 
         /// <summary>
         /// Throws for a string that is not a UUID, as Java's IllegalArgumentException does.

@@ -53,7 +53,7 @@ namespace Bravevan.HapticDevices.Entities.V3.MemoryManagement
             // ContinueWith runs on success, fault or cancellation alike, so the handler is always
             // unsubscribed when the download ends.
             downloadManager.DataDownload.Task.ContinueWith(_ =>
-                ConfigurationsManager.ConfigCharacteristic.OnNotify -= downloadManager.HandleIncomingBytes);
+                ConfigurationsManager.ConfigCharacteristic.OnNotify -= downloadManager.HandleIncomingBytes, TaskContinuationOptions.ExecuteSynchronously);
         }
 
         private Task SendDownloadRequest(uint sessionId, WearableDataTypes dataType)

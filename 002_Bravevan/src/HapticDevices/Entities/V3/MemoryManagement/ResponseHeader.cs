@@ -27,7 +27,7 @@ namespace Bravevan.HapticDevices.Entities.V3.MemoryManagement
         private UInt32 DeserializeFileLength(byte[] bytes)
         {
             var index = 5;
-            return SelbeVan.HapticDevices.WearableUtil.Serializer.DeserializeUInt32(new byte[]
+            return new Bravevan.Util.ByteArray.ByteSerializer(true).DeserializeUInt32(new byte[]
             {
                 0x0,
                 bytes[index],

@@ -41,7 +41,7 @@ namespace Bravevan.HapticDevices.Entities.V3.MemoryManagement
                 bytes[2]
             };
 
-            return SelbeVan.HapticDevices.WearableUtil.Serializer.DeserializeUInt32(toDeserialize);
+            return new Bravevan.Util.ByteArray.ByteSerializer(true).DeserializeUInt32(toDeserialize);
         }
 
         public override string ToString()

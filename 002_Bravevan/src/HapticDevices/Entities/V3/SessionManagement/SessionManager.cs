@@ -195,8 +195,9 @@ namespace Bravevan.HapticDevices.Entities.V3.SessionManagement
         public async Task DeleteSession(uint sessionId)
         {
             // The session ID is the only payload.
+            var deleteAcknowledgmentTask = WaitOnDeleteSessionAcknowlegment();
             await ConfigurationsManager.SendCommand(Commands.DeleteAllSessionFiles, Serializer.Serialize(sessionId));
-            await WaitOnDeleteSessionAcknowlegment();
+            await deleteAcknowledgmentTask;
         }
 
         private Task WaitOnDeleteSessionAcknowlegment() =>
