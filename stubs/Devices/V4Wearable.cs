@@ -40,6 +40,7 @@ namespace DeviceStandIns
         private static readonly int[] SamplesPerSecond = { 0, 25, 4, 1, 1, 1 };
 
         private readonly object Lock = new object();
+        private readonly object Requests = new object();
         private readonly FakePeripheral Peripheral;
         private readonly ulong ChipId;
         private readonly Stopwatch Uptime = Stopwatch.StartNew();
@@ -143,12 +144,12 @@ namespace DeviceStandIns
         }
 
         /// <summary>
-        /// Requests are taken in turn, after the write that brings them.
+        /// Requests are answered in turn, after the write that brings them.
         /// </summary>
         private void OnRequest(byte[] bytes)
         {
             var request = Request.Parser.ParseDelimitedFrom(new System.IO.MemoryStream(bytes));
-            lock (Lock)
+            lock (Requests)
                 Work = Work.ContinueWith(_ => Answer(request), TaskScheduler.Default);
         }
 
