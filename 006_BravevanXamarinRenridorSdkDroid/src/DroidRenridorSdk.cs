@@ -6,13 +6,16 @@ namespace Bravevan.Xamarin.RenridorSdk.Droid
 {
     /// <summary>
     /// Creates the SDK's BLE api on the given context, with every feature of the SDK turned on (heart rate, device
-    /// information, battery, streaming and file transfer).
+    /// information, battery, streaming and file transfer), once: every caller gets that api, the handle for all
+    /// Renridor device calls.
     /// </summary>
     public class DroidRenridorSdk : IRenridorSdk
     {
         const int AllFeatures = 0xff;
 
         Context Context { get; }
+
+        DroidRenridorBleApi Api;
 
         public DroidRenridorSdk(Context context)
         {
@@ -21,7 +24,7 @@ namespace Bravevan.Xamarin.RenridorSdk.Droid
 
         public IRenridorBleApi InitRenridorBleApi()
         {
-            return new DroidRenridorBleApi(RenridorBleApiDefaultImpl.DefaultImplementation(Context, AllFeatures));
+            return Api ??= new DroidRenridorBleApi(RenridorBleApiDefaultImpl.DefaultImplementation(Context, AllFeatures));
         }
     }
 }

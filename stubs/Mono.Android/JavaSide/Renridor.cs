@@ -284,6 +284,8 @@ namespace JavaSideFakes.Renridor
     [JavaClass("com/renridor/sdk/api/RenridorBleApi")]
     internal sealed class RenridorBleApiImpl
     {
+        private static readonly TimeSpan LinkTime = TimeSpan.FromMilliseconds(200);
+
         private object ApiCallback;
         private readonly List<(HashSet<string> Ids, Emitter Emitter)> HrBroadcastListeners = new List<(HashSet<string>, Emitter)>();
 
@@ -308,13 +310,14 @@ namespace JavaSideFakes.Renridor
         public void shutDown() { }
 
         /// <summary>
-        /// Connects to the sensor of that id if it is in range; the callback hears of it from the BLE thread.
+        /// Connects to the sensor of that id if it is in range; the callback hears of it from the BLE thread once the
+        /// link is up, which takes a moment, as a Bluetooth connection does.
         /// </summary>
         public void connectToDevice(string identifier)
         {
             var sensor = RenridorSensors.Find(identifier);
             if (sensor != null && !sensor.IsConnected)
-                Task.Run(() => sensor.Connect(this));
+                Task.Delay(LinkTime).ContinueWith(_ => sensor.Connect(this));
         }
 
         public void disconnectFromDevice(string identifier)
