@@ -13,8 +13,10 @@ namespace AndroidHost
             Console.SetOut(Console.Error);
             var serverUrl = Array.IndexOf(args, "--server-url");
 
-            // --device KIND:ID registers a device stand-in here, before the app starts (the devices project's
-            // registration).
+            // Each --device KIND:ID puts a device stand-in in range before the app starts.
+            for (int i = 0; i + 1 < args.Length; i++)
+                if (args[i] == "--device" && args[i + 1].Split(':', 2) is [var kind, var id])
+                    DeviceStandIns.Devices.Register(kind, id);
 
             var phone = new AndroidSystem();
             phone.Start(serverUrl >= 0 && serverUrl + 1 < args.Length ? args[serverUrl + 1] : null);
