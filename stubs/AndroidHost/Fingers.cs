@@ -14,6 +14,11 @@ namespace AndroidHost
     {
         private readonly Screen Screen;
         private readonly IPhone Phone;
+
+        /// <summary>
+        /// The touched spot as it shows while the work it started runs (a button's command disables it).
+        /// </summary>
+        private string Working;
         public Fingers(Screen screen, IPhone phone)
         {
             Screen = screen;
@@ -27,13 +32,14 @@ namespace AndroidHost
         public void Run(TextReader input, bool echo)
         {
             var since = DateTime.UtcNow;
-            for (Screen.Settle(since); input.ReadLine() is string line; Screen.Settle(since))
+            for (Screen.Settle(since); input.ReadLine() is string line; Screen.Settle(since, Working))
             {
                 if (echo) Screen.Output.WriteLine("> " + line);
+                Working = null;
                 if (!Do(line.Trim())) break;
                 since = DateTime.UtcNow;
             }
-            Screen.Settle(since);
+            Screen.Settle(since, Working);
         }
 
         /// <summary>
@@ -95,6 +101,7 @@ namespace AndroidHost
                     if (target == null) continue;
                     if (!target.Enabled) return $"disabled: {name}";
                     var text = string.Join(" ", split.Skip(count));
+                    Working = new Spot { Kind = target.Kind, Text = target.Text, Value = target.Value, Selected = target.Selected, Enabled = false }.ToString();
                     try { touch(target, text); }
                     catch (FormatException) when (typing) { return $"not a value for {name}: {text}"; }
                     return null;

@@ -124,14 +124,17 @@ namespace AndroidHost
 
         /// <summary>
         /// Waits until the screen has printed what it shows and nothing has changed for a while since the given
-        /// time (a touch), at most some seconds.
+        /// time (a touch), and shows no running activity indicator nor the given line (the touched spot while its
+        /// work runs), at most some seconds.
         /// </summary>
-        public void Settle(DateTime since)
+        public void Settle(DateTime since, string working = null)
         {
             var deadline = DateTime.UtcNow + LongestSettle;
+            bool Shows(string line) => line != null && (Seen + Environment.NewLine).Contains(Environment.NewLine + line + Environment.NewLine);
             lock (Gate)
             {
-                while (!(Printed != null && Printed == Seen && DateTime.UtcNow - (ChangedAt > since ? ChangedAt : since) >= Debounce)
+                while (!(Printed != null && Printed == Seen && DateTime.UtcNow - (ChangedAt > since ? ChangedAt : since) >= Debounce
+                         && !Shows("busy") && !Shows(working))
                        && DateTime.UtcNow < deadline)
                     Monitor.Wait(Gate, Poll);
             }
@@ -184,7 +187,8 @@ namespace AndroidHost
                 case null:
                     return null;
                 case Shell shell:
-                    return shell.CurrentPage;
+                    // Its CurrentPage is the first modal page over it, not the top one.
+                    return shell.Navigation.ModalStack.LastOrDefault() ?? shell.CurrentPage;
                 case NavigationPage navigation:
                     return navigation.CurrentPage;
                 default:
