@@ -1,19 +1,9 @@
 using System;
+using System.IO;
 using System.Threading.Tasks;
 using Android.App;
-using Android.Content;
-using Android.OS;
-using Bravevan.Authentication.Entities;
-using Bravevan.DependencyInjection;
-using Bravevan.Droid;
-using Bravevan.Droid.Authentication;
-using Bravevan.Droid.Bluetooth;
-using Bravevan.Droid.MobileDeviceSensors;
-using Bravevan.Tests;
-using Bravevan.Xamarin;
-using DraviRa;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
+using AndroidHost;
+using DraviRa.Droid;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -21,25 +11,27 @@ using Xunit;
 namespace Bravevan.Droid.Tests
 {
     /// <summary>
-    /// The app's Android start: its activity created, started and resumed by the system, loading the Android
-    /// layer's modules over the library's and the app (which the server tells to update), then destroyed.
+    /// The app's Android start as the host runs it: the Application, then MainActivity created, started and resumed
+    /// by the system, loading the Android layer's modules with the library's and the app (which the server tells to
+    /// update). The activity is never destroyed here: that ends the process.
     /// </summary>
     public sealed class DroidStart : IDisposable
     {
-        public CoreModules Modules { get; } = new CoreModules();
+        private readonly string UserDataFolder = Directory.CreateTempSubdirectory().FullName;
 
         public StudyServer.Server Server { get; } = StudyServer.Server.Start(minimalVersion: "999.0");
 
-        public Instrumentation Instrumentation { get; } = new Instrumentation();
+        public AndroidSystem Phone { get; } = new AndroidSystem();
 
-        public StartActivity Activity { get; } = new StartActivity();
+        public Instrumentation Instrumentation => Phone.Instrumentation;
+
+        public MainActivity Activity => Phone.Activity;
 
         public DroidStart()
         {
-            global::Xamarin.Essentials.Preferences.Set("server-url", Server.Url);
-            Instrumentation.CallActivityOnCreate(Activity, null);
-            Instrumentation.CallActivityOnStart(Activity);
-            Instrumentation.CallActivityOnResume(Activity);
+            // The stand-ins keep the app's data in this machine's user data folder, which this sets.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", UserDataFolder);
+            Phone.Start(Server.Url);
         }
 
         /// <summary>
@@ -60,34 +52,9 @@ namespace Bravevan.Droid.Tests
 
         public void Dispose()
         {
-            Instrumentation.CallActivityOnPause(Activity);
-            Instrumentation.CallActivityOnStop(Activity);
-            Instrumentation.CallActivityOnDestroy(Activity);
-            Modules.Dispose();
+            Phone.Sleep();
             Server.Dispose();
-        }
-    }
-
-    /// <summary>
-    /// What the app's MainActivity does for the Android layer, with its sign-in callback.
-    /// </summary>
-    [IntentFilter(new[] { Intent.ActionView }, DataScheme = "ca.tallatec.study.app.droid", DataHost = "tallatec.us.auth0.com", DataPathPrefix = "/android/ca.tallatec.study.app.droid/callback", Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable })]
-    public class StartActivity : BravevanBaseActivity
-    {
-        protected override void OnCreate(Bundle savedInstanceState)
-        {
-            global::Xamarin.Essentials.Platform.Init(this, savedInstanceState);
-            Forms.Init(this, savedInstanceState);
-            FormsMaterial.Init(this, savedInstanceState);
-            base.OnCreate(savedInstanceState);
-
-            Injector.LoadModule(new BravevanDroidModule(this, Constants.SupportedLanguages));
-            Injector.LoadModule(new CoreXamarinModule());
-            Injector.LoadModule(new MobileDeviceSensorsDroidModule(this));
-            Injector.LoadModule(new BluetoothDroidModule(this));
-            Injector.LoadModule(new AuthenticationDroidModule(this, new OAuthOptions("tallatec.us.auth0.com", "YOUR_AUTH0_CLIENT_ID", "openid email")));
-
-            LoadApplication(global::Xamarin.Forms.Application.Current ?? new App());
+            Directory.Delete(UserDataFolder, true);
         }
     }
 

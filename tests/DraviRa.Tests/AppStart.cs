@@ -1,28 +1,20 @@
 using System;
-using System.Globalization;
+using System.IO;
 using System.Linq;
-using System.Text;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using AndroidHost;
 using Bravevan.Authentication.Entities;
-using Bravevan.Authentication.Services;
-using Bravevan.Configurations;
+using Bravevan.Authentication.Managers;
 using Bravevan.DependencyInjection;
 using Bravevan.KeyValueStores.Stores;
-using Bravevan.Localization;
-using Bravevan.Notifications.Managers;
 using Bravevan.Serialization.Json;
-using Bravevan.Tests;
-using Bravevan.Xamarin;
-using Bravevan.Xamarin.Adapters;
-using Bravevan.Xamarin.Tests;
 using DraviRa.Commands;
 using DraviRa.Managers;
 using DraviRa.States;
 using StudyServer;
 using Xamarin.Forms;
-using Xamarin.Forms.Internals;
 using Xunit;
 using Preferences = Xamarin.Essentials.Preferences;
 
@@ -31,9 +23,8 @@ using Preferences = Xamarin.Essentials.Preferences;
 namespace DraviRa.Tests
 {
     /// <summary>
-    /// The app as its Android start builds it: the modules in MainActivity's order, with the
-    /// platform's localization adapter and system resources in place, then App, started against
-    /// the study server stand-in.
+    /// The app started as the host starts it (the Application, then MainActivity), against the study server
+    /// stand-in, with no one signed in yet. The activity is never destroyed here: that ends the process.
     /// </summary>
     public sealed class AppStart : IDisposable
     {
@@ -42,40 +33,35 @@ namespace DraviRa.Tests
         /// </summary>
         private const string SessionStorageKey = "Authentication.CurrentSession";
 
-        public CoreModules Modules { get; } = new CoreModules();
+        private readonly string UserDataFolder = Directory.CreateTempSubdirectory().FullName;
 
         public Server Server { get; } = Server.Start();
 
-        public App App { get; }
+        public AndroidSystem Phone { get; } = new AndroidSystem();
 
-        public Page FirstPage { get; }
+        public Page FirstPage { get; private set; }
+
+        /// <summary>
+        /// The page the started app's shell opened on.
+        /// </summary>
+        public Page FirstShellPage { get; }
 
         public AppStart()
         {
-            FormsFixture.Init();
-            Device.Info = new PhoneInfo();
-            DependencyService.Register<ISystemResourcesProvider, SystemResources>();
-            Injector.LoadModule(new CoreXamarinModule());
-            // What the Android layer binds for the pages.
-            Injector.Rebind<ILocalizationAdapter>().ToConstant(new LocalizationAdapter());
-            Injector.Rebind<IDeviceBarsColorAdapter>().ToConstant(new DeviceBars());
-            Injector.Rebind<PushNotificationManager>().To<PushNotifications>().InSingletonScope();
-            // The host points the app at the server before it starts.
-            Preferences.Set("server-url", Server.Url);
-            Injector.Get<ServerConfigs>().Host = Server.Url;
-            App = new App();
-            FirstPage = App.MainPage;
-
-            App.SendStart();
-            if (!Eventually(() => App.MainPage is AppShell).Result)
+            // The stand-ins keep the app's data in this machine's user data folder, which this sets.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", UserDataFolder);
+            Phone.Start(Server.Url);
+            Phone.Instrumentation.RunOnMainSync(() => FirstPage = Application.Current.MainPage);
+            if (!Eventually(() => (Application.Current.MainPage as AppShell)?.CurrentPage != null).Result)
                 throw new InvalidOperationException("The app did not start.");
+            FirstShellPage = Shell.Current.CurrentPage;
         }
 
         /// <summary>
         /// The app started again, with the session an earlier sign-in left in its storage (none
         /// for null): the shell it opens on.
         /// </summary>
-        public async Task<Shell> Restart(Session session = null, string userType = null)
+        public Task<Shell> Restart(Session session = null, string userType = null) => Device.InvokeOnMainThreadAsync(async () =>
         {
             var storage = Injector.Get<StringValueStore>();
             if (session == null) await storage.Remove(SessionStorageKey);
@@ -99,21 +85,19 @@ namespace DraviRa.Tests
             await Injector.Get<UserManager>().Initialize();
             await Injector.Get<AppManager>().InitializeApp();
             return Shell.Current;
-        }
+        });
 
         /// <summary>
-        /// The app started with a researcher signed in: the sign-in provider's part (003's OAuth
-        /// adapter, not in the build) gives a token with the researcher's email.
+        /// The app started with a researcher signed in, whom the sign-in provider's browser signed in.
         /// </summary>
         public async Task<Shell> StartAsResearcher(string email = "morgan.lee@example.org")
         {
-            var payload = Convert.ToBase64String(Encoding.UTF8.GetBytes($"{{\"email\":\"{email}\"}}")).TrimEnd('=').Replace('+', '-').Replace('/', '_');
-            var session = await Injector.Get<AuthenticationService>().LoginWithOAuthAccessToken($"eyJhbGciOiJub25lIn0.{payload}.");
-            return await Restart(session, "researcher");
+            Environment.SetEnvironmentVariable("SIGN_IN_EMAIL", email);
+            return await Restart(await Injector.Get<AuthenticationManager>().LoginWithOAuthAccessToken(), "researcher");
         }
 
         public async Task<Shell> StartAsParticipant(string participantId = "participant-1")
-            => await Restart(await Injector.Get<AuthenticationService>().LoginWithTemporaryLoginCode(NewLoginCode(participantId)), "participant");
+            => await Restart(await Injector.Get<AuthenticationManager>().LoginWithTemporaryLoginCode(NewLoginCode(participantId)), "participant");
 
         /// <summary>
         /// A one-time login code for the participant, as a researcher has the server make one.
@@ -138,12 +122,14 @@ namespace DraviRa.Tests
         public static Page ShownPage => Shell.Current.Navigation.ModalStack.LastOrDefault() ?? Shell.Current.CurrentPage;
 
         /// <summary>
-        /// A tap on a control bound to the command, waiting until the command has run.
+        /// A tap on a control bound to the command, on the main thread, waiting until the command has run.
         /// </summary>
         public static async Task Tap(ICommand command, object parameter = null)
         {
-            command.Execute(parameter);
+            await Device.InvokeOnMainThreadAsync(() => command.Execute(parameter));
             await Eventually(() => !((UiCommand)command).IsExecuting);
+            // And what it posted to the main thread as it ended (an error to show) has run.
+            await Device.InvokeOnMainThreadAsync(() => { });
         }
 
         /// <summary>
@@ -168,38 +154,9 @@ namespace DraviRa.Tests
 
         public void Dispose()
         {
-            Modules.Dispose();
+            Phone.Sleep();
             Server.Dispose();
-        }
-
-        private class LocalizationAdapter : ILocalizationAdapter
-        {
-            public LocalizationAdapter() : base(Constants.SupportedLanguages) { }
-            public override CultureInfo OperatingSystemCultureInfo => Constants.English;
-        }
-
-        private class DeviceBars : IDeviceBarsColorAdapter
-        {
-            public Color TopBarColor { set { } }
-            public Color BottomBarColor { set { } }
-        }
-
-        /// <summary>
-        /// The Android layer's push manager (005's PushNotificationsDroidModule, not in the build
-        /// yet); no push reaches this machine, so the jobs reach only what the base class does.
-        /// </summary>
-        private class PushNotifications : PushNotificationManager { }
-
-        private class PhoneInfo : DeviceInfo
-        {
-            public override Size PixelScreenSize => new Size(1080, 1920);
-            public override Size ScaledScreenSize => new Size(360, 640);
-            public override double ScalingFactor => 3;
-        }
-
-        private class SystemResources : ISystemResourcesProvider
-        {
-            public IResourceDictionary GetSystemResources() => new ResourceDictionary();
+            Directory.Delete(UserDataFolder, true);
         }
     }
 

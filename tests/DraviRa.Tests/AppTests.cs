@@ -36,7 +36,7 @@ namespace DraviRa.Tests
         }
 
         [Fact]
-        public void EveryPageLoadsItsXamlWithItsViewModel()
+        public Task EveryPageLoadsItsXamlWithItsViewModel() => Device.InvokeOnMainThreadAsync(() =>
         {
             // The session details page sets the questionnaire up before it opens the questionnaire page.
             Injector.Get<QuestionnairesManager>().SetupNewQuestionnaire(new Questionnaire { Questions = new Question[0] });
@@ -50,7 +50,7 @@ namespace DraviRa.Tests
                 var page = (BaseContentPage)System.Activator.CreateInstance(pageType);
                 Assert.IsAssignableFrom<BasePageViewModel>(page.BindingContext);
             }
-        }
+        });
 
         [Fact]
         public async Task AnOutdatedAppIsSentToTheForcedUpdatePage()

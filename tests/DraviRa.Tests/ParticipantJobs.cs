@@ -7,6 +7,7 @@ using DraviRa.Views.Participants.HomePage;
 using DraviRa.Views.Questionnaires;
 using DraviRa.Views.Questionnaires.QuestionViews;
 using StudyServer;
+using Xamarin.Forms;
 using Xunit;
 
 namespace DraviRa.Tests
@@ -36,7 +37,7 @@ namespace DraviRa.Tests
                 Assert.Equal("used", Store.Str(Start.Server.Store.LoginCodes.Single(c => Store.Str(c["loginCodeHash"]) == Store.Hash(code))["state"]));
         }
 
-        [Fact(Skip = "A failed login signs out through IOAuthAdapter, which 003's AuthenticationDroidModule binds: not in the build yet")]
+        [Fact]
         public async Task AWrongCodeIsShownAsAnError()
         {
             await Start.Restart();
@@ -60,49 +61,30 @@ namespace DraviRa.Tests
         }
 
         [Fact]
-        public async Task AnAnsweredQuestionnaireIsSavedAndSynced()
-        {
-            await Start.StartAsParticipant();
-            var home = (ParticipantHomePageViewModel)AppStart.ShownPage.BindingContext;
-
-            await AppStart.Tap(home.FillQuestionnaireCommand, home.Questionnaires[0]);
-            var questionnaire = Assert.IsType<QuestionnairePageViewModel>(AppStart.ShownPage.BindingContext);
-            // No voice answer is recorded (the Android layer's audio stream is not bound), though
-            // the page keeps next disabled until one is.
-            await AppStart.Tap(questionnaire.GoToNextQuestionCommand);
-            Assert.True(questionnaire.ShowCompleteButton);
-            await AppStart.Tap(questionnaire.CompleteQuestionnaireCommand);
-
-            Assert.True(await AppStart.Eventually(() => AppStart.ShownPage is ParticipantHomePage));
-            Assert.True(await AppStart.Eventually(() =>
-            {
-                lock (Start.Server.Store)
-                    return Start.Server.Store.Events.Any(e => Store.Str(e["type"]) == "QuestionnaireEventDto" && Store.Int(e["sessionId"]) == 1);
-            }));
-        }
-
-        [Fact(Skip = "Recording needs IAudioStreamAdapter, which 003's MobileDeviceSensorsDroidModule binds: not in the build yet")]
         public async Task VoiceAnswersAreRecordedAndUploadedWithTheQuestionnaire()
         {
             await Start.StartAsParticipant();
             var home = (ParticipantHomePageViewModel)AppStart.ShownPage.BindingContext;
             await AppStart.Tap(home.FillQuestionnaireCommand, home.Questionnaires[0]);
-            var questionnaire = (QuestionnairePageViewModel)AppStart.ShownPage.BindingContext;
+            var questionnaire = Assert.IsType<QuestionnairePageViewModel>(AppStart.ShownPage.BindingContext);
 
             foreach (var next in new[] { questionnaire.GoToNextQuestionCommand, questionnaire.CompleteQuestionnaireCommand })
             {
                 var voice = (VoiceQuestionViewModel)questionnaire.QuestionnaireNavigation.CurrentQuestionViewModel;
-                voice.StartRecordingCommand.Execute(null);
-                await Task.Delay(500);
+                await Device.InvokeOnMainThreadAsync(() => voice.StartRecordingCommand.Execute(null));
+                // A second long, as the app names a recording by the second it starts in.
+                await Task.Delay(1000);
                 await AppStart.Tap(voice.StopRecordingCommand);
                 Assert.True(questionnaire.NextButtonIsEnabled);
+                Assert.Equal(next == questionnaire.CompleteQuestionnaireCommand, questionnaire.ShowCompleteButton);
                 await AppStart.Tap(next);
             }
 
+            Assert.True(await AppStart.Eventually(() => AppStart.ShownPage is ParticipantHomePage));
             Assert.True(await AppStart.Eventually(() =>
             {
                 lock (Start.Server.Store)
-                    return Start.Server.Store.Events.Any(e => Store.Str(e["type"]) == "QuestionnaireEventDto"
+                    return Start.Server.Store.Events.Any(e => Store.Str(e["type"]) == "QuestionnaireEventDto" && Store.Int(e["sessionId"]) == 1
                         && e["answers"].AsArray().All(answer => Start.Server.Store.FileContents.ContainsKey(Store.Int(answer["voiceRecording"]["fileInfoId"]) ?? 0)));
             }));
         }

@@ -2,6 +2,10 @@ using System;
 using System.Linq;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
+using Bravevan.Authentication.Managers;
+using Bravevan.DependencyInjection;
+using DraviRa.Views.Login.ParticipantLogin;
+using DraviRa.Views.Login.ResearcherLogin;
 using DraviRa.Views.Participants.Details;
 using DraviRa.Views.Participants.Edit;
 using DraviRa.Views.Participants.ResearcherNotes;
@@ -9,6 +13,7 @@ using DraviRa.Views.FlyoutMenu;
 using DraviRa.Views.Studies.Details;
 using DraviRa.Views.Studies.List;
 using StudyServer;
+using Xamarin.Forms;
 using Xunit;
 
 namespace DraviRa.Tests
@@ -21,6 +26,22 @@ namespace DraviRa.Tests
         public ResearcherJobs(AppStart start)
         {
             Start = start;
+        }
+
+        [Fact]
+        public async Task AResearcherLogsInWithTheSignInProviderAndLogsOut()
+        {
+            Environment.SetEnvironmentVariable("SIGN_IN_EMAIL", "morgan.lee@example.org");
+            await Start.Restart();
+            await AppStart.Tap(((ParticipantLoginPageViewModel)AppStart.ShownPage.BindingContext).GoToResearcherLoginPageCommand);
+
+            await AppStart.Tap(Assert.IsType<ResearcherLoginPageViewModel>(AppStart.ShownPage.BindingContext).LoginCommand);
+            Assert.Equal("Sleep and Daily Stress", Assert.IsType<StudyDetailsPageViewModel>(AppStart.ShownPage.BindingContext).Study.Name);
+            await AppStart.Tap(((FlyoutMenuViewModel)Shell.Current.BindingContext).LogoutCommand);
+
+            Assert.IsType<ParticipantLoginPage>(AppStart.ShownPage);
+            Assert.False(Injector.Get<AuthenticationManager>().IsAuthenticated);
+            Assert.False(Injector.Get<IOAuthAdapter>().IsLoggedIn());
         }
 
         [Fact]

@@ -28,29 +28,31 @@ using Bravevan.RestApiClients;
 using Bravevan.Studies;
 using Bravevan.Xamarin;
 using Bravevan.Xamarin.RenridorSdk.Droid;
+using DraviRa.Droid;
 using DraviRa.Views.Login.ParticipantLogin;
 using Ninject;
 using Ninject.Modules;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
+using Resource = DraviRa.Droid.Resource;
 
-namespace DraviRa.Droid.Tests
+namespace DraviRa.Tests
 {
-    [Collection(nameof(PhoneStart))]
+    [Collection(nameof(AppStart))]
     public class StartTests
     {
-        private readonly PhoneStart Start;
+        private readonly AppStart Start;
 
-        public StartTests(PhoneStart start)
+        public StartTests(AppStart start)
         {
             Start = start;
         }
 
         [Fact]
-        public async Task TheAppLoadsItsModulesInOrderAndShowsTheParticipantLogin()
+        public void TheAppLoadsItsModulesInOrderAndShowsTheParticipantLogin()
         {
-            await Start.WaitFor(() => (Xamarin.Forms.Application.Current.MainPage as Shell)?.CurrentPage as ParticipantLoginPage);
+            Assert.IsType<ParticipantLoginPage>(Start.FirstShellPage);
 
             Assert.Equal(new[]
             {
