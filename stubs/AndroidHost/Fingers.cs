@@ -19,6 +19,7 @@ namespace AndroidHost
         /// The touched spot as it shows while the work it started runs (a button's command disables it).
         /// </summary>
         private string Working;
+
         public Fingers(Screen screen, IPhone phone)
         {
             Screen = screen;
@@ -43,7 +44,7 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// Does one line: tap TEXT, type FIELD TEXT, toggle TEXT, pick TEXT, back, flyout, wait SECONDS, sleep,
+        /// Does one line: tap TEXT, type FIELD TEXT, toggle TEXT, pick TEXT, pull, back, flyout, wait SECONDS, sleep,
         /// resume, quit. False once the user quits or the app has closed.
         /// </summary>
         public bool Do(string line)
@@ -66,6 +67,8 @@ namespace AndroidHost
                     if (OnMainThread(() => Screen.CancelDialog() || CloseOpenPicker() || Phone.Back())) return true;
                     Say("the app closes");
                     return false;
+                case "pull":
+                    return OnMainThread(Pull) || Say("nothing to pull here");
                 case "flyout":
                     return OnMainThread(ToggleFlyout) || Say("no flyout here");
                 case "wait":
@@ -101,7 +104,7 @@ namespace AndroidHost
                     if (target == null) continue;
                     if (!target.Enabled) return $"disabled: {name}";
                     var text = string.Join(" ", split.Skip(count));
-                    Working = new Spot { Kind = target.Kind, Text = target.Text, Value = target.Value, Selected = target.Selected, Enabled = false }.ToString();
+                    Working = target + " (disabled)";
                     try { touch(target, text); }
                     catch (FormatException) when (typing) { return $"not a value for {name}: {text}"; }
                     return null;
@@ -132,6 +135,17 @@ namespace AndroidHost
         {
             if (Screen.OpenPicker == null) return false;
             Screen.OpenPicker = null;
+            return true;
+        }
+
+        /// <summary>
+        /// Pulls down the first list that refreshes when pulled.
+        /// </summary>
+        private bool Pull()
+        {
+            Screen.Look();
+            if (Screen.Pullable?.IsEnabled != true) return false;
+            Screen.Pullable.IsRefreshing = true;
             return true;
         }
 

@@ -39,6 +39,11 @@ namespace AndroidHost
         internal Picker OpenPicker { get; set; }
 
         /// <summary>
+        /// The first refresh view shown, as last looked.
+        /// </summary>
+        internal RefreshView Pullable { get; set; }
+
+        /// <summary>
         /// Starts showing the application's pages on the output: call it once Forms is initialized and the
         /// application is made. What the app itself writes to the console belongs elsewhere, as on a phone it goes
         /// to the log.
@@ -60,6 +65,7 @@ namespace AndroidHost
         public List<Spot> Look()
         {
             var reader = new ScreenReader(this);
+            Pullable = null;
             var page = Shown(Application.MainPage);
             if (page != null)
             {

@@ -145,6 +145,12 @@ namespace AndroidHost
                 case ListView list:
                     WalkList(list, tap, transparent);
                     break;
+                case RefreshView refresh:
+                    // A finger pulls its content down to refresh it; it spins meanwhile.
+                    if (refresh.IsRefreshing) Spots.Add(new Spot { Kind = "busy" });
+                    Screen.Pullable ??= refresh;
+                    Walk(refresh.Content, tap, transparent);
+                    break;
                 case SwipeView swipe:
                     // Its swipe items stay hidden until a swipe, which fingers here do not make.
                     Walk(swipe.Content, tap, transparent);
