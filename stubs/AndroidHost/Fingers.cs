@@ -14,6 +14,12 @@ namespace AndroidHost
     {
         private readonly Screen Screen;
         private readonly IPhone Phone;
+
+        /// <summary>
+        /// The touched spot as it shows while the work it started runs (a button's command disables it).
+        /// </summary>
+        private string Working;
+
         public Fingers(Screen screen, IPhone phone)
         {
             Screen = screen;
@@ -27,17 +33,18 @@ namespace AndroidHost
         public void Run(TextReader input, bool echo)
         {
             var since = DateTime.UtcNow;
-            for (Screen.Settle(since); input.ReadLine() is string line; Screen.Settle(since))
+            for (Screen.Settle(since); input.ReadLine() is string line; Screen.Settle(since, Working))
             {
                 if (echo) Screen.Output.WriteLine("> " + line);
+                Working = null;
                 if (!Do(line.Trim())) break;
                 since = DateTime.UtcNow;
             }
-            Screen.Settle(since);
+            Screen.Settle(since, Working);
         }
 
         /// <summary>
-        /// Does one line: tap TEXT, type FIELD TEXT, toggle TEXT, pick TEXT, back, flyout, wait SECONDS, sleep,
+        /// Does one line: tap TEXT, type FIELD TEXT, toggle TEXT, pick TEXT, pull, back, flyout, wait SECONDS, sleep,
         /// resume, quit. False once the user quits or the app has closed.
         /// </summary>
         public bool Do(string line)
@@ -60,6 +67,8 @@ namespace AndroidHost
                     if (OnMainThread(() => Screen.CancelDialog() || CloseOpenPicker() || Phone.Back())) return true;
                     Say("the app closes");
                     return false;
+                case "pull":
+                    return OnMainThread(Pull) || Say("nothing to pull here");
                 case "flyout":
                     return OnMainThread(ToggleFlyout) || Say("no flyout here");
                 case "wait":
@@ -95,6 +104,7 @@ namespace AndroidHost
                     if (target == null) continue;
                     if (!target.Enabled) return $"disabled: {name}";
                     var text = string.Join(" ", split.Skip(count));
+                    Working = target + " (disabled)";
                     try { touch(target, text); }
                     catch (FormatException) when (typing) { return $"not a value for {name}: {text}"; }
                     return null;
@@ -125,6 +135,17 @@ namespace AndroidHost
         {
             if (Screen.OpenPicker == null) return false;
             Screen.OpenPicker = null;
+            return true;
+        }
+
+        /// <summary>
+        /// Pulls down the first list that refreshes when pulled.
+        /// </summary>
+        private bool Pull()
+        {
+            Screen.Look();
+            if (Screen.Pullable?.IsEnabled != true) return false;
+            Screen.Pullable.IsRefreshing = true;
             return true;
         }
 
