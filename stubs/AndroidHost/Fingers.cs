@@ -37,8 +37,8 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// Does one line: tap TEXT, type FIELD TEXT, toggle TEXT, pick TEXT, back, flyout, wait SECONDS, sleep,
-        /// resume, quit. False once the user quits or the app has closed.
+        /// Does one line: tap TEXT, type FIELD TEXT, toggle TEXT, pick TEXT, swipe TEXT, back, flyout, wait SECONDS,
+        /// sleep, resume, quit. False once the user quits or the app has closed.
         /// </summary>
         public bool Do(string line)
         {
@@ -54,6 +54,8 @@ namespace AndroidHost
                     return Touch(rest, spot => spot.Toggle, (spot, _) => spot.Toggle());
                 case "pick":
                     return Touch(rest, spot => spot.Pick, (spot, _) => spot.Pick());
+                case "swipe":
+                    return Touch(rest, spot => spot.Swipe, (spot, _) => spot.Swipe());
                 case "type":
                     return Touch(rest, spot => spot.Type, (spot, text) => spot.Type(text), true);
                 case "back":

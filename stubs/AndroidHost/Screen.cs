@@ -36,6 +36,8 @@ namespace AndroidHost
 
         internal TextWriter Output { get; }
 
+        internal SwipeView OpenSwipe { get; set; }
+
         internal Picker OpenPicker { get; set; }
 
         /// <summary>
@@ -71,7 +73,7 @@ namespace AndroidHost
                     LastShown?.SendDisappearing();
                     page.SendAppearing();
                     LastShown = page;
-                    OpenPicker = null;
+                    (OpenPicker, OpenSwipe) = (null, null);
                 }
                 var shell = Application.MainPage as Shell;
                 reader.ReadPage(page, shell?.FlyoutIsPresented == true ? shell : null);

@@ -146,8 +146,17 @@ namespace AndroidHost
                     WalkList(list, tap, transparent);
                     break;
                 case SwipeView swipe:
-                    // Its swipe items stay hidden until a swipe, which fingers here do not make.
+                    // Its swipe items stay hidden until a finger swipes it open; they then show after its content.
+                    var unswiped = Spots.Count;
                     Walk(swipe.Content, tap, transparent);
+                    if (swipe.IsEnabled) Spots.Skip(unswiped).ToList().ForEach(spot => spot.Swipe ??= () => Screen.OpenSwipe = swipe);
+                    if (Screen.OpenSwipe == swipe)
+                        foreach (var item in swipe.LeftItems.Concat(swipe.RightItems).Concat(swipe.TopItems).Concat(swipe.BottomItems).ToList())
+                        {
+                            Action invoke = () => { Screen.OpenSwipe = null; ((ISwipeItem)item).OnInvoked(); };
+                            if (item is SwipeItemView view) Walk(view, invoke, true);
+                            else if (item is SwipeItem menu && menu.IsVisible) AddButton(menu.Text, invoke);
+                        }
                     break;
                 case Layout<View> layout when BindableLayout.GetItemsSource(layout)?.Cast<object>().Any() == true:
                     foreach (var child in layout.Children.ToList())
@@ -243,6 +252,7 @@ namespace AndroidHost
             if (texts.Count == 0) return;
             Spots.RemoveRange(before, inside.Count);
             AddItem(texts.Select(spot => spot.Text).ToList(), itemTap, select, view.IsEnabled, selected);
+            Spots[Spots.Count - 1].Swipe = texts.Select(spot => spot.Swipe).FirstOrDefault(swipe => swipe != null);
             Spots.AddRange(inside.Except(texts));
         }
 

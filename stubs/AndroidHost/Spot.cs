@@ -43,6 +43,8 @@ namespace AndroidHost
 
         public Action Pick { get; set; }
 
+        public Action Swipe { get; set; }
+
         public IEnumerable<string> Names => Parts.Prepend(Text);
 
         public override string ToString()

@@ -91,7 +91,7 @@ namespace DraviRa.Managers.BriveLiaV4 {
       // Nothing is attempted without stored files and internet access, so files wait on disk for a
       // later call.
       if (HasLogsToUpload && HasInternet) {
-        foreach (var logFile in Storage.LogFiles) {
+        foreach (var logFile in Storage.LogFiles.ToList()) {
           // Each file is handled in its own try block, so one failed upload does not stop the
           // rest.
           try {
@@ -104,12 +104,13 @@ namespace DraviRa.Managers.BriveLiaV4 {
                   WearableAppName = logFile.Metadata.FirmwareAppName,
                   WearableFirmwareVersion = logFile.Metadata.FirmwareVersion
                 }));
+            await Storage.DeleteFile(logFile);
           }
           catch (Exception ex) {
             Logger.Error(ex);
             Analytics.TrackError(ex);
-            // Only a 400 response deletes the file. Other errors keep it so the upload can be
-            // retried on a later call.
+            // Of the errors, only a 400 response deletes the file. Other errors keep it so the
+            // upload can be retried on a later call.
             if (ex is HttpRequestError httpError &&
                 httpError.statusCode ==
                 System.Net.HttpStatusCode.BadRequest) {

@@ -44,7 +44,13 @@ namespace DraviRa.Managers.Studies {
 				if (session.Id == null || session.HasBeenUpdatedLocally) {
 					Logger.Debug($"Uploading {session}");
 					StudySession committedSession = await StudySessionService.Save(session);
-					session = await LocalStudyDataStorage.StudySessionRegisteredToServer(storedSession, committedSession);
+					if (session is LocalStudySession) {
+						// A session made here keeps its local key, by which pages and recorders hold it, and
+						// takes the server's id and update time (so the next sync keeps this copy).
+						session.Id = committedSession.Id;
+						session.LastUpdateTime = committedSession.LastUpdateTime;
+						await LocalStudyDataStorage.CommitSession(session);
+					} else session = await LocalStudyDataStorage.StudySessionRegisteredToServer(storedSession, committedSession);
 				}
 
 				foreach (EventFile eventFile in LocalStudyDataStorage.GetAllEventFilesFor(session)) {

@@ -129,6 +129,8 @@ namespace DraviRa.Managers.Studies {
 			// Receives both the session passed in and the committed result, since the committed
 			// object may differ from the one passed in.
 			AnnotationManager.OnSessionCommitted(session, committedSession);
+			if (StudyState.StudySessions.Any(s => s.UniqueKey == session.UniqueKey)) StudyState.ReplaceSession(session, committedSession);
+			else StudyState.AddSession(committedSession);
 			return committedSession;
 		}
 

@@ -38,6 +38,7 @@ namespace DraviRa.Views.StudySessions.Details {
         /// <summary>
         /// The displayed session.
         /// </summary>
+        [PropertyChanged.DoNotCheckEquality]
         public Bravevan.Studies.Entities.StudySession Session {
             get => _session;
             set {
@@ -388,6 +389,7 @@ namespace DraviRa.Views.StudySessions.Details {
                                     // "42". When no record matches, the device is still stopped
                                     // but nothing is committed.
                                     var deviceSessionRecord = session.SensorDeviceSessions.FirstOrDefault(ds =>
+                                        ds.DeviceType == DeviceTypes.BravevanV3 && ds.DeviceId == (bravevanV3Device.DeviceId ?? "") &&
                                         ds.DeviceSessionId == $"{ongoingSessionInfo.SessionId}");
                                     if (deviceSessionRecord != null) {
                                         deviceSessionRecord.State = SensorDeviceSession.States.Unsynchronized;
@@ -413,6 +415,7 @@ namespace DraviRa.Views.StudySessions.Details {
                                     // V4 recordings are keyed by the session config Id rather than
                                     // a session id, in the same text form as the stored record.
                                     var deviceSessionRecord = session.SensorDeviceSessions.FirstOrDefault(ds =>
+                                        ds.DeviceType == DeviceTypes.BravevanV4 && ds.DeviceId == (bravevanDeviceV4.DeviceId ?? "") &&
                                         ds.DeviceSessionId == $"{ongoingSessionInfo.Config.Id}");
                                     if (deviceSessionRecord != null) {
                                         deviceSessionRecord.State = SensorDeviceSession.States.Unsynchronized;
