@@ -9,6 +9,8 @@ using Bravevan.Droid.Backgrounding;
 using Bravevan.Droid.Notifications;
 using Bravevan.Notifications.Entities;
 using Bravevan.Studies.Entities;
+using Bravevan.Studies.Entities.Annotations;
+using Bravevan.Studies.Entities.Questionnaires;
 using Bravevan.Studies.LocalStorage;
 using DeviceStandIns;
 using DraviRa.Errors;
@@ -18,6 +20,7 @@ using DraviRa.Managers.Studies;
 using DraviRa.Managers.Wearables;
 using DraviRa.Models;
 using DraviRa.States;
+using DraviRa.Views.StudySessions.Details;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -33,6 +36,7 @@ namespace Bravevan.Droid.Tests
         {
             Id = 2,
             Name = "Night recording",
+            Annotations = new Annotation[0],
             SensorDeviceConfigs = new SensorDeviceConfigs
             {
                 Bravevan = new BravevanDeviceConfigs { Recording = BravevanDeviceConfigs.RecordingTypes.Persistent, Sensors = BravevanDeviceConfigs.AllSensors }
@@ -46,12 +50,17 @@ namespace Bravevan.Droid.Tests
             await Injector.Get<BriveLiaV3LogsManager>().Initialize();
             Injector.Get<StudyState>().StudyActivities = new[] { Recording };
             Injector.Get<StudyState>().StudySessions = new List<StudySession>();
+            Injector.Get<StudyState>().StudyParticipants = new List<StudyParticipant> { new StudyParticipant { Id = "participant-1" } };
+            Injector.Get<StudyState>().StudyQuestionnaires = new Questionnaire[0];
         });
 
         private readonly List<Device> Registered = new List<Device>();
 
+        private readonly DroidStart Start;
+
         public DeviceTests(DroidStart start)
         {
+            Start = start;
             // What the app's MainActivity loads for downloads in the background, which the fixture's start does not yet.
             if (!Injector.IsLoaded<DroidBackgroundingModule>())
             {
@@ -71,6 +80,8 @@ namespace Bravevan.Droid.Tests
             var session = NewSession();
             await Injector.Get<BriveLiaV3SessionManager>().StartMemorySession(new[] { wearable }, Recording, session);
             session = await Injector.Get<StudySessionManager>().CommitSession(session);
+            // A sync during the session (a questionnaire's, say) sends it to the server.
+            await Injector.Get<StudyDataManager>().UploadAllStoredSessions();
 
             v3.Clock.Advance(TimeSpan.FromMinutes(1));
             await Injector.Get<BriveLiaV3SessionManager>().StopSession(wearable);
@@ -120,6 +131,58 @@ namespace Bravevan.Droid.Tests
             Assert.Contains("2.1.9", error.Message);
             Assert.Contains("2.2.0", error.Message);
             Assert.Equal(ConnectionStates.Disconnected, wearable.ConnectionState);
+        }
+
+        [Fact]
+        public async Task EndingASessionFromItsPageOffersTheRecordingOfEachWearable()
+        {
+            await StudyData.Value;
+            Register<V3Wearable>("v3", "4661");
+            Register<V4Wearable>("v4", "5173");
+            var v3 = (BriveLiaV3Model)Injector.Get<StudyWearablesManager>().GetDeviceModel(DeviceTypes.BravevanV3, "4661");
+            var v4 = (BriveLiaV4Model)Injector.Get<StudyWearablesManager>().GetDeviceModel(DeviceTypes.BravevanV4, "5173");
+            await Injector.Get<BriveLiaV3ConnectionManager>().Connect(v3);
+            await Injector.Get<BriveLiaV4ConnectionManager>().Connect(v4);
+            // As the creation page starts them, the V4 first; both take the activity's first session id.
+            var session = NewSession();
+            await Injector.Get<BriveLiaV4SessionManager>().StartMemorySession(new[] { v4 }, Recording, session);
+            await Injector.Get<BriveLiaV3SessionManager>().StartMemorySession(new[] { v3 }, Recording, session);
+            session = await Injector.Get<StudySessionManager>().CommitSession(session);
+
+            StudySessionDetailsPage page = null;
+            Start.Instrumentation.RunOnMainSync(() =>
+            {
+                page = new StudySessionDetailsPage();
+                ((StudySessionDetailsPageViewModel)page.ViewModel).ApplyQueryAttributes(new Dictionary<string, string> { ["sessionUniqueKey"] = session.UniqueKey });
+                page.SendAppearing();
+            });
+            var details = (StudySessionDetailsPageViewModel)page.ViewModel;
+            var devices = await Start.WaitFor(() => details.SensorDeviceListViewModel);
+            var announced = new List<string>();
+            details.PropertyChanged += (_, change) => announced.Add(change.PropertyName);
+            Start.Instrumentation.RunOnMainSync(() => details.CompleteSessionCommand.Execute(null));
+            await Start.WaitFor(() => announced.Contains(nameof(details.SessionIsFinished)) ? details : null);
+            Start.Instrumentation.RunOnMainSync(page.SendDisappearing);
+
+            Assert.All(session.SensorDeviceSessions, record => Assert.Equal(SensorDeviceSession.States.Unsynchronized, record.State));
+            Assert.True(devices.GetViewModelForDeviceV3(v3).HasDataReadyToBeDownloaded);
+            Assert.True(devices.GetViewModelForDeviceV4(v4).HasDataReadyToBeDownloaded);
+        }
+
+        [Fact]
+        public async Task AV4sLogsAreSentOnce()
+        {
+            await StudyData.Value;
+            Register<V4Wearable>("v4", "5174");
+            await Injector.Get<BriveLiaV4ConnectionManager>().Connect((BriveLiaV4Model)Injector.Get<StudyWearablesManager>().GetDeviceModel(DeviceTypes.BravevanV4, "5174"));
+            int SentLogs() { lock (Start.Server.Store) return Start.Server.Store.Uploads.Count(upload => upload.Path.StartsWith("/wearable-logs/v4/")); }
+
+            await Injector.Get<BriveLiaV4LogsManager>().UploadV4Logs();
+            var sent = SentLogs();
+            await Injector.Get<BriveLiaV4LogsManager>().UploadV4Logs();
+
+            Assert.NotEqual(0, sent);
+            Assert.Equal(sent, SentLogs());
         }
 
         private static StudySession NewSession()
