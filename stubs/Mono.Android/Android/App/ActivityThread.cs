@@ -243,6 +243,17 @@ namespace Android.App
             });
         }
 
+        internal static IList<ActivityManager.RunningServiceInfo> RunningServices(int maxNum)
+        {
+            lock (Lock)
+                return Services.Values.Take(maxNum).Select(record => new ActivityManager.RunningServiceInfo
+                {
+                    Service = new ComponentName(record.Service, record.Service.GetType()),
+                    Started = record.Started,
+                    Foreground = NotificationManager.Instance.IsForeground(record.Service)
+                }).ToList();
+        }
+
         private static ServiceRecord Running(Type type)
         {
             lock (Lock)

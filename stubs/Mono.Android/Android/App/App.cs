@@ -232,6 +232,20 @@ namespace Android.App
         /// Only the user pins the screen to an app, and no one does here.
         /// </summary>
         public LockTaskMode LockTaskModeState => LockTaskMode.None;
+
+        /// <summary>
+        /// The app's running services, each with whether it was started and runs in the foreground.
+        /// </summary>
+        public System.Collections.Generic.IList<RunningServiceInfo> GetRunningServices(int maxNum) => ActivityThread.RunningServices(maxNum);
+
+        public class RunningServiceInfo : Java.Lang.Object
+        {
+            public ComponentName Service { get; internal set; }
+
+            public bool Started { get; internal set; }
+
+            public bool Foreground { get; internal set; }
+        }
     }
 
     public enum LockTaskMode
@@ -319,6 +333,12 @@ namespace Android.App
             Notify(id, notification);
             lock (this)
                 Foreground[service] = id;
+        }
+
+        internal bool IsForeground(Service service)
+        {
+            lock (this)
+                return Foreground.ContainsKey(service);
         }
 
         internal void CancelForeground(Service service, bool remove)
