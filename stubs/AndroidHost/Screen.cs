@@ -1,5 +1,5 @@
 // Stand-in for the phone's screen: prints the page that the app shows whenever it or its content changes, with the
-// flyout, pickers and alerts that the platform shows over it.
+// flyout, pickers and alerts that the platform shows over it, then the notifications that the app has posted.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -24,6 +24,14 @@ namespace AndroidHost
 
         private readonly List<object> Dialogs = new List<object>();
         private readonly object Gate = new object();
+        private readonly Android.App.NotificationManager Notifications = (Android.App.NotificationManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.NotificationService);
+
+        /// <summary>
+        /// The notification lines as each post or removal left them, not printed yet.
+        /// </summary>
+        private readonly Queue<string> Posted = new Queue<string>();
+
+        private string Notices = "";
         private Dictionary<(Element, object, DataTemplate), View> Made = new Dictionary<(Element, object, DataTemplate), View>();
         private Dictionary<(Element, object, DataTemplate), View> Kept = new Dictionary<(Element, object, DataTemplate), View>();
         private Page LastShown;
@@ -57,6 +65,8 @@ namespace AndroidHost
             // Forms hands alerts to the platform through these messages once the page is on screen.
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (_, alert) => Dialogs.Add(alert));
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (_, sheet) => Dialogs.Add(sheet));
+            Notifications.Changed += NotificationsChanged;
+            NotificationsChanged(null, EventArgs.Empty);
             new Thread(Watch) { IsBackground = true, Name = "screen" }.Start();
         }
 
@@ -164,17 +174,42 @@ namespace AndroidHost
             lock (Gate) Stopped = true;
             MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
             MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName);
+            Notifications.Changed -= NotificationsChanged;
+        }
+
+        /// <summary>
+        /// Keeps the notifications as they are now, for the screen to print them however briefly they show.
+        /// </summary>
+        private void NotificationsChanged(object sender, EventArgs e)
+        {
+            lock (Gate)
+                Posted.Enqueue(string.Concat(Notifications.GetActiveNotifications().Select(posted => Environment.NewLine + new Spot
+                {
+                    Kind = "notification",
+                    Text = posted.Notification.Text == null ? posted.Notification.Title : $"{posted.Notification.Title} | {posted.Notification.Text}"
+                })));
         }
 
         private void Watch()
         {
             while (true)
             {
-                var text = OnMainThread(() => string.Concat(Look().Select(spot => Environment.NewLine + spot))).GetAwaiter().GetResult();
+                var page = OnMainThread(() => string.Concat(Look().Select(spot => Environment.NewLine + spot))).GetAwaiter().GetResult();
                 lock (Gate)
                 {
                     if (Stopped) return;
                     var now = DateTime.UtcNow;
+                    // A notification posted or taken away prints at once, with the page as it is.
+                    while (Posted.Count > 0)
+                    {
+                        var notices = Posted.Dequeue();
+                        if (notices == Notices) continue;
+                        Notices = notices;
+                        (Seen, Printed, ChangedAt) = (page + Notices, page + Notices, now);
+                        Output.WriteLine(Printed);
+                        Output.Flush();
+                    }
+                    var text = page + Notices;
                     if (text != Seen) (Seen, ChangedAt) = (text, now);
                     else if (text != Printed && now - ChangedAt >= Debounce)
                     {

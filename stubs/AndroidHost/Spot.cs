@@ -10,7 +10,7 @@ namespace AndroidHost
     {
         /// <summary>
         /// page (the page's title line), text, link (a text that takes taps), field, button, switch, picker, option, item, icon, toolbar, busy,
-        /// flyout, alert.
+        /// flyout, alert, notification (one the app has posted).
         /// </summary>
         public string Kind { get; set; }
 

@@ -1,6 +1,7 @@
 // Stand-in for Mono.Android's Android.App: the application, activities and services with their lifecycle methods,
 // the manifest attributes, notifications and the activity manager.
 using System;
+using System.Linq;
 using Android.Content;
 using Android.Content.PM;
 using Android.Content.Res;
@@ -290,6 +291,11 @@ namespace Android.App
 
         internal static NotificationManager Instance { get; } = new NotificationManager();
 
+        /// <summary>
+        /// Raised after a notification is posted or taken away, for the status bar to show it (not Android's API).
+        /// </summary>
+        public event EventHandler Changed;
+
         public void CreateNotificationChannel(NotificationChannel channel)
         {
             lock (this)
@@ -306,12 +312,22 @@ namespace Android.App
         {
             lock (this)
                 Shown[id] = notification;
+            Changed?.Invoke(this, EventArgs.Empty);
         }
 
         public void Cancel(int id)
         {
+            bool removed;
             lock (this)
-                Shown.Remove(id);
+                removed = Shown.Remove(id);
+            if (removed)
+                Changed?.Invoke(this, EventArgs.Empty);
+        }
+
+        public Android.Service.Notification.StatusBarNotification[] GetActiveNotifications()
+        {
+            lock (this)
+                return Shown.Select(shown => new Android.Service.Notification.StatusBarNotification(shown.Key, shown.Value)).ToArray();
         }
 
         internal void Notify(Service service, int id, Notification notification)
@@ -323,9 +339,11 @@ namespace Android.App
 
         internal void CancelForeground(Service service, bool remove)
         {
+            bool removed;
             lock (this)
-                if (Foreground.Remove(service, out var id) && remove)
-                    Shown.Remove(id);
+                removed = Foreground.Remove(service, out var id) && remove && Shown.Remove(id);
+            if (removed)
+                Changed?.Invoke(this, EventArgs.Empty);
         }
     }
 
