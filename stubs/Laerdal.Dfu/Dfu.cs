@@ -1,6 +1,7 @@
 // Stand-in for Laerdal.Dfu (Android): the device firmware update service. The device is not rebuilt here: the service
 // reads the update package and reports the steps of an update and its progress to the registered listeners, on the
-// main thread, as the library's local broadcasts bring them.
+// main thread, as the library's local broadcasts bring them. The images take the link's time, a millisecond a packet,
+// so that an update runs long enough to be aborted.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -142,7 +143,8 @@ namespace Laerdal.Dfu.Droid
 
     /// <summary>
     /// Runs one update per start, on a thread of its own: it connects, starts the process, sends the package's
-    /// images (progress by the bytes sent), disconnects and completes; an abort stops it between two packets.
+    /// images a packet a millisecond (progress by the bytes sent), disconnects and completes; an abort stops it between
+    /// two packets.
     /// </summary>
     public abstract class DfuBaseService : Service
     {
@@ -150,6 +152,7 @@ namespace Laerdal.Dfu.Droid
         private const int ErrorFileInvalid = 0x1003;
         private const int ErrorTypeOther = 0;
         private const int PacketSize = 20;
+        private const int PacketMilliseconds = 1;
 
         private static readonly ConcurrentDictionary<string, bool> AbortRequested = new ConcurrentDictionary<string, bool>();
 
@@ -206,6 +209,7 @@ namespace Laerdal.Dfu.Droid
                         Report(l => l.OnDfuAborted(address), "DFU aborted");
                         return;
                     }
+                    Thread.Sleep(PacketMilliseconds);
                     sent += Math.Min(PacketSize, images[part].Length - offset);
                     var percent = sent * 100 / total;
                     var currentPart = part + 1;

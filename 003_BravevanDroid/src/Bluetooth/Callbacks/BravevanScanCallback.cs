@@ -27,11 +27,11 @@ namespace Bravevan.Droid.Bluetooth.Callbacks
         private readonly Dictionary<string, IBluetoothDevice> DiscoveredDevices;
         private readonly Dictionary<string, Timer> DeviceLostTimers;
         private IDeviceIdentifier _targetDeviceIdentifier;
-        private Subject<IBluetoothDevice> _foundDevicesObservable;
+        private ISubject<IBluetoothDevice> _foundDevicesObservable;
         private static readonly ILogger Logger = ILoggerFactory.ForClass("bluetooth");
         public event Action<IBluetoothDevice> OnDeviceLostDuringScan;
 
-        public BravevanScanCallback(IDeviceIdentifier targetDeviceIdentifier, Subject<IBluetoothDevice> foundDevicesObservable)
+        public BravevanScanCallback(IDeviceIdentifier targetDeviceIdentifier, ISubject<IBluetoothDevice> foundDevicesObservable)
         {
             _foundDevicesObservable = foundDevicesObservable;
             DiscoveredDevices = new Dictionary<string, IBluetoothDevice>();

@@ -33,12 +33,13 @@ namespace Bravevan.Droid.Bluetooth.Managers
         }
 
         /// <summary>
-        /// Returns a hot Subject at once; permission checks and scanning run in the background, so
-        /// items emitted before subscribing are lost and every failure arrives through OnError.
+        /// Returns a ReplaySubject at once; permission checks and scanning run in the background,
+        /// so a device found before subscribing is replayed to it, and every failure arrives
+        /// through OnError.
         /// </summary>
         public IObservable<IBluetoothDevice> Scan(string gattServiceUuid, IDeviceIdentifier targetDeviceIdentifier, bool bluetoothIsEnabled, CancellationToken scanCancellationToken)
         {
-            var observable = new Subject<IBluetoothDevice>();
+            var observable = new ReplaySubject<IBluetoothDevice>();
             _ = Task.Run(
                 async () =>
                 {
