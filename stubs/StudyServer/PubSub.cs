@@ -15,8 +15,9 @@ namespace StudyServer
 {
     /// <summary>
     /// Each text frame is an event wrapper (channel, payload, topics). On "/system-channel" an
-    /// UpdateSubscriptionsCommand sets the channels the connection listens to; any other message goes
-    /// to every connection subscribed to its channel (a subscription without a channel takes all).
+    /// UpdateSubscriptionsCommand sets the subscriptions of the connection; any other message goes
+    /// to every connection with a subscription to its channel (a subscription without a channel takes
+    /// all) that has no topics or shares one with the message.
     /// </summary>
     public class PubSub
     {
@@ -66,23 +67,28 @@ namespace StudyServer
 
             if (channel == SystemChannel && Store.Str(payload?["name"]) == "UpdateSubscriptionsCommand")
             {
-                sender.Channels = (payload["subscriptions"]?.AsArray() ?? new JsonArray())
-                    .Select(subscription => Store.Str(subscription?["channel"]))
+                sender.Subscriptions = (payload["subscriptions"]?.AsArray() ?? new JsonArray())
+                    .Select(subscription => (Channel: Store.Str(subscription?["channel"]), Topics: Names(subscription?["topics"])))
                     .ToList();
                 return;
             }
 
+            var topics = Names(wrapper?["topics"]);
             Connection[] receivers;
-            lock (Connections) receivers = Connections.Where(c => c.Channels.Any(subscribed => subscribed == null || subscribed == channel)).ToArray();
+            lock (Connections) receivers = Connections.Where(c => c.Subscriptions.Any(subscribed =>
+                (subscribed.Channel == null || subscribed.Channel == channel) &&
+                (subscribed.Topics.Count == 0 || subscribed.Topics.Intersect(topics).Any()))).ToArray();
             foreach (var receiver in receivers)
                 await receiver.Send(message);
         }
+
+        private static List<string> Names(JsonNode names) => (names as JsonArray ?? new JsonArray()).Select(Store.Str).ToList();
 
         private class Connection
         {
             public WebSocket Socket { get; }
 
-            public List<string> Channels { get; set; } = new List<string>();
+            public List<(string Channel, List<string> Topics)> Subscriptions { get; set; } = new List<(string Channel, List<string> Topics)>();
 
             private readonly SemaphoreSlim Sending = new SemaphoreSlim(1, 1);
 

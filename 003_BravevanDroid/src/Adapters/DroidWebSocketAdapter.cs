@@ -37,7 +37,7 @@ namespace Bravevan.Droid.Adapters {
         {
             try
             {
-                await WebSocketClient.ConnectAsync(new Uri("ws://" + ServerConfigs.Host + CurrentConnectionUrl), ct);
+                await WebSocketClient.ConnectAsync(new Uri("ws" + ServerConfigs.Host.Substring(4) + CurrentConnectionUrl), ct);
                 StartListening();
             }
             catch (WebSocketException webSocketException)
@@ -100,8 +100,8 @@ namespace Bravevan.Droid.Adapters {
                     {
                         WebSocketReceiveResult receiveResult = null;
 
-                        // keep listening until receive a complete close frame
-                        while (!ListeningTaskCTS.IsCancellationRequested
+                        // keep listening until receive a complete close frame (or a close sent by Disconnect receives it)
+                        while (!ListeningTaskCTS.IsCancellationRequested && IsConnected
                                && (receiveResult == null || receiveResult.MessageType != WebSocketMessageType.Close))
                         {
                             var msg = string.Empty;

@@ -82,7 +82,7 @@ namespace Bravevan.PublishSubscribe.Managers
                         activeSubsription.Topics.Length == 0 ||
                         (eventWrapper.Topics != null ? activeSubsription.Topics.Any(topic => eventWrapper.Topics.Contains(topic)) : false)
                     )
-                );
+                ).ToList();
                 foreach (Subscription target in targets)
                     target.NewEventFromBroker(eventWrapper.Payload);
             };
