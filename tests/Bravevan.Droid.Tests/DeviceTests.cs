@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using Bravevan.Backgrounding;
 using Bravevan.DependencyInjection;
-using Bravevan.Droid.Backgrounding;
-using Bravevan.Droid.Notifications;
-using Bravevan.Notifications.Entities;
 using Bravevan.Studies.Entities;
 using Bravevan.Studies.Entities.Annotations;
 using Bravevan.Studies.Entities.Questionnaires;
@@ -61,13 +57,6 @@ namespace Bravevan.Droid.Tests
         public DeviceTests(DroidStart start)
         {
             Start = start;
-            // What the app's MainActivity loads for downloads in the background, which the fixture's start does not yet.
-            if (!Injector.IsLoaded<DroidBackgroundingModule>())
-            {
-                Injector.LoadModule(new BackgroundingModule(start.Activity));
-                Injector.LoadModule(new NotificationsDroidModule(0, start.Activity));
-                Injector.LoadModule(new DroidBackgroundingModule(start.Activity, start.Activity, () => new Notification { Id = 9999, Title = "Downloading data" }));
-            }
         }
 
         [Fact]
