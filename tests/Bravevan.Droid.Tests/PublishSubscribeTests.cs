@@ -13,10 +13,6 @@ namespace Bravevan.Droid.Tests
     [Collection(nameof(DroidStart))]
     public class PublishSubscribeTests
     {
-        public PublishSubscribeTests(DroidStart start)
-        {
-        }
-
         [Fact]
         public async Task ASubscriptionReceivesWhatAPublisherOnItsChannelPublishesThroughTheServer()
         {

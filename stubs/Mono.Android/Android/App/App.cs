@@ -359,11 +359,12 @@ namespace Android.App
 
         internal void CancelForeground(Service service, bool remove)
         {
-            bool removed;
+            bool stopped;
+            int id;
             lock (this)
-                removed = Foreground.Remove(service, out var id) && remove && Shown.Remove(id);
-            if (removed)
-                Changed?.Invoke(this, EventArgs.Empty);
+                stopped = Foreground.Remove(service, out id);
+            if (stopped && remove)
+                Cancel(id);
         }
     }
 
