@@ -79,7 +79,7 @@ namespace Bravevan.Async.FunctionQueue
             fillCollection(parallelFunctions);
 
             collection.Add(new AsyncFunction(
-                async (CancellationToken ct, ExecutionContext context) => await WhenAll(parallelFunctions.Select((asyncFunc) => asyncFunc(ct, context)))
+                async (CancellationToken ct, ExecutionContext context) => await WhenAll(parallelFunctions.Select(async (asyncFunc) => await asyncFunc(ct, context)))
             ));
 
             return collection;
