@@ -99,6 +99,8 @@ namespace Bravevan.Async.FunctionQueue
 
         private async void ResumeFunctionExecutionLoop()
         {
+            CancellationTokenSource cancellationTokenSource = null;
+            TaskCompletionSource<object> taskCompletionSource = null;
             try
             {
                 if (IsStarted)
@@ -107,8 +109,10 @@ namespace Bravevan.Async.FunctionQueue
                 IsStarted = true;
                 // A fresh token source and completion source are made for each run, so an
                 // ExecutionTask taken from an earlier run keeps its final state.
-                _queueExecutionCancellationTokenSource = new CancellationTokenSource();
-                _queueExecutionTaskCompletionSource = new TaskCompletionSource<object>();
+                cancellationTokenSource = new CancellationTokenSource();
+                taskCompletionSource = new TaskCompletionSource<object>();
+                _queueExecutionCancellationTokenSource = cancellationTokenSource;
+                _queueExecutionTaskCompletionSource = taskCompletionSource;
 
                 // Count is re-read on every pass, so steps added during a run are picked up.
                 while (IsStarted && Count > _currentFunctionIndex)
@@ -120,19 +124,29 @@ namespace Bravevan.Async.FunctionQueue
                     _currentAsyncFunctionTask = asyncFunction.Invoke(_queueExecutionCancellationTokenSource.Token, _currentExecutionContext);
                     await _currentAsyncFunctionTask;
 
+                    // A newer run has taken over; leave the shared index to it.
+                    if (cancellationTokenSource != _queueExecutionCancellationTokenSource)
+                        break;
+
                     // The index advances only after a step completes. A step that threw, including
                     // on cancellation, runs again on Resume; after AfterCurrentFunc, Resume
                     // continues with the next step.
                     _currentFunctionIndex++;
                 }
 
-                IsStarted = false;
-                _queueExecutionTaskCompletionSource.TrySetResult(null);
+                if (cancellationTokenSource == _queueExecutionCancellationTokenSource)
+                    IsStarted = false;
+                taskCompletionSource.TrySetResult(null);
             }
             catch (Exception error)
             {
-                IsStarted = false;
-                _queueExecutionTaskCompletionSource.TrySetException(error);
+                // The already-started guard leaves the running run untouched.
+                if (taskCompletionSource == null)
+                    return;
+
+                if (cancellationTokenSource == _queueExecutionCancellationTokenSource)
+                    IsStarted = false;
+                taskCompletionSource.TrySetException(error);
             }
         }
     }
