@@ -5,6 +5,7 @@ using Bravevan.Util.DatesAndTime;
 using Bravevan.Util.Threading;
 using PCLStorage;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -83,13 +84,13 @@ namespace Bravevan.GardeVex.Managers
 
         public async Task<LogFile> CreateFile(string firmwareAppName, string firmwareVersion, LogType type)
         {
-            // N0 adds group separators for the current culture. For example, 1700000000000 becomes
-            // "1,700,000,000,000" under en-US, and that text goes into the file name.
+            // N0 adds group separators for the invariant culture. For example, 1700000000000 becomes
+            // "1,700,000,000,000", and that text goes into the file name.
             var timestamp = DatesUtil.ToUnixTimeMilliseconds(System.DateTime.UtcNow);
             var logFile = new LogFile(new LogFileMetadata
             {
                 LogType = type,
-                Timestamp = $"{timestamp:N0}",
+                Timestamp = string.Format(CultureInfo.InvariantCulture, "{0:N0}", timestamp),
                 FirmwareAppName = firmwareAppName,
                 FirmwareVersion = firmwareVersion
             });
