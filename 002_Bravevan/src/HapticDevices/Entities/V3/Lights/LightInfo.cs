@@ -49,12 +49,12 @@ namespace Bravevan.HapticDevices.Entities.V3.Lights
             return false;
         }
 
-        public static bool operator ==(LightInfo ledA, LightInfo ledB) => ledA.Equals(ledB);
-        public static bool operator !=(LightInfo ledA, LightInfo ledB) => !ledA.Equals(ledB);
+        public static bool operator ==(LightInfo ledA, LightInfo ledB) => object.Equals(ledA, ledB);
+        public static bool operator !=(LightInfo ledA, LightInfo ledB) => !object.Equals(ledA, ledB);
 
         static int ValidateId(int id)
         {
-            if (0 > id && id > 3)
+            if (0 > id || id > 3)
                 throw new ArgumentException("It should be between 0 and 3", nameof(id));
             return id;
         }
