@@ -58,10 +58,11 @@ namespace Bravevan.HapticDevices.Entities.V3.Logs
                 throw new BaseError("Already downloading logs.");
 
             LogsDownloader = new LogsDownloadHandler(DeviceConfigurations.Id, WearableVersion);
+            var downloader = LogsDownloader;
             // The handler subscribes before the command is sent so the first chunk is not missed,
-            // and it is detached when its task completes.
-            LogCharacteristic.OnNotify += LogsDownloader.HandleIncomingBytes;
-            LogsDownloader.DownloadTask.ContinueWith(__ => LogCharacteristic.OnNotify -= LogsDownloader.HandleIncomingBytes);
+            // and it is detached when its task completes or the wait times out.
+            LogCharacteristic.OnNotify += downloader.HandleIncomingBytes;
+            downloader.DownloadTask.ContinueWith(__ => LogCharacteristic.OnNotify -= downloader.HandleIncomingBytes);
 
             try
             {
@@ -72,6 +73,9 @@ namespace Bravevan.HapticDevices.Entities.V3.Logs
             }
             catch (TimeoutException)
             {
+                LogCharacteristic.OnNotify -= downloader.HandleIncomingBytes;
+                if (LogsDownloader == downloader)
+                    LogsDownloader = null;
                 // Rethrown with the command name in the message, e.g. "timed out after 5 seconds".
                 throw new TimeoutException($"Command '{LogsCommands.GetLogs}' timed out after {GetLogsTimeout.TotalSeconds:N0} seconds");
             }
