@@ -65,7 +65,7 @@ namespace Bravevan.HapticDevices.Entities.V3.SensorsConfiguration
         public static SensorsState Deserialize(byte[] bytes)
         {
             return new SensorsState(
-                SensorsListConverter.SensorsListFromByte(bytes[0]),
+                SensorsListConverter.SensorsListFromByte((byte) (bytes[0] & ~bytes[1])),
                 SensorsListConverter.SensorsListFromByte(bytes[1]));
         }
 
@@ -76,6 +76,9 @@ namespace Bravevan.HapticDevices.Entities.V3.SensorsConfiguration
             if (onCycleDuration < TimeSpan.FromMinutes(1) || offCycleDuration < TimeSpan.FromMinutes(1))
                 throw new BaseError($"Invalid duty cycle {onCycleDuration}/{offCycleDuration}. " +
                                     $"Durations must be greater or equal to one minute.");
+            if (onCycleDuration.TotalMinutes > byte.MaxValue || offCycleDuration.TotalMinutes > byte.MaxValue)
+                throw new BaseError($"Invalid duty cycle {onCycleDuration}/{offCycleDuration}. " +
+                                    $"Durations must be at most {byte.MaxValue} minutes.");
             if (!(onCycleDuration.Seconds == 0 && offCycleDuration.Seconds == 0 &&
                   onCycleDuration.Milliseconds == 0) || offCycleDuration.Milliseconds != 0)
             {
