@@ -117,10 +117,10 @@ namespace Bravevan.LocalJsonStorage
 
         public IEnumerable<File> GetFiles(int contentId)
         {
-            // A null chunk index, which only the unchunked file has, compares equal to any other
+            // A null chunk index, which only the unchunked file has, sorts after every other
             // index.
             var orderByChunkIndex = Comparer<int?>.Create((chunk_a, chunk_b) => 
-                !chunk_a.HasValue ? 0 : !chunk_b.HasValue ? 0 : chunk_a.Value - chunk_b.Value);
+                !chunk_a.HasValue ? (!chunk_b.HasValue ? 0 : 1) : !chunk_b.HasValue ? -1 : chunk_a.Value.CompareTo(chunk_b.Value));
 
             // The result is a copy taken under the list lock, so callers may delete or move files
             // while iterating it.
@@ -235,13 +235,16 @@ namespace Bravevan.LocalJsonStorage
             if(file == null)
                 throw new ArgumentNullException(nameof(file));
             
-            // Removed from the list first so a later Write creates a new File. That Write waits on
-            // the deletion task recorded below for the same name.
-            _fileList.Remove(file);
+            // Removed from the list and the deletion task recorded under one lock, so a later Write
+            // creates a new File and waits on that task for the same name.
+            var deletionTask = _fileList.GetThreadSafeList(files =>
+            {
+                files.Remove(file);
 
-             if (file.IFile != null)
-             {
-                 await _fileList.SetDeletionTaskFor(file, file.Mutex.WaitAndExecute(async () =>
+                if (file.IFile == null)
+                    return Task.CompletedTask;
+
+                return _fileList.SetDeletionTaskFor(file, file.Mutex.WaitAndExecute(async () =>
                     {
                         Logger.Trace("Deleting file: " + file.Name);
                         var stream = await file.GetStream(FileAccess.ReadAndWrite);
@@ -249,7 +252,8 @@ namespace Bravevan.LocalJsonStorage
                         await file.IFile.DeleteAsync();
                     })
                  );
-            }
+            });
+            await deletionTask;
             // The File cannot be used after this, because its mutex is disposed.
             file.Mutex.Dispose();
         }
@@ -468,15 +472,21 @@ namespace Bravevan.LocalJsonStorage
         {
             // When no deletion is recorded, a completed task is returned, so awaiting it costs
             // nothing.
-            if (_fileDeletionTasks.TryGetValue(file.Name, out Task t))
-                return t;
-            else
-                return Task.CompletedTask;
+            lock (_files)
+            {
+                if (_fileDeletionTasks.TryGetValue(file.Name, out Task t))
+                    return t;
+                else
+                    return Task.CompletedTask;
+            }
         }
 
         public Task SetDeletionTaskFor(File file, Task deletionTask)
         {
-            _fileDeletionTasks[file.Name] = deletionTask;
+            lock (_files)
+            {
+                _fileDeletionTasks[file.Name] = deletionTask;
+            }
 
             return deletionTask;
         }
