@@ -21,7 +21,7 @@ namespace Bravevan.MobileDeviceSensors.Dtos.Geolocation
 
         public void ConvertTo(out GeolocationDataEvent entity)
         {
-            entity = null;
+            entity = new GeolocationDataEvent(new GeolocationReading());
             PopulateEntityWithDto(entity);
         }
 
