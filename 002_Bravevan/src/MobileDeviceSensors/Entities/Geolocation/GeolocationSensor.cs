@@ -43,7 +43,8 @@ namespace Bravevan.MobileDeviceSensors.Entities.Geolocation
                 // does nothing.
                 IsStarted = true;
                 await CheckPermissions();
-                StartUpdatingReadings();
+                if (IsStarted)
+                    StartUpdatingReadings();
             }
         }
 
@@ -54,11 +55,12 @@ namespace Bravevan.MobileDeviceSensors.Entities.Geolocation
         /// </summary>
         private async void StartUpdatingReadings()
         {
-            ReadingTaskCTS = new CancellationTokenSource();
+            var readingTaskCTS = new CancellationTokenSource();
+            ReadingTaskCTS = readingTaskCTS;
 
             // Cancellation is checked once per pass. The request itself is not cancellable, so one
             // more reading can follow Stop.
-            while (!ReadingTaskCTS.Token.IsCancellationRequested)
+            while (!readingTaskCTS.Token.IsCancellationRequested)
             {
                 var readingStart = DateTime.Now;
                 try
