@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Bravevan.DependencyInjection;
@@ -46,12 +47,17 @@ namespace Bravevan.Notifications.Managers
         {
             var notification = new PushNotification
             {
-                Body = DeviceInfo.Platform == DevicePlatform.iOS ? e.Data["aps.alert.body"].ToString() : e.Data["body"].ToString(),
-                Title = DeviceInfo.Platform == DevicePlatform.iOS ? e.Data["aps.alert.title"].ToString() : e.Data["title"].ToString(),
+                Body = DeviceInfo.Platform == DevicePlatform.iOS ? GetDataValue(e.Data, "aps.alert.body") : GetDataValue(e.Data, "body"),
+                Title = DeviceInfo.Platform == DevicePlatform.iOS ? GetDataValue(e.Data, "aps.alert.title") : GetDataValue(e.Data, "title"),
                 NotificationData = e.Data.ToDictionary(kvp => kvp.Key ?? string.Empty, kvp => $"{kvp.Value}"),
             };
 
             OnNotificationReceived?.Invoke(notification);
+        }
+
+        private static string GetDataValue(IDictionary<string, object> data, string key)
+        {
+            return data.TryGetValue(key, out var value) ? value.ToString() : null;
         }
 
         void Current_OnTokenRefresh(object source, FirebasePushNotificationTokenEventArgs e)
