@@ -51,8 +51,8 @@ namespace Bravevan.PublishSubscribe.Entities
 			dto = Name;
         }
 
-		public static bool operator ==(Topic a, object b) => a.Equals(b);
-		public static bool operator !=(Topic a, object b) => !a.Equals(b);
+		public static bool operator ==(Topic a, object b) => object.Equals(a, b);
+		public static bool operator !=(Topic a, object b) => !object.Equals(a, b);
 
 		/// <summary>
 		/// Equality uses Name only, and GetHashCode uses Name as well, so equal topics always hash
