@@ -35,9 +35,10 @@ namespace Bravevan.Reactive
                     switch (_event.EventArgs.Action)
                     {
                         case NotifyCollectionChangedAction.Add:
+                            int insertIndex = _event.EventArgs.NewStartingIndex;
                             foreach (var sourceItem in _event.EventArgs.NewItems.Cast<S>())
                             {
-                                targetCollection.Add(mapNew(sourceItem));
+                                targetCollection.Insert(insertIndex++, mapNew(sourceItem));
                             }
                             break;
                         case NotifyCollectionChangedAction.Remove:
