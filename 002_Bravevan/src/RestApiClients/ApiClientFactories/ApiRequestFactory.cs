@@ -155,9 +155,11 @@ namespace Bravevan.RestApiClients.ApiClientFactories
                 }
                 
                 var errorJson = await response.Content.ReadAsStringAsync();
-                // The error body is parsed as JSON and attached, along with the status code, to
-                // the thrown HttpRequestError.
-                var responseError = Serializer.DeserializeJson<object>(errorJson);
+                // The error body is parsed as JSON, or kept as raw text when it is not JSON, and
+                // attached, along with the status code, to the thrown HttpRequestError.
+                object responseError;
+                try { responseError = Serializer.DeserializeJson<object>(errorJson); }
+                catch (Exception) { responseError = errorJson; }
                 
                 throw new HttpRequestError(response.StatusCode, responseError);
             }

@@ -40,6 +40,15 @@ namespace Bravevan.RestApiClients.Factories
         private ServerConfigs ServerConfigs => Injector.Get<ServerConfigs>();
         private ConnectivityAdapter ConnectivityAdapter => Injector.Get<ConnectivityAdapter>();
 
+        /// <summary>
+        /// An error body that is not JSON is kept as raw text.
+        /// </summary>
+        private static object DeserializeError(string errorJson)
+        {
+            try { return Serializer.DeserializeJson<object>(errorJson); }
+            catch (Exception) { return errorJson; }
+        }
+
         // DELETE
         public FetchFn<EntityDeletionResponse, ParamsType> Delete<ParamsType>(string routePath, params ApiOptions[] options)
             where ParamsType : BaseParams
@@ -82,7 +91,7 @@ namespace Bravevan.RestApiClients.Factories
                         return ConversionUtil.Convert<EntityDeletionResponse>(dtoInstance);
                     }
                     string errorJson = await response.Content.ReadAsStringAsync();
-                    object responseError = Serializer.DeserializeJson<object>(errorJson);
+                    object responseError = DeserializeError(errorJson);
                     throw new HttpRequestError(response.StatusCode, responseError);
                 }
                 catch (TaskCanceledException error)
@@ -161,7 +170,7 @@ namespace Bravevan.RestApiClients.Factories
 
                         // Generate error
                         string errorJson = await response.Content.ReadAsStringAsync();
-                        object responseError = Serializer.DeserializeJson<object>(errorJson);
+                        object responseError = DeserializeError(errorJson);
                         throw new HttpRequestError(response.StatusCode, responseError);
                     }
 
@@ -240,7 +249,7 @@ namespace Bravevan.RestApiClients.Factories
 
                     // Generate error
                     string errorJson = await response.Content.ReadAsStringAsync();
-                    object responseError = Serializer.DeserializeJson<object>(errorJson);
+                    object responseError = DeserializeError(errorJson);
                     throw new HttpRequestError(response.StatusCode, responseError);
                 }
                 catch (TaskCanceledException error)
@@ -319,7 +328,7 @@ namespace Bravevan.RestApiClients.Factories
 
                         // Generate error
                         string errorJson = await response.Content.ReadAsStringAsync();
-                        object responseError = Serializer.DeserializeJson<object>(errorJson);
+                        object responseError = DeserializeError(errorJson);
                         throw new HttpRequestError(response.StatusCode, responseError);
                     }
 
@@ -443,7 +452,7 @@ namespace Bravevan.RestApiClients.Factories
 
                         // Generate error
                         string errorJson = await response.Content.ReadAsStringAsync();
-                        object responseError = Serializer.DeserializeJson<object>(errorJson);
+                        object responseError = DeserializeError(errorJson);
                         throw new HttpRequestError(response.StatusCode, responseError);
                     }
 
@@ -560,7 +569,7 @@ namespace Bravevan.RestApiClients.Factories
 
                         // Generate error
                         string errorJson = await response.Content.ReadAsStringAsync();
-                        object responseError = Serializer.DeserializeJson<object>(errorJson);
+                        object responseError = DeserializeError(errorJson);
                         throw new HttpRequestError(response.StatusCode, responseError);
                     }
 
@@ -666,7 +675,7 @@ namespace Bravevan.RestApiClients.Factories
 
                     // Generate error
                     string errorJson = await response.Content.ReadAsStringAsync();
-                    object responseError = Serializer.DeserializeJson<object>(errorJson);
+                    object responseError = DeserializeError(errorJson);
                     throw new HttpRequestError(response.StatusCode, responseError);
                 }
                 catch (TaskCanceledException taskCancelledError)
@@ -729,7 +738,7 @@ namespace Bravevan.RestApiClients.Factories
 
                     // Generate error
                     string errorJson = await response.Content.ReadAsStringAsync();
-                    object responseError = Serializer.DeserializeJson<object>(errorJson);
+                    object responseError = DeserializeError(errorJson);
                     throw new HttpRequestError(response.StatusCode, responseError);
 
                 }
@@ -801,7 +810,7 @@ namespace Bravevan.RestApiClients.Factories
 
                     // Generate error
                     string errorJson = await response.Content.ReadAsStringAsync();
-                    object responseError = Serializer.DeserializeJson<object>(errorJson);
+                    object responseError = DeserializeError(errorJson);
                     throw new HttpRequestError(response.StatusCode, responseError);
                 }
                 catch (TaskCanceledException error)
@@ -877,7 +886,7 @@ namespace Bravevan.RestApiClients.Factories
 
                     // Generate error
                     string errorJson = await response.Content.ReadAsStringAsync();
-                    object responseError = Serializer.DeserializeJson<object>(errorJson);
+                    object responseError = DeserializeError(errorJson);
                     throw new HttpRequestError(response.StatusCode, responseError);
                 }
                 catch (TaskCanceledException error)
