@@ -105,6 +105,8 @@ namespace Bravevan.Serialization
                     return valueAsFloat.ToString(DefaultCultureInfo);
                 case double valueAsDouble:
                     return valueAsDouble.ToString(DefaultCultureInfo);
+                case decimal valueAsDecimal:
+                    return valueAsDecimal.ToString(DefaultCultureInfo);
                 default:
                     // Enums use their EnumMember value when one is present.
                     if(value.GetType().IsEnum)
