@@ -26,12 +26,14 @@ namespace Bravevan.Util.Audio
                 int chunkSize = wavBytes[pos] + wavBytes[pos + 1] * 256 + wavBytes[pos + 2] * 65536 + wavBytes[pos + 3] * 16777216;
                 pos += 4 + chunkSize;
             }
-            // Skips the data chunk's id and size field to reach the first sample.
+            // Reads the data chunk's size, then skips its id and size field to reach the first sample.
+            long dataSize = wavBytes[pos + 4] + wavBytes[pos + 5] * 256L + wavBytes[pos + 6] * 65536L + wavBytes[pos + 7] * 16777216L;
             pos += 8;
+            var dataEnd = (int)Math.Min(pos + dataSize, wavBytes.Length);
 
             // Each sample is two bytes. Stereo frames interleave left then right, so a stereo
             // frame is four bytes.
-            var sizeTotal = (wavBytes.Length - pos) / 2;
+            var sizeTotal = (dataEnd - pos) / 2;
             if (channels == 2)
                 sizeTotal /= 2;
 
@@ -42,7 +44,7 @@ namespace Bravevan.Util.Audio
                 audioAmplitudeRight = null;
 
             var i = 0;
-            while (pos < wavBytes.Length)
+            while (i < sizeTotal)
             {
                 audiov[i] = BytesToDouble(wavBytes[pos], wavBytes[pos + 1]);
                 pos += 2;
