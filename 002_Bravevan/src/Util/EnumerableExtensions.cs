@@ -240,8 +240,8 @@ namespace Bravevan.Util
         /// </summary>
         public static void Upsert<T>(this IList<T> list, T item, Func<T, bool> predicate)
         {
-            var existing = list.Find(predicate);
-            if (existing == null)
+            var index = list.TakeWhile(x => !predicate(x)).Count();
+            if (index == list.Count)
             {
                 list.Add(item);
             }
@@ -249,7 +249,7 @@ namespace Bravevan.Util
             {
 
                 // The new item takes the position of the existing match instead of being appended.
-                list[list.IndexOf(existing)] = item;
+                list[index] = item;
             }
         }
 
