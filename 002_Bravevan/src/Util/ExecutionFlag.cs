@@ -51,15 +51,27 @@ namespace Bravevan.Util
         {
             if (TryReservingFlag())
             {
+                bool released = false;
+                ForegoReservation release = () =>
+                {
+                    lock (_lock)
+                    {
+                        if (!released)
+                        {
+                            released = true;
+                            IsReserved = false;
+                        }
+                    }
+                };
                 try
                 {
                     // ForegoReservation lets the action release the flag early, so another caller
                     // can reserve it while this action is still running.
-                    executeWhileFlagIsReserved(() => IsReserved = false);
+                    executeWhileFlagIsReserved(release);
                 }
                 finally
                 {
-                    IsReserved = false;
+                    release();
                 }
             }
         }
