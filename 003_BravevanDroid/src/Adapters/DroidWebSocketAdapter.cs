@@ -106,6 +106,7 @@ namespace Bravevan.Droid.Adapters {
                         {
                             var msg = string.Empty;
                             var buffer = new ArraySegment<byte>(new byte[4096]);
+                            var decoder = Encoding.UTF8.GetDecoder();
 
                             do
                             {
@@ -115,7 +116,9 @@ namespace Bravevan.Droid.Adapters {
                                     break;
 
                                 var chunk = buffer.Skip(buffer.Offset).Take(receiveResult.Count).ToArray();
-                                msg += Encoding.UTF8.GetString(chunk);
+                                var chars = new char[decoder.GetCharCount(chunk, 0, chunk.Length)];
+                                decoder.GetChars(chunk, 0, chunk.Length, chars, 0);
+                                msg += new string(chars);
                             } while (!receiveResult.EndOfMessage);
 
                             if (msg != string.Empty)
