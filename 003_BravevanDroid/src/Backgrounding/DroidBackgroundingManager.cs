@@ -138,7 +138,14 @@ namespace Bravevan.Droid.Backgrounding
             // This key and the kill key below must match what BackgroundingForegroundService
             // reads.
             notificationIntent.PutExtra("bravevan-notification-extra", json);
-            _appContext.StartService(notificationIntent);
+            if (AndroidOS.Build.VERSION.SdkInt >= AndroidOS.BuildVersionCodes.O)
+            {
+                _appContext.StartForegroundService(notificationIntent);
+            }
+            else
+            {
+                _appContext.StartService(notificationIntent);
+            }
         }
 
         private void StopForegroundService()

@@ -46,7 +46,14 @@ namespace Bravevan.Droid.Backgrounding.BackgroundHttpClient
                 {
                     ActivationTCS = new TaskCompletionSource<bool>();
 
-                    _appContext.StartService(ServiceIntent);
+                    if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
+                    {
+                        _appContext.StartForegroundService(ServiceIntent);
+                    }
+                    else
+                    {
+                        _appContext.StartService(ServiceIntent);
+                    }
                     _appContext.BindService(ServiceIntent, this, Bind.AutoCreate);
                 }
             }

@@ -35,6 +35,8 @@ namespace Android.Content
 
         public virtual ComponentName StartService(Intent service) => ActivityThread.StartService(this, service);
 
+        public virtual ComponentName StartForegroundService(Intent service) => ActivityThread.StartService(this, service);
+
         public virtual bool StopService(Intent service) => ActivityThread.StopService(service);
 
         public virtual bool BindService(Intent service, IServiceConnection conn, Bind flags) => ActivityThread.BindService(this, service, conn, flags);

@@ -124,6 +124,7 @@ namespace Android.OS
 
     public enum BuildVersionCodes
     {
+        O = 26,
         Q = 29,
         R = 30,
         S = 31,
