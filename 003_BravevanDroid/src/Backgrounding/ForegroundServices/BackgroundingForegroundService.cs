@@ -30,7 +30,7 @@ namespace Bravevan.Droid.Backgrounding.ForegroundServices
         [return: GeneratedEnum]
         public override StartCommandResult OnStartCommand(Intent intent, [GeneratedEnum] StartCommandFlags flags, int startId)
         {
-            var killService = intent.GetBooleanExtra(KillServiceExtra, false);
+            var killService = intent?.GetBooleanExtra(KillServiceExtra, false) ?? true;
 
             if (killService)
             {
