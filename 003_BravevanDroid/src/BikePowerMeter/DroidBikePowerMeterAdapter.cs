@@ -26,20 +26,35 @@ namespace Bravevan.Droid.BikePowerMeter
 		public async Task<IBikePowerMeterController> Start()
 		{
 			var serviceConnection = StartAntChannelService();
-
-			// Each wait is capped at 5 seconds, so Start can take up to about 10 seconds before
-			// timing out.
-			var providerProperties = await serviceConnection.ConnectionTask.TimeoutAfter(TimeSpan.FromSeconds(5));
-			if (!providerProperties.IsAllowedToAddNewChannels)
+			try
 			{
-				// The provider may be briefly unable to add channels; one state-change broadcast
-				// is given a chance to allow it.
-				providerProperties = await WaitForNextChannelProviderChangeEvent().TimeoutAfter(TimeSpan.FromSeconds(5));
+				ChannelProviderProperties providerProperties;
+				try
+				{
+					// Each wait is capped at 5 seconds, so Start can take up to about 10 seconds before
+					// timing out.
+					providerProperties = await serviceConnection.ConnectionTask.TimeoutAfter(TimeSpan.FromSeconds(5));
+					if (!providerProperties.IsAllowedToAddNewChannels)
+					{
+						// The provider may be briefly unable to add channels; one state-change broadcast
+						// is given a chance to allow it.
+						providerProperties = await WaitForNextChannelProviderChangeEvent().TimeoutAfter(TimeSpan.FromSeconds(5));
+					}
+				}
+				catch
+				{
+					AndroidContext.UnbindService(serviceConnection);
+					throw;
+				}
+
+				ThrowIfCannotAddNewChannels(serviceConnection, providerProperties);
+
+				return new DroidBikePowerMeterController(AndroidContext, serviceConnection);
 			}
-
-			ThrowIfCannotAddNewChannels(serviceConnection, providerProperties);
-
-			return new DroidBikePowerMeterController(AndroidContext, serviceConnection);
+			finally
+			{
+				AndroidContext.UnregisterReceiver(ChannelProviderStateChangedReceiver);
+			}
 		}
 
 		private void ThrowIfCannotAddNewChannels(AntRadioServiceConnection serviceConnection, ChannelProviderProperties channelProviderProperties)
@@ -59,7 +74,15 @@ namespace Bravevan.Droid.BikePowerMeter
 			AndroidContext.RegisterReceiver(ChannelProviderStateChangedReceiver, new IntentFilter("com.evralix.ant.intent.action.CHANNEL_PROVIDER_STATE_CHANGED"));
 
 			var serviceConnection = new AntRadioServiceConnection();
-			ThrowIfServiceBindingFailed(AntService.BindService(AndroidContext, serviceConnection));
+			try
+			{
+				ThrowIfServiceBindingFailed(AntService.BindService(AndroidContext, serviceConnection));
+			}
+			catch
+			{
+				AndroidContext.UnregisterReceiver(ChannelProviderStateChangedReceiver);
+				throw;
+			}
 
 			return serviceConnection;
 		}
