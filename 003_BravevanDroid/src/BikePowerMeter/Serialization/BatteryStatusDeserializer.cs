@@ -9,7 +9,7 @@ namespace Bravevan.Droid.BikePowerMeter.Serialization
 	/// </summary>
 	static class BatteryStatusDeserializer
 	{
-		private static readonly ByteSerializer BytesDeserializer = new ByteSerializer(isBigEndian: true);
+		private static readonly ByteSerializer BytesDeserializer = new ByteSerializer(isBigEndian: false);
 
 		public static BatteryStatus Deserialize(byte[] data)
 		{
@@ -59,8 +59,7 @@ namespace Bravevan.Droid.BikePowerMeter.Serialization
 			int resolution = bytes[8] >> 7;
 			resolution = resolution == 0 ? 16 : 2;
 
-			// Three-byte count padded with a zero byte to fit the 32-bit reader; with big-endian
-			// decoding the padding sits in the low byte, so the result is shifted 8 bits.
+			// Three-byte little-endian count padded with a zero high byte to fit the 32-bit reader.
 			var cumulativeOperatingTimeInSeconds = BytesDeserializer.DeserializeUInt32(new[] { bytes[4], bytes[5], bytes[6], (byte)0x00 }) * resolution;
 			var cumulativeOperatingTime = TimeSpan.FromHours((float)(cumulativeOperatingTimeInSeconds / 3600f));
 			return cumulativeOperatingTime;
