@@ -44,13 +44,13 @@ namespace Bravevan.Droid.BikePowerMeter.Serialization {
         private static int? DeserializePCO(byte pcoValue)
         {
             // 0x80 marks an invalid or unavailable offset and becomes null; any other byte is
-            // passed through unsigned, 0 to 255.
+            // read as signed, -128 to 127.
             if (pcoValue == 0x80)   //75.5.x
             {
                 return null;
             }
 
-            return pcoValue;
+            return (sbyte)pcoValue;
         }
     }
 }
