@@ -83,6 +83,14 @@ namespace Bravevan.Droid.Bluetooth.Callbacks
         {
             base.OnServicesDiscovered(gatt, status);
 
+            if (status != GattStatus.Success)
+            {
+                OnError.Trigger(new Exception($"Service discovery on {GattName} failed with status {status}"));
+                gatt.Disconnect();
+                gatt.Close();
+                return;
+            }
+
             foreach (var service in gatt.Services)
             {
                 BluetoothLogger.LogServiceDiscovered(GattName, $"{service.Uuid}");
@@ -103,7 +111,7 @@ namespace Bravevan.Droid.Bluetooth.Callbacks
             }
 
             // Without RequiredCharacteristics any device counts as ready. If a required one is
-            // missing, neither OnConnection nor OnError fires here.
+            // missing, OnError fires and the link is dropped and closed.
             if (RequiredCharacteristics == null || RequiredCharacteristics.AreAllContainedIn(_discoveredCharacteristics))
             {
                 Task.WhenAll(_turnOnNotificationTasks).ContinueWith(task =>
@@ -121,6 +129,12 @@ namespace Bravevan.Droid.Bluetooth.Callbacks
                         OnConnection.Trigger();
                     }
                 });
+            }
+            else
+            {
+                OnError.Trigger(new Exception($"{GattName} lacks a required characteristic"));
+                gatt.Disconnect();
+                gatt.Close();
             }
         }
 
