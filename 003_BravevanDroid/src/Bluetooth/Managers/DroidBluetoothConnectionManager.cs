@@ -58,6 +58,9 @@ namespace Bravevan.Droid.Bluetooth.Managers
             Device.DroidGatt = gatt;
             ConnectedDevices.Add(Device);
 
+            try
+            {
+
             await characteristicDiscoveryTcs.Task.TimeoutAfter(IBluetoothManager.CharacteristicsDiscoveryTimeout);
 
             var mtuTcs = new TaskCompletionSource<object>();
@@ -79,6 +82,15 @@ namespace Bravevan.Droid.Bluetooth.Managers
                 throw new BaseError("Failed to request mtu");
             }
             await mtuTcs.Task;
+            }
+            catch
+            {
+                ConnectedDevices.Remove(Device);
+                gatt.Disconnect();
+                gatt.Close();
+                Device.DroidGatt = null;
+                throw;
+            }
 
             // Flags are set only after MTU negotiation; ShouldBeConnected true enables
             // interruption reporting on a later drop.
@@ -96,6 +108,7 @@ namespace Bravevan.Droid.Bluetooth.Managers
 
             if (Device.DroidGatt != null)
             {
+                ConnectedDevices.Remove(Device);
                 try
                 {
                     // Flags are cleared before the GATT disconnects, so the device's own
