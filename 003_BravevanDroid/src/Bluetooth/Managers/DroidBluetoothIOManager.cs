@@ -86,11 +86,18 @@ namespace Bravevan.Droid.Bluetooth.Managers
 					isRequestedToWrite = gatt.WriteCharacteristic(characteristicToWrite);
 				}
 
-				// When the request is refused, the method returns without error and the handler
-				// stays subscribed.
+				// When the request is refused or the write fails, the method throws and the handler
+				// is unsubscribed if no callback will come.
 				if (isRequestedToWrite)
 				{
-					await writeTCS.Task.TimeoutAfter(IBluetoothCharacteristic.WritingTaskTimeoutDelay);
+					var isWritten = await writeTCS.Task.TimeoutAfter(IBluetoothCharacteristic.WritingTaskTimeoutDelay);
+					if (!isWritten)
+						throw new Exception("Characteristic write failed!");
+				}
+				else
+				{
+					callback.OnCharacteristicValueWritten -= OnCharacteristicValueWritten;
+					throw new Exception("Characteristic write failed!");
 				}
 			});
 		}
@@ -118,7 +125,14 @@ namespace Bravevan.Droid.Bluetooth.Managers
 
 				if (isRequestedToWrite)
 				{
-					await writeDescriptorTCS.Task.TimeoutAfter(IBluetoothCharacteristic.WritingTaskTimeoutDelay);
+					var isWritten = await writeDescriptorTCS.Task.TimeoutAfter(IBluetoothCharacteristic.WritingTaskTimeoutDelay);
+					if (!isWritten)
+						throw new Exception("Descriptor write failed!");
+				}
+				else
+				{
+					callback.OnDescriptorWritten -= OnDescriptorWritten;
+					throw new Exception("Descriptor write failed!");
 				}
 			});
 		}
