@@ -82,7 +82,7 @@ namespace Bravevan.Droid.Bluetooth.Managers
                             // callback runs immediately and stops the scan.
                             scanCancellationToken.Register(() =>
                             {
-                                BleService.BluetoothLeScanner.StopScan(scanCallbackMultipleDevices);
+                                BleService.BluetoothLeScanner?.StopScan(scanCallbackMultipleDevices);
                                 // Cancellation ends the stream with TaskCanceledException rather
                                 // than completing it.
                                 observable.OnError(new TaskCanceledException());
