@@ -47,6 +47,10 @@ namespace DraviRa.Managers.BriveLiaV3 {
         BatteryCheckSubscriptions.GetOrDefault(
           wearableModel,
           () => new CompositeDisposable());
+      if (subscriptionDisposer.IsDisposed) {
+        subscriptionDisposer = new CompositeDisposable();
+        BatteryCheckSubscriptions[wearableModel] = subscriptionDisposer;
+      }
       // Both subscriptions go into the model's group, so a single Dispose removes them together.
       UpdateModelOnNewBatteryReading(wearableModel, device)
         .DisposeWith(subscriptionDisposer);

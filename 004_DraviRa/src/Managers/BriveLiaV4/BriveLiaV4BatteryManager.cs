@@ -29,10 +29,15 @@ namespace DraviRa.Managers.BriveLiaV4
 
             await UpdateBatteryInfo(wearableModel);
 
-            // One disposable container per model, reused on later calls so repeated starts collect
-            // subscriptions in the same place.
+            // One disposable container per model, reused on later calls until it is disposed so
+            // repeated starts collect subscriptions in the same place.
             var subscriptionDisposer = BatteryCheckSubscriptions.GetOrDefault(wearableModel,
                 () => new CompositeDisposable());
+            if (subscriptionDisposer.IsDisposed)
+            {
+                subscriptionDisposer = new CompositeDisposable();
+                BatteryCheckSubscriptions[wearableModel] = subscriptionDisposer;
+            }
 
             UpdateModelOnNewBatteryReading(wearableModel)
                 .DisposeWith(subscriptionDisposer);
