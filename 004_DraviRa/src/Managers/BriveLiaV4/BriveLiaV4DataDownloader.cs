@@ -119,9 +119,9 @@ namespace DraviRa.Managers.BriveLiaV4
                         var measurementList = new List<WearableV4DataEvent>();
                         // Without a stored rate for this type, samples are assumed to be evenly
                         // spread over one second. Example: 4 samples give a step of 1/4 s, so
-                        // samples sit at +0, +250, +500 and +750 ms. With zero samples, 1f/0 is
-                        // infinity, but the loop below never runs, so the step is never applied.
-                        var sampleRate = sampleRates.GetOrDefault(
+                        // samples sit at +0, +250, +500 and +750 ms. A batch with zero samples
+                        // stores no rate, and the loop below never runs, so no step is applied.
+                        var sampleRate = timedMeasurement.Data.Count == 0 ? TimeSpan.Zero : sampleRates.GetOrDefault(
                             typeof(TimedHeartRateMeasurement),
                             () => TimeSpan.FromSeconds(1f / timedMeasurement.Data.Count));
                         // Each heart-rate sample produces a heart-rate event, a pulse-wave event
@@ -172,7 +172,7 @@ namespace DraviRa.Managers.BriveLiaV4
                         var timedMeasurement = (TimedSkinTemperatureMeasurement) timedMeasurementObject;
                         var measurementStartTime = DatesUtil.FromUnixTimeSeconds(timedMeasurement.Timestamp);
                         var measurementList = new List<WearableV4DataEvent>();
-                        var sampleRate = sampleRates.GetOrDefault(
+                        var sampleRate = timedMeasurement.Data.Count == 0 ? TimeSpan.Zero : sampleRates.GetOrDefault(
                             typeof(TimedSkinTemperatureMeasurement),
                             () => TimeSpan.FromSeconds(1f / timedMeasurement.Data.Count));
                         foreach (var measurement in timedMeasurement.Data)
@@ -198,7 +198,7 @@ namespace DraviRa.Managers.BriveLiaV4
                         var timedMeasurement = (TimedEdaMeasurement) timedMeasurementObject;
                         var measurementStartTime = DatesUtil.FromUnixTimeSeconds(timedMeasurement.Timestamp);
                         var measurementList = new List<WearableV4DataEvent>();
-                        var sampleRate = sampleRates.GetOrDefault(
+                        var sampleRate = timedMeasurement.Data.Count == 0 ? TimeSpan.Zero : sampleRates.GetOrDefault(
                             typeof(TimedEdaMeasurement),
                             () => TimeSpan.FromSeconds(1f / timedMeasurement.Data.Count));
                         foreach (EdaMeasurement measurement in timedMeasurement.Data)
@@ -224,7 +224,7 @@ namespace DraviRa.Managers.BriveLiaV4
                         var timedMeasurement = (TimedAccelMeasurement) timedMeasurementObject;
                         var measurementStartTime = DatesUtil.FromUnixTimeSeconds(timedMeasurement.Timestamp);
                         var measurementList = new List<WearableV4DataEvent>();
-                        var sampleRate = sampleRates.GetOrDefault(
+                        var sampleRate = timedMeasurement.Data.Count == 0 ? TimeSpan.Zero : sampleRates.GetOrDefault(
                             typeof(TimedAccelMeasurement),
                             () => TimeSpan.FromSeconds(1f / timedMeasurement.Data.Count));
                         foreach (AccelMeasurement measurement in timedMeasurement.Data)
@@ -250,7 +250,7 @@ namespace DraviRa.Managers.BriveLiaV4
                         var timedMeasurement = (TimedActigraphyMeasurement) timedMeasurementObject;
                         var measurementStartTime = DatesUtil.FromUnixTimeSeconds(timedMeasurement.Timestamp);
                         var measurementList = new List<WearableV4DataEvent>();
-                        var sampleRate = sampleRates.GetOrDefault(
+                        var sampleRate = timedMeasurement.Data.Count == 0 ? TimeSpan.Zero : sampleRates.GetOrDefault(
                             typeof(TimedActigraphyMeasurement),
                             () => TimeSpan.FromSeconds(1f / timedMeasurement.Data.Count));
                         foreach (ActigraphyMeasurement measurement in timedMeasurement.Data)
@@ -393,11 +393,11 @@ namespace DraviRa.Managers.BriveLiaV4
             StudySession studySession,
             ProgressTracker progressTracker)
         {
-            // Data is expected to be an object array. Downloads with fewer than two measurements
+            // Data is expected to be an object array. Downloads with no measurements
             // are skipped and nothing from them is saved. Their progress segment stays at zero
             // until the final 100 is set.
             int measurementCount = ((object[])sensorDataDownload.Data).Length;
-            if (measurementCount < 2)
+            if (measurementCount < 1)
                 return;
 
             var convertMeasurementToEventsFn = this.MeasurementToEventsFunctions[sensorDataDownload.DataType];
