@@ -71,11 +71,15 @@ namespace DraviRa.Managers.BriveLiaV3 {
       bravevanDeviceModel.ConnectionState = ConnectionStates.Searching;
 
       try {
+        HapticDevice attemptDevice = null;
         await WearableConnectionRetryPolicy.ExecuteAsync(async () => {
+          if (attemptDevice?.BluetoothDevice.IsConnected == true)
+            await BluetoothManager.Disconnect(attemptDevice.BluetoothDevice);
           var bluetoothDevice =
             await FindBluetoothDevice(
               bravevanDeviceModel.WearableInfo.DeviceId);
           var wearableDevice = new HapticDevice(bluetoothDevice);
+          attemptDevice = wearableDevice;
           // The token comes from the source created in FindBluetoothDevice, so cancelling the
           // connection also stops the connection step.
           await wearableDevice.Connect(WearableConnectionCts.Token);

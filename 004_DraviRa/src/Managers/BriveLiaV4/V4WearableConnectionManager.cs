@@ -74,10 +74,14 @@ namespace DraviRa.Managers.BriveLiaV4
             {
                 // Each attempt rescans, builds a new wearable object and repeats every step below,
                 // so each step must tolerate running again after a partial earlier attempt.
+                Bravevan.GardeVex.Entities.V4.BriveLiaV4 attemptDevice = null;
                 await WearableConnectionRetryPolicy.ExecuteAsync(async () =>
                 {
+                    if (attemptDevice?.BluetoothDevice.IsConnected == true)
+                        await BluetoothManager.Disconnect(attemptDevice.BluetoothDevice);
                     var bluetoothDevice = await FindBluetoothDevice(deviceModel.ConnectionCode);
                     var wearableDevice = new Bravevan.GardeVex.Entities.V4.BriveLiaV4(bluetoothDevice);
+                    attemptDevice = wearableDevice;
                     
                     await V4ConnectionManager.Connect(wearableDevice, AppState.Settings.IsUsingWearableDebugBuild, WearableConnectionCts.Token);
                     
