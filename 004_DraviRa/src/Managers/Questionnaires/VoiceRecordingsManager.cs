@@ -50,12 +50,18 @@ namespace DraviRa.Managers.Questionnaires {
 			// replace the running recording.
 			ThrowIfAlreadyStarted();
 			CurrentVoiceRecording = voiceRecording;
-			await DeleteIfPreviousAudioFileIfExists(voiceRecording);
-			voiceRecording.Time = System.DateTime.Now;
-			// The file id has one-second resolution. Two recordings started within the same second
-			// get the same id.
-			voiceRecording.LocalFileId = $"{VoiceRecordingFilesPrefix}{voiceRecording.Time:yyyyMMdd_HHmmss}";
-			Task recordingTask = await AudioRecordingAdapter.StartRecorder(voiceRecording.LocalFileId);
+			Task recordingTask;
+			try {
+				await DeleteIfPreviousAudioFileIfExists(voiceRecording);
+				voiceRecording.Time = System.DateTime.Now;
+				// The file id has one-second resolution. Two recordings started within the same second
+				// get the same id.
+				voiceRecording.LocalFileId = $"{VoiceRecordingFilesPrefix}{voiceRecording.Time:yyyyMMdd_HHmmss}";
+				recordingTask = await AudioRecordingAdapter.StartRecorder(voiceRecording.LocalFileId);
+			} catch {
+				CurrentVoiceRecording = null;
+				throw;
+			}
 			// StartRecorder yields the recording task itself, so awaiting it here keeps this
 			// method pending until the recorder finishes.
 			await recordingTask;
