@@ -20,6 +20,7 @@ namespace DraviRa.Managers.RenridorWearable
         public readonly OnceEvent OnDispose = new OnceEvent();
 
         private static readonly ILogger Logger = ILoggerFactory.ForClass();
+        private volatile bool disposed;
 
         public ReconnectOnDisconnect(RenridorDeviceModel device, Func<Task> reconnect)
         {
@@ -29,7 +30,7 @@ namespace DraviRa.Managers.RenridorWearable
             // Only a drop to Disconnected while ShouldBeConnected is true counts, and Take(1)
             // means this instance reacts once; later drops need a new strategy.
             device.PropertyChangedObservable(nameof(device.ConnectionState))
-                .Where(_ => device.ConnectionState == ConnectionStates.Disconnected && device.ShouldBeConnected)
+                .Where(_ => !disposed && device.ConnectionState == ConnectionStates.Disconnected && device.ShouldBeConnected)
                 .Take(1)
                 .Subscribe(DeviceDisconnected);
 
@@ -67,6 +68,7 @@ namespace DraviRa.Managers.RenridorWearable
 
         public void Dispose()
         {
+            disposed = true;
             OnDispose.Trigger();
         }
     }
