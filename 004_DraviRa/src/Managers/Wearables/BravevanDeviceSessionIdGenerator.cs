@@ -26,9 +26,17 @@ namespace DraviRa.Managers.Wearables {
 			var sessionsIdForActivity = GetSessionsForActivityOnWearable(wearableModel, baseSessionIdForActivity);
 			if (sessionsIdForActivity.Any()) {
 				// This returns the next id after the highest in the block, for example 203 when
-				// 200 and 202 are in use. If the block is full at base+99, the result falls into
-				// the next activity's block.
-				return sessionsIdForActivity.Select(session => session.SessionId).Max() + 1;
+				// 200 and 202 are in use. If base+99 is in use, the lowest free id in the block is
+				// returned instead, or base when no id in the block is free.
+				var nextSessionId = sessionsIdForActivity.Select(session => session.SessionId).Max() + 1;
+				if (nextSessionId < baseSessionIdForActivity + 100) {
+					return nextSessionId;
+				}
+				for (uint sessionId = baseSessionIdForActivity; sessionId < baseSessionIdForActivity + 100; sessionId++) {
+					if (!sessionsIdForActivity.Any(session => session.SessionId == sessionId)) {
+						return sessionId;
+					}
+				}
 			}
 
 			return baseSessionIdForActivity;
@@ -42,7 +50,15 @@ namespace DraviRa.Managers.Wearables {
 			var baseSessionIdForActivity = activityToBaseSessionIdMap[activity];
 			var sessionsIdForActivity = GetSessionIdsForActivityOnWearable(wearableModel, baseSessionIdForActivity);
 			if (sessionsIdForActivity.Any()) {
-				return sessionsIdForActivity.Max() + 1;
+				var nextSessionId = sessionsIdForActivity.Max() + 1;
+				if (nextSessionId < baseSessionIdForActivity + 100) {
+					return nextSessionId;
+				}
+				for (uint sessionId = baseSessionIdForActivity; sessionId < baseSessionIdForActivity + 100; sessionId++) {
+					if (!sessionsIdForActivity.Contains(sessionId)) {
+						return sessionId;
+					}
+				}
 			}
 			return baseSessionIdForActivity;
 		}
