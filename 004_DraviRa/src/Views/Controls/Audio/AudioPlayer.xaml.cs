@@ -112,6 +112,7 @@ namespace DraviRa.Views.Controls.Audio
 		private void ShowControls()
 		{
 			this.PlayButton.IsVisible = true;
+			this.PauseButton.IsVisible = true;
 			this.WaveformCanvas.IsVisible = true;
 
 			// The painter is rebuilt for each new stream at 44100 samples per second, and the
