@@ -22,6 +22,8 @@ namespace DraviRa.Views.Controls.ItemPicker
     {
         private static ClassBindable<ItemPicker> Bindable = new ClassBindable<ItemPicker>();
 
+        private static IDisposable itemSelectedSubscription;
+
         public static readonly BindableProperty TitleProperty =
             Bindable.Property<String>(nameof(Title), BindingMode.TwoWay);
 
@@ -127,9 +129,11 @@ namespace DraviRa.Views.Controls.ItemPicker
                     vm.Title = Title;
                     // Take(1) applies only the first item the page reports. Assigning SelectedItem
                     // then updates both the picker and the preview.
-                    vm.OnItemSelected.Take(1).Subscribe(item =>
+                    itemSelectedSubscription?.Dispose();
+                    itemSelectedSubscription = vm.OnItemSelected.Take(1).Subscribe(item =>
                     {
-                        SelectedItem = item;
+                        if (item != null)
+                            SelectedItem = item;
                     });
                     await Shell.Current.GoToAsync($"ItemPickerPage");
                 })
