@@ -99,6 +99,7 @@ namespace DraviRa.Views.Controls.RadioButtons {
         }
 
         void HighlightSelectedButton() {
+            if(RadioButtons.Count == 0) return;
             var selectedButton = ButtonsContainer.Children[SelectedIndex];
             SelectionIndicator.TranslationX = selectedButton.X;
             SelectionIndicator.WidthRequest = selectedButton.Width;
@@ -229,7 +230,7 @@ namespace DraviRa.Views.Controls.RadioButtons {
             RadioButtonsVms.CollectionChangedObservable()
             .Subscribe(e => {
                 Label[] labels = ButtonLabels.ToArray();
-                foreach(var newItem in e.EventArgs.NewItems) {
+                foreach(var newItem in e.EventArgs.NewItems ?? Array.Empty<object>()) {
                     var correspondingLabel = labels[RadioButtonsVms.IndexOf(newItem as RadioButtonViewModel)];
                     correspondingLabel.PropertyChangedObservable(nameof(Label.Text))
                     .Subscribe(_ => correspondingLabel.WidthRequest = -1);
