@@ -107,11 +107,17 @@ namespace DraviRa.Views.Participants.ResearcherNotes
 					// A participant may have no notes list yet.
 					if (Participant.ResearcherNotes == null) Participant.ResearcherNotes = new List<ResearcherNote>();
 					// CreationTime is local time, not UTC.
-					Participant.ResearcherNotes.Add(new ResearcherNote { Message = parsedMessage, CreationTime = DateTime.Now });
+					var note = new ResearcherNote { Message = parsedMessage, CreationTime = DateTime.Now };
+					Participant.ResearcherNotes.Add(note);
 					
 					// Navigation back happens only after the commit finishes. A failing commit
 					// leaves the page open.
-					await StudyParticipantsManager.Commit(Participant);
+					try {
+						await StudyParticipantsManager.Commit(Participant);
+					} catch {
+						Participant.ResearcherNotes.Remove(note);
+						throw;
+					}
 
 					await Shell.Current.GoToAsync("..", true);
 				});
