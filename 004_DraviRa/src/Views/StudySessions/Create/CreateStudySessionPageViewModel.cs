@@ -262,8 +262,7 @@ namespace DraviRa.Views.StudySessions.Create
 
         /// <summary>
         /// Recomputed on each appearance, on each device connection, and once after that device's
-        /// first disconnection. The gate checks only that any listed device is connected; it does
-        /// not check the device's type.
+        /// first disconnection. The gate checks that a Bravevan V3 or V4 device is connected.
         /// </summary>
         private void UpdateWetherStudySessionCanBeStart()
         {
@@ -272,7 +271,7 @@ namespace DraviRa.Views.StudySessions.Create
             var bravevanIsRequired = Activity.SensorDeviceConfigs?.Bravevan?.IsRequired ?? false;
             if (bravevanIsRequired)
             {
-                if (SensorDeviceListViewModel.SensorDevices.Any(d => d.IsConnected))
+                if (SensorDeviceListViewModel.ConnectedBravevanV4Devices.Any() || SensorDeviceListViewModel.ConnectedBravevanV3Devices.Any())
                 {
                     StudySessionCanStart = true;
                 }
