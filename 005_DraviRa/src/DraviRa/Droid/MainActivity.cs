@@ -98,6 +98,9 @@ namespace DraviRa.Droid
         {
             base.OnDestroy();
 
+            // A configuration change recreates the activity in the same process, which goes on.
+            if (IsChangingConfigurations) return;
+
             // The process ends about 500 ms after the activity is destroyed.
             AppManager.ExecuteSafely(async () =>
             {

@@ -43,6 +43,11 @@ namespace Android.App
         public bool IsFinishing { get; private set; }
 
         /// <summary>
+        /// The host never recreates an activity for a configuration change.
+        /// </summary>
+        public bool IsChangingConfigurations => false;
+
+        /// <summary>
         /// The system then pauses, stops and destroys the activity.
         /// </summary>
         public void Finish() => IsFinishing = true;
