@@ -490,7 +490,7 @@ namespace Com.Renridor.Androidcommunications.Api.Ble.Model.Gatt.Client {
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.renridor.androidcommunications.api.ble.model.gatt.client']/class[@name='BlePMDClient.PmdControlPointCommand']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-			[global::Android.Runtime.Register ("valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;", "")]
+			[global::Android.Runtime.Register ("valueOf", "(Ljava/lang/String;)Lcom/renridor/androidcommunications/api/ble/model/gatt/client/BlePMDClient$PmdControlPointCommand;", "")]
 			public static unsafe global::Java.Lang.Enum ValueOf (string name)
 			{
 				// Java's valueOf matches the constant name exactly, such as "STOP_MEASUREMENT"
@@ -501,7 +501,7 @@ namespace Com.Renridor.Androidcommunications.Api.Ble.Model.Gatt.Client {
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_name);
-					var __rm = _members.StaticMethods.InvokeObjectMethod ("valueOf.(Ljava/lang/String;)Ljava/lang/Enum;", __args);
+					var __rm = _members.StaticMethods.InvokeObjectMethod ("valueOf.(Ljava/lang/String;)Lcom/renridor/androidcommunications/api/ble/model/gatt/client/BlePMDClient$PmdControlPointCommand;", __args);
 					return global::Java.Lang.Object.GetObject<global::Java.Lang.Enum> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					// The Java string is released whether valueOf returns or throws.
