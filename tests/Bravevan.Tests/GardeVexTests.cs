@@ -1,9 +1,13 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
+using Bravevan.GardeVex.Entities;
 using Bravevan.GardeVex.Entities.ProtoClasses.Measurement;
 using Bravevan.GardeVex.Entities.ProtoClasses.Wearable;
 using Bravevan.GardeVex.Entities.StudyEvents;
+using Bravevan.GardeVex.Managers;
 using Bravevan.Logging;
 using Bravevan.Serialization;
 using Bravevan.Serialization.Dtos;
@@ -18,6 +22,7 @@ namespace Bravevan.Tests
 {
     using Version = System.Version;
 
+    [Collection(nameof(CoreModules))]
     public class GardeVexTests
     {
         public GardeVexTests() => SilentLoggerFactory.Install();
@@ -49,6 +54,27 @@ namespace Bravevan.Tests
             Assert.Equal("4242", readBack.DeviceId);
             Assert.Equal(new Version(0, 1, 10), readBack.FirmwareVersion);
             Assert.Equal(studyEvent.Time, readBack.Time);
+        }
+
+        [Fact]
+        public async Task AWearableLogFileNameParsesBackToItsMetadataWhateverTheCulture()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var manager = new WearableLogFilesManager();
+                await manager.Initialize();
+                var file = await manager.CreateFile("brivelia", "1.2.3", LogType.Logs);
+
+                var (_, metadata) = LogFile.ParseFileName(file.Name);
+                Assert.Equal("1.2.3", metadata.Value.FirmwareVersion);
+                await manager.DeleteFile(file);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 
