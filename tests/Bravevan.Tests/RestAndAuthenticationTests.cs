@@ -50,6 +50,10 @@ namespace Bravevan.Tests
         {
             var error = await Assert.ThrowsAsync<HttpRequestError>(() => AuthenticationManager.LoginWithTemporaryLoginCode("wrong"));
             Assert.Equal(HttpStatusCode.Unauthorized, error.statusCode);
+
+            Server.Answer("POST /authentication/login/temporary-code", _ => (503, "Service Unavailable"));
+            error = await Assert.ThrowsAsync<HttpRequestError>(() => AuthenticationManager.LoginWithTemporaryLoginCode("abc123"));
+            Assert.Equal(HttpStatusCode.ServiceUnavailable, error.statusCode);
         }
 
         [Fact]
