@@ -95,6 +95,27 @@ namespace Bravevan.Droid.Tests
         }
 
         [Fact]
+        public async Task ABatteryStatusPageGivesTheOperatingTimeAndAPedalPositionPageASignedOffset()
+        {
+            var radio = AntRadio.Install();
+            var powerMeter = radio.AddDevice(4714);
+            using var controller = await Adapter.Start();
+            using var meter = controller.Connect(new DeviceInfo(4714));
+            var battery = meter.OnBatteryStatusData().FirstAsync().ToTask();
+            var pedals = meter.OnPedalPositionData().FirstAsync().ToTask();
+
+            // 450 two-second units (0x0001C2, little-endian), good, 3.5 V.
+            powerMeter.Broadcast(0x52, 0xFF, 0x11, 0xC2, 0x01, 0x00, 0x80, 0xA3);
+            // Right offset 4 mm, left offset -5 mm.
+            powerMeter.Broadcast(0xE2, 0x01, 0x00, 0x5A, 0x04, 0xFB, 0xFF, 0xFF);
+
+            Assert.Equal(TimeSpan.FromMinutes(15), (await battery.TimeoutAfter(TimeSpan.FromSeconds(5))).CumulativeOperatingTime);
+            var pedalPosition = await pedals.TimeoutAfter(TimeSpan.FromSeconds(5));
+            Assert.Equal(4, pedalPosition.RightPCO);
+            Assert.Equal(-5, pedalPosition.LeftPCO);
+        }
+
+        [Fact]
         public async Task StartFailsWithoutTheAntRadioService()
         {
             AntRadio.Uninstall();
