@@ -70,6 +70,32 @@ namespace Bravevan.Droid.Tests
         }
 
         [Fact]
+        public async Task APeripheralLackingARequiredCharacteristicFailsToConnectAndIsNotCounted()
+        {
+            var peripheral = new FakePeripheral("BriveLia", "C0:FF:EE:00:00:02");
+            peripheral.AdvertisedServiceUuids.Add(ServiceUuid);
+            peripheral.Services.Add(new FakeService(ServiceUuid, new FakeCharacteristic(CommandUuid, GattProperty.Write)));
+            FakePeripherals.Register(peripheral);
+            using var scan = new CancellationTokenSource();
+            try
+            {
+                var bluetooth = Injector.Get<IBluetoothManager>();
+                var device = await bluetooth.Scan(ServiceUuid, new MacAddressIdentifier(peripheral.Address), scan.Token).FirstAsync().ToTask().TimeoutAfter(TimeSpan.FromSeconds(10));
+
+                // Fails with the connection's own error, well before the discovery timeout.
+                await Assert.ThrowsAsync<Exception>(() => bluetooth.Connect(device, new[] { CommandUuid, DataUuid }, CancellationToken.None).TimeoutAfter(TimeSpan.FromSeconds(10)));
+
+                Assert.DoesNotContain(device, bluetooth.ConnectedDevices);
+                Assert.False(peripheral.IsConnected);
+            }
+            finally
+            {
+                scan.Cancel();
+                FakePeripherals.Unregister(peripheral);
+            }
+        }
+
+        [Fact]
         public async Task AVoiceRecordingIsTheMicrophonesSilenceBehindItsWavHeader()
         {
             var recordings = Injector.Get<IAudioRecordingsAdapter>();
