@@ -108,6 +108,25 @@ namespace Bravevan.Droid.Tests
         }
 
         [Fact]
+        public async Task AV4SessionOfOneSecondKeepsItsData()
+        {
+            await StudyData.Value;
+            var v4 = Register<V4Wearable>("v4", "5175");
+            var wearable = (BriveLiaV4Model)Injector.Get<StudyWearablesManager>().GetDeviceModel(DeviceTypes.BravevanV4, "5175");
+            await Injector.Get<BriveLiaV4ConnectionManager>().Connect(wearable);
+            var session = NewSession();
+            await Injector.Get<BriveLiaV4SessionManager>().StartMemorySession(new[] { wearable }, Recording, session);
+            session = await Injector.Get<StudySessionManager>().CommitSession(session);
+
+            v4.Clock.Advance(TimeSpan.FromSeconds(1));
+            await Injector.Get<BriveLiaV4SessionManager>().StopSession(wearable);
+            await Injector.Get<BriveLiaV4DataManager>().DownloadWearableData(wearable, session, session.SensorDeviceSessions.ToArray());
+
+            Assert.NotEmpty((await StoredEvents(session))["HeartRateV4DataEventDto"]);
+            Assert.Empty(v4.SessionIds);
+        }
+
+        [Fact]
         public async Task AV4WithAFirmwareOlderThanTheAppRequiresIsRefused()
         {
             await StudyData.Value;
