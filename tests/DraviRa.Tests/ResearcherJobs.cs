@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Bravevan.Authentication.Managers;
 using Bravevan.DependencyInjection;
+using DraviRa.Views.Controls.ItemPicker;
 using DraviRa.Views.Login.ParticipantLogin;
 using DraviRa.Views.Login.ResearcherLogin;
 using DraviRa.Views.Participants.Details;
@@ -137,6 +139,33 @@ namespace DraviRa.Tests
             Assert.Same(participantDetails, AppStart.ShownPage.BindingContext);
             Assert.Equal("group-1", Store.Str(OnServer()["group"]["id"]));
             Assert.Equal("4822", Store.Str(OnServer()["devices"][0]["deviceId"]));
+        }
+
+        [Fact]
+        public async Task APickerLeftWithBackOrDiscardKeepsItsChoice()
+        {
+            await Start.StartAsResearcher();
+            var participantDetails = await OpenParticipant((StudyDetailsPageViewModel)AppStart.ShownPage.BindingContext, "SDS-001");
+            await AppStart.Tap(participantDetails.EditParticipantCommand);
+            var edit = (EditParticipantPageViewModel)AppStart.ShownPage.BindingContext;
+            IEnumerable<Element> Descendants(Element element) => ((IElementController)element).LogicalChildren.SelectMany(child => Descendants(child).Prepend(child));
+            var pickers = Descendants(AppStart.ShownPage).OfType<ItemPicker>().ToArray();
+            async Task<ItemPickerPageViewModel> Open(ItemPicker picker)
+            {
+                await AppStart.Tap(picker.GestureRecognizers.OfType<TapGestureRecognizer>().Single().Command);
+                return (ItemPickerPageViewModel)AppStart.ShownPage.BindingContext;
+            }
+            var deviceType = edit.SelectedBravevanDeviceType;
+
+            await Open(pickers[0]);
+            await Device.InvokeOnMainThreadAsync(() => Start.Phone.Back());
+            Assert.True(await AppStart.Eventually(() => AppStart.ShownPage.BindingContext == edit));
+            var skinTones = await Open(pickers[1]);
+            await AppStart.Tap(skinTones.ItemSelectedCommand, skinTones.Items.First());
+            await AppStart.Tap((await Open(pickers[1])).CancelCommand);
+
+            Assert.Same(deviceType, edit.SelectedBravevanDeviceType);
+            Assert.Same(skinTones.Items.First(), edit.SelectedSkinTone);
         }
 
         [Fact]
