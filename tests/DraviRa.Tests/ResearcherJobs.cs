@@ -14,6 +14,8 @@ using DraviRa.Views.Participants.ResearcherNotes;
 using DraviRa.Views.FlyoutMenu;
 using DraviRa.Views.Studies.Details;
 using DraviRa.Views.Studies.List;
+using DraviRa.Views.StudySessions;
+using DraviRa.Views.StudySessions.Create;
 using StudyServer;
 using Xamarin.Forms;
 using Xunit;
@@ -166,6 +168,30 @@ namespace DraviRa.Tests
 
             Assert.Same(deviceType, edit.SelectedBravevanDeviceType);
             Assert.Same(skinTones.Items.First(), edit.SelectedSkinTone);
+        }
+
+        [Fact]
+        public async Task ASessionThatNeedsABravevanDeviceCannotStartWithOnlyTheStrapConnected()
+        {
+            var strap = DeviceStandIns.Devices.Register("renridor", "0A1B2C3D");
+            try
+            {
+                await Start.StartAsResearcher();
+                var participantDetails = await OpenParticipant((StudyDetailsPageViewModel)AppStart.ShownPage.BindingContext, "SDS-001");
+                await AppStart.Tap(participantDetails.Activities.Single(activity => activity.Activity.Name == "Lab session").Command);
+                var create = Assert.IsType<CreateStudySessionPageViewModel>(AppStart.ShownPage.BindingContext);
+                var strapView = create.SensorDeviceListViewModel.SensorDeviceViewModels.OfType<RenridorWearableViewModel>().Single();
+
+                await AppStart.Tap(strapView.ConnectCommand, strapView);
+
+                Assert.True(strapView.RenridorDeviceModel.IsConnected);
+                Assert.False(create.StudySessionCanStart);
+                await AppStart.Tap(strapView.DisconnectCommand, strapView);
+            }
+            finally
+            {
+                DeviceStandIns.Devices.Unregister(strap);
+            }
         }
 
         [Fact]
