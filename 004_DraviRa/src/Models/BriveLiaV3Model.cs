@@ -30,29 +30,29 @@ namespace DraviRa.Models
           public string DeviceId => $"{BravevanDeviceId}";
 
           [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-          private ReadyStates rs = ReadyStates.NotReady;
+          private ReadyStates readyState = ReadyStates.NotReady;
           public ReadyStates ReadyState
           {
-              get => rs;
+              get => readyState;
               set
               {
-                  if (rs == value)
+                  if (readyState == value)
                       return;
-                  rs = value;
+                  readyState = value;
                   OnPropertyChanged();
               }
           }
 
           [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-          private ConnectionStates cs = ConnectionStates.Disconnected;
+          private ConnectionStates connectionState = ConnectionStates.Disconnected;
           public ConnectionStates ConnectionState
           {
-              get => cs;
+              get => connectionState;
               set
               {
-                  if (cs == value)
+                  if (connectionState == value)
                       return;
-                  cs = value;
+                  connectionState = value;
                   // IsConnected is derived from ConnectionState, so its notification is raised
                   // here; without it, bindings on IsConnected would go stale.
                   OnPropertyChanged(nameof(IsConnected));

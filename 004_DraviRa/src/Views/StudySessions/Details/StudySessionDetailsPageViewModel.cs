@@ -25,8 +25,8 @@ using Bravevan.Xamarin.ViewModels;
 using Xamarin.Forms;
 using SensorDeviceSession = Bravevan.Studies.Entities.SensorDeviceSession;
 using HapticDeviceModel = DraviRa.Models.BriveLiaV3Model;
-using GardeVexensorDeviceModel = DraviRa.Models.BriveLiaV4Model;
-using GardeVexensorDeviceSessionManager = DraviRa.Managers.BriveLiaV4.BriveLiaV4SessionManager;
+using GardeVexSensorDeviceModel = DraviRa.Models.BriveLiaV4Model;
+using GardeVexSensorDeviceSessionManager = DraviRa.Managers.BriveLiaV4.BriveLiaV4SessionManager;
 
 namespace DraviRa.Views.StudySessions.Details {
     /// <summary>
@@ -191,7 +191,7 @@ namespace DraviRa.Views.StudySessions.Details {
         private StudyWearablesManager StudyWearablesManager => Injector.Get<StudyWearablesManager>();
         // ReSharper disable once InconsistentNaming
         private Managers.BriveLiaV3.BriveLiaV3SessionManager BriveLiaV3SessionManager => Injector.Get<Managers.BriveLiaV3.BriveLiaV3SessionManager>();
-        private GardeVexensorDeviceSessionManager BriveLiaV4SessionManager => Injector.Get<GardeVexensorDeviceSessionManager>();
+        private GardeVexSensorDeviceSessionManager BriveLiaV4SessionManager => Injector.Get<GardeVexSensorDeviceSessionManager>();
         private StudyDataSynchronizationManager DataSyncManager => Injector.Get<StudyDataSynchronizationManager>();
 
         public StudySessionDetailsPageViewModel() {
@@ -302,7 +302,7 @@ namespace DraviRa.Views.StudySessions.Details {
                         CheckIfV3HasDataReadyToBeDownloaded(bravevanV3Device, session);
                     }
                     
-                    if(device is GardeVexensorDeviceModel bravevanV4Device) {
+                    if(device is GardeVexSensorDeviceModel bravevanV4Device) {
                         await StopV4OngoingWearableSessionIfNeedBe(bravevanV4Device);
                         CheckIfV4HasDataReadyToBeDownloaded(bravevanV4Device, session);
                     }
@@ -408,7 +408,7 @@ namespace DraviRa.Views.StudySessions.Details {
                                 CheckIfV3HasDataReadyToBeDownloaded(bravevanV3Device, session);
                             }
                             
-                            if (device is GardeVexensorDeviceModel bravevanDeviceV4) {
+                            if (device is GardeVexSensorDeviceModel bravevanDeviceV4) {
                                 if (bravevanDeviceV4.HasAnOngoingSession) {
                                     var ongoingSessionInfo = bravevanDeviceV4.OngoingSession;
                                     await BriveLiaV4SessionManager.StopSession(bravevanDeviceV4);
@@ -473,7 +473,7 @@ namespace DraviRa.Views.StudySessions.Details {
             }
         }
 
-        private void CheckIfV4HasDataReadyToBeDownloaded(GardeVexensorDeviceModel bravevanDevice,
+        private void CheckIfV4HasDataReadyToBeDownloaded(GardeVexSensorDeviceModel bravevanDevice,
             Bravevan.Studies.Entities.StudySession session) {
             if (bravevanDevice.IsConnected) {
                 var onDeviceSessionsIds = bravevanDevice.SessionIdsCache.Select(id => $"{id}")
@@ -522,7 +522,7 @@ namespace DraviRa.Views.StudySessions.Details {
         /// <summary>
         /// Same rules as the V3 version, with the V4 config Id as the on-device session key.
         /// </summary>
-        private async Task<bool> StopV4OngoingWearableSessionIfNeedBe(GardeVexensorDeviceModel bravevanDevice) {
+        private async Task<bool> StopV4OngoingWearableSessionIfNeedBe(GardeVexSensorDeviceModel bravevanDevice) {
             if (bravevanDevice.IsConnected) {
                 var session = Session;
                 if (session.State != SessionStates.Started) {
