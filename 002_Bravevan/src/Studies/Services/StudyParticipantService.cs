@@ -22,7 +22,7 @@ namespace Bravevan.Studies.Services
         public FetchFn<StudyParticipant[], SearchParticipantsParams> Search { get; }
         public System.Func<ParticipantLoginCodeCreationParams, Task<TemporaryLoginCodeCreationPayload>> CreateLoginCode { get; }
 
-        public StudyParticipantService(RestFunctionFactory http, ApiRequestFactory http2)
+        public StudyParticipantService(RestFunctionFactory http, ApiRequestFactory apiRequestFactory)
         {
             Search = http.GetMany<StudyParticipant, StudyParticipantDto, SearchParticipantsParams>(
                 "/study-participant/search",
@@ -35,13 +35,13 @@ namespace Bravevan.Studies.Services
 
             // Get and CreateLoginCode are built without ApiOptions.OfflineCache, unlike Search.
             // UserId goes straight into the path, so a null id leaves that segment empty.
-            Get = http2.GetJson<StudyParticipant, GetParticipantParams>(
+            Get = apiRequestFactory.GetJson<StudyParticipant, GetParticipantParams>(
                 new GenerateUriFromParamsFn<GetParticipantParams>(
                     (args) => $"/study-participant/user/{args.UserId}"
                 )
             ).Execute;
 
-            CreateLoginCode = http2.PostJson<ParticipantLoginCodeCreationParams, TemporaryLoginCodeCreationPayload>(
+            CreateLoginCode = apiRequestFactory.PostJson<ParticipantLoginCodeCreationParams, TemporaryLoginCodeCreationPayload>(
                 "/study/participant-login-code/create"
             ).Execute;
         }

@@ -14,19 +14,19 @@ namespace Bravevan.Studies.Services
         public System.Func<FindStudyParams, Task<Study>> Get { get; }
         public System.Func<SearchStudiesParams, Task<Study[]>> Search { get; }
 
-        public StudyService(RestFunctionFactory http, ApiRequestFactory http2)
+        public StudyService(RestFunctionFactory http, ApiRequestFactory apiRequestFactory)
         {
             // Each request is wrapped in an OfflineCache with a serializer for the same result
             // type. Execute on the built cache becomes the delegate.
             Search = new OfflineCache<SearchStudiesParams, Study[]>(
-                http2.GetJson<Study[], SearchStudiesParams>(
+                apiRequestFactory.GetJson<Study[], SearchStudiesParams>(
                     UriParams.FromBundledParams<SearchStudiesParams>("/study/search")
                 ),
                 new BasicJsonSerializer<Study[]>()
             ).Create().Execute;
 
             Get = new OfflineCache<FindStudyParams, Study>(
-                http2.GetJson<Study, FindStudyParams>(new GenerateUriFromParamsFn<FindStudyParams>((args) => {
+                apiRequestFactory.GetJson<Study, FindStudyParams>(new GenerateUriFromParamsFn<FindStudyParams>((args) => {
                     // For example, Id 7 with LoadGroupsAndSites gives
                     // "/study/id/7?with=groups-and-sites", and without it gives "/study/id/7".
                     var path = $"/study/id/{args.Id}";

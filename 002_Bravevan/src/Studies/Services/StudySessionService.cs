@@ -17,7 +17,7 @@ namespace Bravevan.Studies.Services
         public SendFn<StudySession> Save { get; }
         public System.Func<SearchStudySessionsParams, Task<StudySession[]>> Search { get; }
 
-        public StudySessionService(RestFunctionFactory http, ApiRequestFactory http2)
+        public StudySessionService(RestFunctionFactory http, ApiRequestFactory apiRequestFactory)
         {
             Save = http.PostOne<StudySession, StudySessionDto>(
                 "/study-session/commit"
@@ -27,7 +27,7 @@ namespace Bravevan.Studies.Services
             // deserializer and the cache serializer both use the polymorphic array converters for
             // the same entity/DTO pair.
             Search = new OfflineCache<SearchStudySessionsParams, StudySession[]>(
-                http2.GetJson<StudySession[], SearchStudySessionsParams>(
+                apiRequestFactory.GetJson<StudySession[], SearchStudySessionsParams>(
                     UriParams.FromBundledParams<SearchStudySessionsParams>("/study-session/search"),
                     new PolymorphicJsonArrayDeserializer<StudySession, StudySessionDto>()
                 ),
