@@ -130,7 +130,7 @@ namespace Bravevan.HapticDevices.Entities.V3.HeartRate
 
         private void InitializeReadingDeserializer(WearableVersion version) =>
             StreamedReadingDeserializer =
-                new HeartRateReadingDeserializer(version, new RRIntervalReadingDeserializer2());
+                new HeartRateReadingDeserializer(version, new RRIntervalReadingDeserializer());
 
         #endregion
 

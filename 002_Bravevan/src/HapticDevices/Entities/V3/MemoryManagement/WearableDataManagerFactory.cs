@@ -64,7 +64,7 @@ namespace Bravevan.HapticDevices.Entities.V3.MemoryManagement
         }
         static WearableDataManager<RRIntervalReading> CreateRRIntervalDataManager(WearableVersion version)
         {
-            var deserializer = new RRIntervalReadingDeserializer2();
+            var deserializer = new RRIntervalReadingDeserializer();
             return new WearableDataManager<RRIntervalReading>(
                 WearableDataTypes.RRIntervalSensor,
                 (bytes, configs) => deserializer.DeserializeReadings(bytes)

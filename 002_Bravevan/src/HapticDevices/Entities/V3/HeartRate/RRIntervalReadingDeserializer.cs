@@ -7,7 +7,7 @@ namespace Bravevan.HapticDevices.Entities.V3.HeartRate
     /// <summary>
     /// Parses groups laid out as one count byte followed by that many two-byte intervals.
     /// </summary>
-    internal class RRIntervalReadingDeserializer2 : IReadingsDeserializer<RRIntervalReading>
+    internal class RRIntervalReadingDeserializer : IReadingsDeserializer<RRIntervalReading>
     {
         #region Logger setup
 
