@@ -1,109 +1,45 @@
 using System;
-using System.Linq;
-using System.Reflection;
-using Bravevan.Types;
-using Bravevan.Util;
 
 namespace Bravevan.Logging
 {
     /// <summary>
-    /// Defines an interface for logging that can be adapted to several logging
-    /// implementations.
+    /// Supports automation with logging mechanisms on various application layers.
+    /// Logging methods must be safe and not throw exceptions. This is critical
+    /// for the upstream logging management to prevent crashing the application
+    /// if there is a problem with a logging mechanism.
     /// </summary>
-    public abstract class ILoggerFactory
+    public interface ILogger
     {
+        void Trace(string message, params string[] tags);
         /// <summary>
-        /// Defaults: the console shows Debug and above, and the file keeps everything from Trace
-        /// up.
+        /// A string argument binds to the string overload above, not to this object one.
         /// </summary>
-        internal static LogSettings ConsoleLogSettings = new LogSettings(LogLevels.Debug);
-        internal static LogSettings FileLogSettings = new LogSettings(LogLevels.Trace);
-
-        private static ILoggerFactory _implementation;
-        internal static ILoggerFactory Implementation
-        {
-            get { return _implementation; }
-            set
-            {
-                _implementation = value;
-
-                // Recomputed only when Implementation is assigned. Changing either settings field
-                // later leaves MinLogLevel stale. CoreLoggerFactory also reads the settings only
-                // once, in its constructor.
-                MinLogLevel = (LogLevels)Math.Min((int)ConsoleLogSettings.MinLogLevel, (int)FileLogSettings.MinLogLevel);
-            }
-        }
-
+        void Trace(object obj, params string[] tags);
+        void TraceFn();
+        void TraceFn(string message);
         /// <summary>
-        /// Initialization error that supports exception chaining
+        /// These overloads take one to four name/value pairs, each name before its value.
         /// </summary>
-        private static Exception InitalizationError => new BaseError("Logger factory has not been initialized properly!");
-
+        void TraceFn(string arg1Name, object arg1Value);
+        void TraceFn(string arg1Name, object arg1Value, string arg2Name, object arg2Value);
+        void TraceFn(string arg1Name, object arg1Value, string arg2Name, object arg2Value, string arg3Name, object arg3Value);
+        void TraceFn(string arg1Name, object arg1Value, string arg2Name, object arg2Value, string arg3Name, object arg3Value, string arg4Name, object arg4Value);
+        void TraceCount();
+        void ResetCounter();
+        void Debug();
+        void Debug(string message, params string[] tags);
+        void Debug(object obj, params string[] tags);
+        void Warning(string message, params string[] tags);
+        void Warning(object obj, params string[] tags);
+        void Warning(Exception error, params string[] tags);
+        void Error(string message, params string[] tags);
         /// <summary>
-        /// Returns the lowest Log that will actually be logged. This is useful
-        /// in contexts where message arguments itself are expensive to carry out,
-        /// making it valuable to stop beforehand when they can just be ignored
-        /// because of a higher minium log level.
+        /// A call with only an exception binds here rather than to the params-tags overload.
         /// </summary>
-        public static LogLevels MinLogLevel { get; private set; }
-
-        /// <summary>
-        /// The logger name is the short type name, so same-named types in different namespaces
-        /// share a logger. Assembly tags come first and duplicates are removed in TagsList.
-        /// </summary>
-        public static ILogger ForClass( params string[] loggerCommonTags )
-        {
-            if (Implementation == null) throw InitalizationError;
-            
-            Type callingType = ReflectionUtil.CallingMethod?.DeclaringType;
-            if (callingType == null) throw new InvalidOperationException("This method needs to be called from a class!");
-
-            // get tags
-            var assemblyTags = LoggerTagsAttribute.GetTags(callingType.Assembly);
-            var allTags = assemblyTags.Concat(loggerCommonTags).ToArray();
-
-            return Implementation.CreateLogger(callingType.Name, allTags);
-        }
-        public static ILogger Custom( string loggerName, params string[] commonTags )
-        {
-            if (Implementation == null) throw InitalizationError;
-
-            return Implementation.CreateLogger(loggerName, commonTags);
-        }
-        protected abstract ILogger CreateLogger( string loggerName, params string[] commonTags );
-        
-        public static void DumpFileLogsInConsole()
-        {
-            if (Implementation == null) throw InitalizationError;
-
-            Implementation.DumpFileLogsInConsoleImpl();
-        }
-        protected abstract void DumpFileLogsInConsoleImpl();
-    }
-
-    /// <summary>
-    /// Class attribute used to specify logger configurations
-    /// </summary>
-    [AttributeUsage( AttributeTargets.Assembly, AllowMultiple = false )]
-    public class LoggerTagsAttribute : Attribute
-    {
-        public string[] Tags { get; set; }
-        public LoggerTagsAttribute( params string[] commonTags )
-        {
-            Tags = commonTags;
-        }
-
-        /// <summary>
-        /// Returns an empty array when the assembly is null or has no LoggerTagsAttribute.
-        /// </summary>
-        public static string[] GetTags( Assembly assembly )
-        {
-            LoggerTagsAttribute tagsAttr = assembly?.GetCustomAttribute<LoggerTagsAttribute>();
-            if (tagsAttr != null)
-            {
-                return tagsAttr.Tags;
-            }
-            return new string[0];
-        }
+        void Error(Exception error);
+        void Error(Exception error, params string[] tags);
+        void Error(object obj, params string[] tags);
+        void Fatal(string message, params string[] tags);
+        void Fatal(Exception error, params string[] tags);
     }
 }
