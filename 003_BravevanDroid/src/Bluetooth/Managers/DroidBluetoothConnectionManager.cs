@@ -60,28 +60,27 @@ namespace Bravevan.Droid.Bluetooth.Managers
 
             try
             {
+                await characteristicDiscoveryTcs.Task.TimeoutAfter(IBluetoothManager.CharacteristicsDiscoveryTimeout);
 
-            await characteristicDiscoveryTcs.Task.TimeoutAfter(IBluetoothManager.CharacteristicsDiscoveryTimeout);
-
-            var mtuTcs = new TaskCompletionSource<object>();
-            // Declared first so the handler can unsubscribe itself after the first successful
-            // update.
-            Action<BluetoothGatt, int, GattStatus> onMtuUpdated = null;
-            onMtuUpdated = (BluetoothGatt g, int mtu, GattStatus _status) =>
-            {
-                // Failed MTU updates are ignored and the wait continues.
-                if (_status == GattStatus.Success)
+                var mtuTcs = new TaskCompletionSource<object>();
+                // Declared first so the handler can unsubscribe itself after the first successful
+                // update.
+                Action<BluetoothGatt, int, GattStatus> onMtuUpdated = null;
+                onMtuUpdated = (BluetoothGatt g, int mtu, GattStatus _status) =>
                 {
-                    mtuTcs.TrySetResult(null);
-                    gattCallback.OnMtuUpdated -= onMtuUpdated;
+                    // Failed MTU updates are ignored and the wait continues.
+                    if (_status == GattStatus.Success)
+                    {
+                        mtuTcs.TrySetResult(null);
+                        gattCallback.OnMtuUpdated -= onMtuUpdated;
+                    }
+                };
+                gattCallback.OnMtuUpdated += onMtuUpdated;
+                if (!gatt.RequestMtu(190))
+                {
+                    throw new BaseError("Failed to request mtu");
                 }
-            };
-            gattCallback.OnMtuUpdated += onMtuUpdated;
-            if (!gatt.RequestMtu(190))
-            {
-                throw new BaseError("Failed to request mtu");
-            }
-            await mtuTcs.Task;
+                await mtuTcs.Task;
             }
             catch
             {
