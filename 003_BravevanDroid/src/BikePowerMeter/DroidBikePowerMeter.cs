@@ -59,7 +59,7 @@ namespace Bravevan.Droid.BikePowerMeter
 			{
 				// Starts waiting for data page 2 before sending the request so a quick reply is
 				// not missed.
-				var receptionOfAdvancedCapabilities2 = ChannelController.WaitForDataPage(2);
+				var receptionOfAdvancedCapabilities2 = ChannelController.WaitForDataPage(PageNumbers.AdvancedCapabilities2);
 				await ChannelController.SendCommand(RequestAdvancedCapabilities2);
 				await receptionOfAdvancedCapabilities2;
 

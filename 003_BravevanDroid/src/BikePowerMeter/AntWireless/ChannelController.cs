@@ -143,16 +143,15 @@ namespace Bravevan.Droid.BikePowerMeter.AntWireless {
                 var deviceInfo = FindOrCreateDeviceInfo(deviceId);
 
                 var data = dataMessage.GetMessageContent();
-                // Byte 1 is the page number; 0x50 is manufacturer identification and 0x52 is
-                // battery status. Other pages are ignored.
+                // Byte 1 is the page number; other pages are ignored.
                 switch (data[1]) {
-                    case 0x50: {
+                    case PageNumbers.ManufacturerIdenfitication: {
                         var manufacturerData = Serialization.ManufacturerDataDeserializer.Deserialize(data);
                         deviceInfo.Manufacturer = Serialization.ManufacturerDataDeserializer.GetManufacturer(manufacturerData);
                         LogPageData("Manufacturer_identification", manufacturerData);
                         break;
                     }
-                    case 0x52: {
+                    case PageNumbers.BatteryStatus: {
                         var dataPage = Serialization.BatteryStatusDeserializer.Deserialize(data);
                         LogPageData("BATTERY_STATUS", dataPage);
                         deviceInfo.ChargeLevel = dataPage.ChargeLevel;

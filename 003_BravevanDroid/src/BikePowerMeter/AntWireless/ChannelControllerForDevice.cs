@@ -218,7 +218,7 @@ namespace Bravevan.Droid.BikePowerMeter.AntWireless
 
                         switch (pageNumber)
                         {
-                            case 0x50:
+                            case PageNumbers.ManufacturerIdenfitication:
                                 {
                                     var parsedData = ManufacturerDataDeserializer.Deserialize(data);
                                     // Manufacturer is stored on the shared DeviceInfo but is not
@@ -227,7 +227,7 @@ namespace Bravevan.Droid.BikePowerMeter.AntWireless
                                     LogPageData("MANUFACTURER_IDENTIFICATION", parsedData);
                                     break;
                                 }
-                            case 0x52:
+                            case PageNumbers.BatteryStatus:
                                 {
                                     var parsedData = BatteryStatusDeserializer.Deserialize(data);
                                     LogPageData("BATTERY_STATUS", parsedData);
@@ -237,49 +237,49 @@ namespace Bravevan.Droid.BikePowerMeter.AntWireless
                                     AntDevice.ChargeLevel = parsedData.ChargeLevel;
                                     break;
                                 }
-                            case 0x51:
+                            case PageNumbers.ProductInformation:
                                 {
                                     var parsedData = ProductInformationDeserializer.Deserialize(data);
                                     LogPageData("PRODUCT_INFORMATION", parsedData);
                                     ProductInformationObservable.OnNext(parsedData);
                                     break;
                                 }
-                            case 0xE1:
+                            case PageNumbers.LeftForceAngle:
                                 {
                                     var parsedData = ForceAngleDeserializer.Deserialize(SensorPosition.Left, data);
                                     LogPageData("LEFT_FORCE_ANGLE", parsedData);
                                     ForceAngleObservable.OnNext(parsedData);
                                     break;
                                 }
-                            case 0xE0:
+                            case PageNumbers.RightForceAngle:
                                 {
                                     var parsedData = ForceAngleDeserializer.Deserialize(SensorPosition.Right, data);
                                     LogPageData("RIGHT_FORCE_ANGLE", parsedData);
                                     ForceAngleObservable.OnNext(parsedData);
                                     break;
                                 }
-                            case 0xE2:
+                            case PageNumbers.PedalPosition:
                                 {
                                     var parsedData = PedalPositionDeserializer.Deserialize(data);
                                     LogPageData("PEDAL_POSITION", parsedData);
                                     PedalPositionObservable.OnNext(parsedData);
                                     break;
                                 }
-                            case 0x12:
+                            case PageNumbers.StandardCrankTorque:
                                 {
                                     var parsedData = StandardCrankTorqueDeserializer.Deserialize(data);
                                     LogPageData("STANDARD_CRANK_TORQUE", parsedData);
                                     StandardCrankTorqueObservable.OnNext(parsedData);
                                     break;
                                 }
-                            case 0x13:
+                            case PageNumbers.TorqueEffectivenessAndPedalSmoothness:
                                 {
                                     var parsedData = TorqueEffectivenessDeserializer.Deserialize(data);
                                     LogPageData("TORQUE_EFFECTIVENESS_AND_PEDALS_SMOOTHNESS", parsedData);
                                     TorqueEffectivenessObservable.OnNext(parsedData);
                                     break;
                                 }
-                            case 0x10:
+                            case PageNumbers.StandardPowerOnly:
                                 {
                                     var parsedData = StandardPowerDeserializer.Deserialize(data);
                                     LogPageData("STANDARD_POWER_ONLY", parsedData);
