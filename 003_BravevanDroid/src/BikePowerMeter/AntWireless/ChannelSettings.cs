@@ -4,7 +4,7 @@ namespace Bravevan.Droid.BikePowerMeter.AntWireless
     {
         public int ChannelId { get; private set; }
         public int Period { get; private set; } = 8182;
-        public int Frequency { get; private set; } = 57;
+        public int Frequency { get; private set; } = AntConstants.BikePowerMeterFrequency;
         public int DeviceType { get; private set; }
         public int TransmissionType { get; private set; }
 
