@@ -65,7 +65,7 @@ namespace Bravevan.HapticDevices.Entities.V3.Haptic
                             amplitudePercentage * (maxAmplitudeFactor - lowAmplitudeOffset) + lowAmplitudeOffset;
                         // Example: point 0.5 with offset 0 and factor 1 gives 0.5 × 119 + 8 =
                         // 67.5, truncated to 67. Point 1.0 gives 127.
-                        var newPercentage = (posAmplitude * 119 + 8);
+                        var newPercentage = (posAmplitude * V3MotorInfo.Range + V3MotorInfo.Min);
                         var newAmplitude = (int) newPercentage;
                         var serializedByte = (byte) newAmplitude;
 
