@@ -40,8 +40,7 @@ namespace Bravevan.HapticDevices.Entities.V3.HeartRate
                     }
                 }
                 
-                // The 2 here must stay equal to NbBytesPerReading.
-                index += 1 + nbSubReadings * 2;
+                index += 1 + nbSubReadings * RRIntervalUtil.NbBytesPerReading;
             }
             return rrIntervalReadings.ToArray();
         }
