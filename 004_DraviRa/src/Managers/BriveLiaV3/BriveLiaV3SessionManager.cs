@@ -138,9 +138,9 @@ namespace DraviRa.Managers.BriveLiaV3
             if (wearableModel.IsCharging && !AppState.Settings.AllowSessionWhileCharging)
                 throw new CannotStartSessionIfWearableIsChargingUiError();
 
-            // A level of exactly 5 is rejected; the same 5 is passed in for the message text.
-            if (wearableModel.BatteryLevelPercentage <= 5)
-                throw new CannotStartSessionIfWearableBatteryIsTooLowUiError(5);
+            // A level equal to the threshold is rejected too.
+            if (wearableModel.BatteryLevelPercentage <= Constants.WearableBatteryLimitThreshold)
+                throw new CannotStartSessionIfWearableBatteryIsTooLowUiError(Constants.WearableBatteryLimitThreshold);
         }
 
         private async Task<SensorsState> ConfigureWearableBeforeSessionStart(HapticDevice device, BravevanDeviceConfigs deviceConfigs)

@@ -143,10 +143,10 @@ namespace DraviRa.Managers.BriveLiaV4 {
       if (wearableModel.IsCharging &&
           !AppState.Settings.AllowSessionWhileCharging)
         throw new CannotStartSessionIfWearableIsChargingUiError();
-      // A battery level of 5% or lower is rejected, so 5% fails and 6% passes.
-      if (wearableModel.BatteryLevelPercentage <= 5)
+      // A battery level equal to the threshold is rejected too.
+      if (wearableModel.BatteryLevelPercentage <= Constants.WearableBatteryLimitThreshold)
         throw new
-          CannotStartSessionIfWearableBatteryIsTooLowUiError(5);
+          CannotStartSessionIfWearableBatteryIsTooLowUiError(Constants.WearableBatteryLimitThreshold);
     }
 
     private SensorDeviceSession
