@@ -63,7 +63,7 @@ namespace Bravevan.HapticDevices.Entities.V3.Accelerometer
 		/// Bit 0 is the on flag, and bits 1–2 hold the resolution code 0–3. For example, on at 8g
 		/// gives 1 | (2 &lt;&lt; 1) = 5. Omitted arguments keep the current values.
 		/// </summary>
-		public async Task SetConfigs(bool? isOn = null, Resolutions? resolution = null, float sampleRate = 20f)
+		public async Task SetConfigs(bool? isOn = null, Resolutions? resolution = null, float sampleRate = FixedSampleRate)
 		{
 			byte firstByte = 0;
 
