@@ -123,7 +123,7 @@ namespace Bravevan.Serialization
 
         public static TargetType DeserializeJson<TargetType>(string json)
         {
-            return (TargetType) JsonConvert.DeserializeObject<TargetType>(json, PolymorphicSerializerSettings);
+            return JsonConvert.DeserializeObject<TargetType>(json, PolymorphicSerializerSettings);
         }
 
         public static string EncodeUriComponent(string valueToEncode) => Uri.EscapeDataString(valueToEncode);

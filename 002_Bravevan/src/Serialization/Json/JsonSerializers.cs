@@ -13,7 +13,7 @@ namespace Bravevan.Serialization.Json
     {
         public T Deserialize(string json)
         {
-            return (T) JsonConvert.DeserializeObject<T>(json, Serializer.BasicSerializerSettings);
+            return JsonConvert.DeserializeObject<T>(json, Serializer.BasicSerializerSettings);
         }
     }
 
