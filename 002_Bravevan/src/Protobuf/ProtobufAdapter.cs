@@ -62,7 +62,7 @@ namespace Bravevan.Protobuf
 
 					if (Buffer.Count < size + length) return;
 
-					var messageBytes = Buffer.GetRange(index: (int) size, count: (int) length).ToArray();
+					var messageBytes = Buffer.GetRange(index: size, count: (int) length).ToArray();
 					// Both the prefix and the message are removed, and any extra bytes stay in
 					// Buffer. Once the task has completed, later TrySetResult calls have no
 					// effect.

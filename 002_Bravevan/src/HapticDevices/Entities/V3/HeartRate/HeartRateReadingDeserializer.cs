@@ -68,10 +68,10 @@ namespace Bravevan.HapticDevices.Entities.V3.HeartRate
         {
             var reading = new HeartRateReading()
             {
-                CurrentHeartRate = (int) bytes[0],
+                CurrentHeartRate = bytes[0],
                 IsGoodSignal = (bytes[1] & 1) == 0,
                 SignalQuality = bytes[1] >> 1,
-                Vo2Level = (int)bytes[2],
+                Vo2Level = bytes[2],
                 RRIntervalReadings = DeserializeRRIntervalReadings(bytes)
             };
 
