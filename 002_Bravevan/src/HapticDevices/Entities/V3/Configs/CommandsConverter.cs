@@ -12,22 +12,22 @@ namespace Bravevan.HapticDevices.Entities.V3.Configs
 		/// </summary>
 		private static readonly Dictionary<Commands, byte> CommandIds = new Dictionary<Commands, byte>
 		{
-			{Commands.SetDeviceId, (byte) 1},
-			{Commands.StartSession, (byte) 2},
-			{Commands.StopSession, (byte) 3},
-			{Commands.SetSensorsConfigs, (byte) 4},
-			{Commands.EraseAllMemory, (byte) 5},
-			{Commands.FirmwareReset, (byte) 7},
-			{Commands.DisconnectStopAdvertising, (byte) 8},
-			{Commands.GetMemoryUsage, (byte) 9},
-			{Commands.GetSessionsTable, (byte) 10},
-			{Commands.DownloadAllSessionFiles, (byte) 11},
-			{Commands.DownloadSpecificSessionFile, (byte) 12},
-			{Commands.DeleteAllSessionFiles, (byte) 160},
-			{Commands.GetWearableInfo, (byte) 170},
-			{Commands.GetHeartRateSensorIdentifiedActivity, (byte) 176},
-			{Commands.SetStopSessionWhenCharging, (byte) 192},
-			{Commands.SetDutyCycleDurations, (byte) 224}
+			{Commands.SetDeviceId, 1},
+			{Commands.StartSession, 2},
+			{Commands.StopSession, 3},
+			{Commands.SetSensorsConfigs, 4},
+			{Commands.EraseAllMemory, 5},
+			{Commands.FirmwareReset, 7},
+			{Commands.DisconnectStopAdvertising, 8},
+			{Commands.GetMemoryUsage, 9},
+			{Commands.GetSessionsTable, 10},
+			{Commands.DownloadAllSessionFiles, 11},
+			{Commands.DownloadSpecificSessionFile, 12},
+			{Commands.DeleteAllSessionFiles, 160},
+			{Commands.GetWearableInfo, 170},
+			{Commands.GetHeartRateSensorIdentifiedActivity, 176},
+			{Commands.SetStopSessionWhenCharging, 192},
+			{Commands.SetDutyCycleDurations, 224}
 		};
 
 		/// <summary>

@@ -73,7 +73,7 @@ namespace Bravevan.HapticDevices.Entities.V3.Haptic
                     }
                     else
                     {
-                        amplitudes.Add((byte) 0);
+                        amplitudes.Add(0);
                     }
                 }
 

@@ -41,7 +41,7 @@ namespace Bravevan.HapticDevices.Entities.V3.Lights
             byte bytesToTurnOnLights = 0x00;
             foreach (var led in lightsToTurnOn)
             {
-                byte ledByte = (byte)((byte)0x01 << led.Id);
+                byte ledByte = (byte)(0x01 << led.Id);
                 bytesToTurnOnLights |= ledByte;
             }
 

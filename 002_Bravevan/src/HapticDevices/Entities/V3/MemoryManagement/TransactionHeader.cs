@@ -35,7 +35,7 @@ namespace Bravevan.HapticDevices.Entities.V3.MemoryManagement
             // 0xC1 0x00 0x05 both flags are set and the top index byte becomes 0x01.
             byte[] toDeserialize =
             {
-                (byte)0,
+                0,
                 (byte)(0b_0011_1111 & bytes[0]),
                 bytes[1],
                 bytes[2]
