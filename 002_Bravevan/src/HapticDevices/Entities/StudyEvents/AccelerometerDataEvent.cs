@@ -37,16 +37,16 @@ namespace Bravevan.HapticDevices.Entities.StudyEvents
         /// </summary>
         public override void ConvertTo(out BaseEventDto dto)
         {
-            dto = ((IConvertTo<AccelerometerDataEventDto>)this).Convert<AccelerometerDataEventDto>();
+            dto = this.Convert<AccelerometerDataEventDto>();
         }
 
         public override void ConvertTo(out StudyEventDto dto)
         {
-            dto = ((IConvertTo<AccelerometerDataEventDto>)this).Convert<AccelerometerDataEventDto>();
+            dto = this.Convert<AccelerometerDataEventDto>();
         }
         public override void ConvertTo(out WearableDataEventDto dto)
         {
-            dto = ((IConvertTo<AccelerometerDataEventDto>)this).Convert<AccelerometerDataEventDto>();
+            dto = this.Convert<AccelerometerDataEventDto>();
         }
     }
 }

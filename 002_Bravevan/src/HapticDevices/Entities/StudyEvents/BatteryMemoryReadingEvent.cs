@@ -35,17 +35,17 @@ namespace Bravevan.HapticDevices.Entities.StudyEvents
         /// </summary>
         public override void ConvertTo(out BaseEventDto dto)
         {
-            dto = ((IConvertTo<BatteryMemoryReadingEventDto>)this).Convert<BatteryMemoryReadingEventDto>();
+            dto = this.Convert<BatteryMemoryReadingEventDto>();
         }
 
         public override void ConvertTo(out StudyEventDto dto)
         {
-            dto = ((IConvertTo<BatteryMemoryReadingEventDto>)this).Convert<BatteryMemoryReadingEventDto>();
+            dto = this.Convert<BatteryMemoryReadingEventDto>();
         }
 
         public override void ConvertTo(out WearableDataEventDto dto)
         {
-            dto = ((IConvertTo<BatteryMemoryReadingEventDto>)this).Convert<BatteryMemoryReadingEventDto>();
+            dto = this.Convert<BatteryMemoryReadingEventDto>();
         }
     }
 }

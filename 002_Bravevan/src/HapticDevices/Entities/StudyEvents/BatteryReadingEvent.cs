@@ -36,17 +36,17 @@ namespace Bravevan.HapticDevices.Entities.StudyEvents
         /// </summary>
         public override void ConvertTo(out BaseEventDto dto)
         {
-            dto = ((IConvertTo<BatteryReadingEventDto>)this).Convert<BatteryReadingEventDto>();
+            dto = this.Convert<BatteryReadingEventDto>();
         }
 
         public override void ConvertTo(out StudyEventDto dto)
         {
-            dto = ((IConvertTo<BatteryReadingEventDto>)this).Convert<BatteryReadingEventDto>();
+            dto = this.Convert<BatteryReadingEventDto>();
         }
 
         public override void ConvertTo(out WearableDataEventDto dto)
         {
-            dto = ((IConvertTo<BatteryReadingEventDto>)this).Convert<BatteryReadingEventDto>();
+            dto = this.Convert<BatteryReadingEventDto>();
         }
     }
 }

@@ -36,16 +36,16 @@ namespace Bravevan.HapticDevices.Entities.StudyEvents
         /// </summary>
         public override void ConvertTo(out BaseEventDto dto)
         {
-            dto = ((IConvertTo<EdaDataEventDto>)this).Convert<EdaDataEventDto>();
+            dto = this.Convert<EdaDataEventDto>();
         }
 
         public override void ConvertTo(out StudyEventDto dto)
         {
-            dto = ((IConvertTo<EdaDataEventDto>)this).Convert<EdaDataEventDto>();
+            dto = this.Convert<EdaDataEventDto>();
         }
         public override void ConvertTo(out WearableDataEventDto dto)
         {
-            dto = ((IConvertTo<EdaDataEventDto>)this).Convert<EdaDataEventDto>();
+            dto = this.Convert<EdaDataEventDto>();
         }
     }
 }

@@ -37,16 +37,16 @@ namespace Bravevan.HapticDevices.Entities.StudyEvents
         /// </summary>
         public override void ConvertTo(out BaseEventDto dto)
         {
-            dto = ((IConvertTo<EnvironmentDataEventDto>)this).Convert<EnvironmentDataEventDto>();
+            dto = this.Convert<EnvironmentDataEventDto>();
         }
 
         public override void ConvertTo(out StudyEventDto dto)
         {
-            dto = ((IConvertTo<EnvironmentDataEventDto>)this).Convert<EnvironmentDataEventDto>();
+            dto = this.Convert<EnvironmentDataEventDto>();
         }
         public override void ConvertTo(out WearableDataEventDto dto)
         {
-            dto = ((IConvertTo<EnvironmentDataEventDto>)this).Convert<EnvironmentDataEventDto>();
+            dto = this.Convert<EnvironmentDataEventDto>();
         }
     }
 }

@@ -37,16 +37,16 @@ namespace Bravevan.HapticDevices.Entities.StudyEvents
         /// </summary>
         public override void ConvertTo(out BaseEventDto dto)
         {
-            dto = ((IConvertTo<GyroscopeDataEventDto>)this).Convert<GyroscopeDataEventDto>();
+            dto = this.Convert<GyroscopeDataEventDto>();
         }
 
         public override void ConvertTo(out StudyEventDto dto)
         {
-            dto = ((IConvertTo<GyroscopeDataEventDto>)this).Convert<GyroscopeDataEventDto>();
+            dto = this.Convert<GyroscopeDataEventDto>();
         }
         public override void ConvertTo(out WearableDataEventDto dto)
         {
-            dto = ((IConvertTo<GyroscopeDataEventDto>)this).Convert<GyroscopeDataEventDto>();
+            dto = this.Convert<GyroscopeDataEventDto>();
         }
     }
 }

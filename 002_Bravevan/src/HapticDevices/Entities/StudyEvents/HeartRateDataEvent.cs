@@ -37,16 +37,16 @@ namespace Bravevan.HapticDevices.Entities.StudyEvents
         /// </summary>
         public override void ConvertTo(out BaseEventDto dto)
         {
-            dto = ((IConvertTo<HeartRateDataEventDto>)this).Convert<HeartRateDataEventDto>();
+            dto = this.Convert<HeartRateDataEventDto>();
         }
 
         public override void ConvertTo(out StudyEventDto dto)
         {
-            dto = ((IConvertTo<HeartRateDataEventDto>)this).Convert<HeartRateDataEventDto>();
+            dto = this.Convert<HeartRateDataEventDto>();
         }
         public override void ConvertTo(out WearableDataEventDto dto)
         {
-            dto = ((IConvertTo<HeartRateDataEventDto>)this).Convert<HeartRateDataEventDto>();
+            dto = this.Convert<HeartRateDataEventDto>();
         }
     }
 }

@@ -37,16 +37,16 @@ namespace Bravevan.HapticDevices.Entities.StudyEvents
         /// </summary>
         public override void ConvertTo(out BaseEventDto dto)
         {
-            dto = ((IConvertTo<RRIntervalDataEventDto>)this).Convert<RRIntervalDataEventDto>();
+            dto = this.Convert<RRIntervalDataEventDto>();
         }
 
         public override void ConvertTo(out StudyEventDto dto)
         {
-            dto = ((IConvertTo<RRIntervalDataEventDto>)this).Convert<RRIntervalDataEventDto>();
+            dto = this.Convert<RRIntervalDataEventDto>();
         }
         public override void ConvertTo(out WearableDataEventDto dto)
         {
-            dto = ((IConvertTo<RRIntervalDataEventDto>)this).Convert<RRIntervalDataEventDto>();
+            dto = this.Convert<RRIntervalDataEventDto>();
         }
     }
 }

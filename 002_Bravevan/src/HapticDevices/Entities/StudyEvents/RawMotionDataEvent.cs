@@ -37,16 +37,16 @@ namespace Bravevan.HapticDevices.Entities.StudyEvents
         /// </summary>
         public override void ConvertTo(out BaseEventDto dto)
         {
-            dto = ((IConvertTo<RawMotionDataEventDto>)this).Convert<RawMotionDataEventDto>();
+            dto = this.Convert<RawMotionDataEventDto>();
         }
 
         public override void ConvertTo(out StudyEventDto dto)
         {
-            dto = ((IConvertTo<RawMotionDataEventDto>)this).Convert<RawMotionDataEventDto>();
+            dto = this.Convert<RawMotionDataEventDto>();
         }
         public override void ConvertTo(out WearableDataEventDto dto)
         {
-            dto = ((IConvertTo<RawMotionDataEventDto>)this).Convert<RawMotionDataEventDto>();
+            dto = this.Convert<RawMotionDataEventDto>();
         }
     }
 }

@@ -35,16 +35,16 @@ namespace Bravevan.HapticDevices.Entities.StudyEvents
         /// </summary>
         public override void ConvertTo(out BaseEventDto dto)
         {
-            dto = ((IConvertTo<SkinTemperatureDataEventDto>)this).Convert<SkinTemperatureDataEventDto>();
+            dto = this.Convert<SkinTemperatureDataEventDto>();
         }
 
         public override void ConvertTo(out StudyEventDto dto)
         {
-            dto = ((IConvertTo<SkinTemperatureDataEventDto>)this).Convert<SkinTemperatureDataEventDto>();
+            dto = this.Convert<SkinTemperatureDataEventDto>();
         }
         public override void ConvertTo(out WearableDataEventDto dto)
         {
-            dto = ((IConvertTo<SkinTemperatureDataEventDto>)this).Convert<SkinTemperatureDataEventDto>();
+            dto = this.Convert<SkinTemperatureDataEventDto>();
         }
     }
 }

@@ -38,15 +38,15 @@ namespace Bravevan.HapticDevices.Entities.StudyEvents
         /// </summary>
         public override void ConvertTo(out BaseEventDto dto)
         {
-            dto = ((IConvertTo<WearableChargerStateChangedEventDto>)this).Convert<WearableChargerStateChangedEventDto>();
+            dto = this.Convert<WearableChargerStateChangedEventDto>();
         }
         public override void ConvertTo(out StudyEventDto dto)
         {
-            dto = ((IConvertTo<WearableChargerStateChangedEventDto>)this).Convert<WearableChargerStateChangedEventDto>();
+            dto = this.Convert<WearableChargerStateChangedEventDto>();
         }
         public override void ConvertTo(out WearableDataEventDto dto)
         {
-            dto = ((IConvertTo<WearableChargerStateChangedEventDto>)this).Convert<WearableChargerStateChangedEventDto>();
+            dto = this.Convert<WearableChargerStateChangedEventDto>();
         }
     }
 }

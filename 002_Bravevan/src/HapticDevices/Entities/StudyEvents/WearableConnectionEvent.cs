@@ -35,17 +35,17 @@ namespace Bravevan.HapticDevices.Entities.StudyEvents
         /// </summary>
         public override void ConvertTo(out BaseEventDto dto)
         {
-            dto = ((IConvertTo<WearableConnectionEventDto>)this).Convert<WearableConnectionEventDto>();
+            dto = this.Convert<WearableConnectionEventDto>();
         }
 
         public override void ConvertTo(out StudyEventDto dto)
         {
-            dto = ((IConvertTo<WearableConnectionEventDto>)this).Convert<WearableConnectionEventDto>();
+            dto = this.Convert<WearableConnectionEventDto>();
         }
 
         public override void ConvertTo(out WearableDataEventDto dto)
         {
-            dto = ((IConvertTo<WearableConnectionEventDto>)this).Convert<WearableConnectionEventDto>();
+            dto = this.Convert<WearableConnectionEventDto>();
         }
     }
 }

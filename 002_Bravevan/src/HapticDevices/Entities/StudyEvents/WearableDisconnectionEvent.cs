@@ -31,16 +31,16 @@ namespace Bravevan.HapticDevices.Entities.StudyEvents
         /// </summary>
         public override void ConvertTo(out BaseEventDto dto)
         {
-            dto = ((IConvertTo<WearableDisconnectionEventDto>)this).Convert<WearableDisconnectionEventDto>();
+            dto = this.Convert<WearableDisconnectionEventDto>();
         }
         public override void ConvertTo(out StudyEventDto dto)
         {
-            dto = ((IConvertTo<WearableDisconnectionEventDto>)this).Convert<WearableDisconnectionEventDto>();
+            dto = this.Convert<WearableDisconnectionEventDto>();
         }
 
         public override void ConvertTo(out WearableDataEventDto dto)
         {
-            dto = ((IConvertTo<WearableDisconnectionEventDto>)this).Convert<WearableDisconnectionEventDto>();
+            dto = this.Convert<WearableDisconnectionEventDto>();
         }
     }
 }

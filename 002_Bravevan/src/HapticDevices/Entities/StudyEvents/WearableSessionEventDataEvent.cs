@@ -36,16 +36,16 @@ namespace Bravevan.HapticDevices.Entities.StudyEvents
         /// </summary>
         public override void ConvertTo(out BaseEventDto dto)
         {
-            dto = ((IConvertTo<WearableSessionEventDataEventDto>)this).Convert<WearableSessionEventDataEventDto>();
+            dto = this.Convert<WearableSessionEventDataEventDto>();
         }
 
         public override void ConvertTo(out StudyEventDto dto)
         {
-            dto = ((IConvertTo<WearableSessionEventDataEventDto>)this).Convert<WearableSessionEventDataEventDto>();
+            dto = this.Convert<WearableSessionEventDataEventDto>();
         }
         public override void ConvertTo(out WearableDataEventDto dto)
         {
-            dto = ((IConvertTo<WearableSessionEventDataEventDto>)this).Convert<WearableSessionEventDataEventDto>();
+            dto = this.Convert<WearableSessionEventDataEventDto>();
         }
     }
 }
