@@ -131,6 +131,15 @@ namespace Bravevan.RestApiClients.ApiClientFactories
         }
         #endregion
         
+        /// <summary>
+        /// An error body that is not JSON is kept as raw text.
+        /// </summary>
+        internal static object DeserializeError(string errorJson)
+        {
+            try { return Serializer.DeserializeJson<object>(errorJson); }
+            catch (Exception) { return errorJson; }
+        }
+
         private async Task<string> TryRequest<ResponseType>(Func<Task<HttpResponseMessage>> doRequest, CancellationToken ct)
         {
             // This sits outside the try, so its exception reaches callers as thrown, not turned
@@ -157,9 +166,7 @@ namespace Bravevan.RestApiClients.ApiClientFactories
                 var errorJson = await response.Content.ReadAsStringAsync();
                 // The error body is parsed as JSON, or kept as raw text when it is not JSON, and
                 // attached, along with the status code, to the thrown HttpRequestError.
-                object responseError;
-                try { responseError = Serializer.DeserializeJson<object>(errorJson); }
-                catch (Exception) { responseError = errorJson; }
+                var responseError = DeserializeError(errorJson);
                 
                 throw new HttpRequestError(response.StatusCode, responseError);
             }

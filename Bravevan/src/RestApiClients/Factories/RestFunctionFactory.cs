@@ -10,6 +10,7 @@ using Bravevan.Logging;
 using Bravevan.Network.Connectivity;
 using Bravevan.Network.Http;
 using Bravevan.Network.Http.Services;
+using Bravevan.RestApiClients.ApiClientFactories;
 using Bravevan.RestApiClients.Cache;
 using Bravevan.RestApiClients.HttpHelpers;
 using Bravevan.RestApiClients.Routes;
@@ -39,15 +40,6 @@ namespace Bravevan.RestApiClients.Factories
         private IHttpClient HttpClient => Injector.Get<IHttpClient>();
         private ServerConfigs ServerConfigs => Injector.Get<ServerConfigs>();
         private ConnectivityAdapter ConnectivityAdapter => Injector.Get<ConnectivityAdapter>();
-
-        /// <summary>
-        /// An error body that is not JSON is kept as raw text.
-        /// </summary>
-        private static object DeserializeError(string errorJson)
-        {
-            try { return Serializer.DeserializeJson<object>(errorJson); }
-            catch (Exception) { return errorJson; }
-        }
 
         // DELETE
         public FetchFn<EntityDeletionResponse, ParamsType> Delete<ParamsType>(string routePath, params ApiOptions[] options)
@@ -91,7 +83,7 @@ namespace Bravevan.RestApiClients.Factories
                         return ConversionUtil.Convert<EntityDeletionResponse>(dtoInstance);
                     }
                     string errorJson = await response.Content.ReadAsStringAsync();
-                    object responseError = DeserializeError(errorJson);
+                    object responseError = ApiRequestFactory.DeserializeError(errorJson);
                     throw new HttpRequestError(response.StatusCode, responseError);
                 }
                 catch (TaskCanceledException error)
@@ -170,7 +162,7 @@ namespace Bravevan.RestApiClients.Factories
 
                         // Generate error
                         string errorJson = await response.Content.ReadAsStringAsync();
-                        object responseError = DeserializeError(errorJson);
+                        object responseError = ApiRequestFactory.DeserializeError(errorJson);
                         throw new HttpRequestError(response.StatusCode, responseError);
                     }
 
@@ -249,7 +241,7 @@ namespace Bravevan.RestApiClients.Factories
 
                     // Generate error
                     string errorJson = await response.Content.ReadAsStringAsync();
-                    object responseError = DeserializeError(errorJson);
+                    object responseError = ApiRequestFactory.DeserializeError(errorJson);
                     throw new HttpRequestError(response.StatusCode, responseError);
                 }
                 catch (TaskCanceledException error)
@@ -328,7 +320,7 @@ namespace Bravevan.RestApiClients.Factories
 
                         // Generate error
                         string errorJson = await response.Content.ReadAsStringAsync();
-                        object responseError = DeserializeError(errorJson);
+                        object responseError = ApiRequestFactory.DeserializeError(errorJson);
                         throw new HttpRequestError(response.StatusCode, responseError);
                     }
 
@@ -452,7 +444,7 @@ namespace Bravevan.RestApiClients.Factories
 
                         // Generate error
                         string errorJson = await response.Content.ReadAsStringAsync();
-                        object responseError = DeserializeError(errorJson);
+                        object responseError = ApiRequestFactory.DeserializeError(errorJson);
                         throw new HttpRequestError(response.StatusCode, responseError);
                     }
 
@@ -569,7 +561,7 @@ namespace Bravevan.RestApiClients.Factories
 
                         // Generate error
                         string errorJson = await response.Content.ReadAsStringAsync();
-                        object responseError = DeserializeError(errorJson);
+                        object responseError = ApiRequestFactory.DeserializeError(errorJson);
                         throw new HttpRequestError(response.StatusCode, responseError);
                     }
 
@@ -675,7 +667,7 @@ namespace Bravevan.RestApiClients.Factories
 
                     // Generate error
                     string errorJson = await response.Content.ReadAsStringAsync();
-                    object responseError = DeserializeError(errorJson);
+                    object responseError = ApiRequestFactory.DeserializeError(errorJson);
                     throw new HttpRequestError(response.StatusCode, responseError);
                 }
                 catch (TaskCanceledException taskCancelledError)
@@ -738,7 +730,7 @@ namespace Bravevan.RestApiClients.Factories
 
                     // Generate error
                     string errorJson = await response.Content.ReadAsStringAsync();
-                    object responseError = DeserializeError(errorJson);
+                    object responseError = ApiRequestFactory.DeserializeError(errorJson);
                     throw new HttpRequestError(response.StatusCode, responseError);
 
                 }
@@ -810,7 +802,7 @@ namespace Bravevan.RestApiClients.Factories
 
                     // Generate error
                     string errorJson = await response.Content.ReadAsStringAsync();
-                    object responseError = DeserializeError(errorJson);
+                    object responseError = ApiRequestFactory.DeserializeError(errorJson);
                     throw new HttpRequestError(response.StatusCode, responseError);
                 }
                 catch (TaskCanceledException error)
@@ -886,7 +878,7 @@ namespace Bravevan.RestApiClients.Factories
 
                     // Generate error
                     string errorJson = await response.Content.ReadAsStringAsync();
-                    object responseError = DeserializeError(errorJson);
+                    object responseError = ApiRequestFactory.DeserializeError(errorJson);
                     throw new HttpRequestError(response.StatusCode, responseError);
                 }
                 catch (TaskCanceledException error)
