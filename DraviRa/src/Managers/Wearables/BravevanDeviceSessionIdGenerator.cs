@@ -24,22 +24,7 @@ namespace DraviRa.Managers.Wearables {
 			// StudyState.StudyActivities.
 			var baseSessionIdForActivity = activityToBaseSessionIdMap[activity];
 			var sessionsIdForActivity = GetSessionsForActivityOnWearable(wearableModel, baseSessionIdForActivity);
-			if (sessionsIdForActivity.Any()) {
-				// This returns the next id after the highest in the block, for example 203 when
-				// 200 and 202 are in use. If base+99 is in use, the lowest free id in the block is
-				// returned instead, or base when no id in the block is free.
-				var nextSessionId = sessionsIdForActivity.Select(session => session.SessionId).Max() + 1;
-				if (nextSessionId < baseSessionIdForActivity + 100) {
-					return nextSessionId;
-				}
-				for (uint sessionId = baseSessionIdForActivity; sessionId < baseSessionIdForActivity + 100; sessionId++) {
-					if (!sessionsIdForActivity.Any(session => session.SessionId == sessionId)) {
-						return sessionId;
-					}
-				}
-			}
-
-			return baseSessionIdForActivity;
+			return GetNextSessionIdInBlock(sessionsIdForActivity.Select(session => session.SessionId), baseSessionIdForActivity);
 		}
 		
 		public static uint GetNextSessionIdFor(
@@ -49,7 +34,17 @@ namespace DraviRa.Managers.Wearables {
 			var activityToBaseSessionIdMap = GetActivityToBaseSessionIdMap();
 			var baseSessionIdForActivity = activityToBaseSessionIdMap[activity];
 			var sessionsIdForActivity = GetSessionIdsForActivityOnWearable(wearableModel, baseSessionIdForActivity);
+			return GetNextSessionIdInBlock(sessionsIdForActivity, baseSessionIdForActivity);
+		}
+
+		private static uint GetNextSessionIdInBlock(
+			IEnumerable<uint> sessionsIdForActivity,
+			uint baseSessionIdForActivity
+		) {
 			if (sessionsIdForActivity.Any()) {
+				// This returns the next id after the highest in the block, for example 203 when
+				// 200 and 202 are in use. If base+99 is in use, the lowest free id in the block is
+				// returned instead, or base when no id in the block is free.
 				var nextSessionId = sessionsIdForActivity.Max() + 1;
 				if (nextSessionId < baseSessionIdForActivity + 100) {
 					return nextSessionId;
@@ -60,6 +55,7 @@ namespace DraviRa.Managers.Wearables {
 					}
 				}
 			}
+
 			return baseSessionIdForActivity;
 		}
 		
