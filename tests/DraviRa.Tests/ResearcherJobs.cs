@@ -130,11 +130,14 @@ namespace DraviRa.Tests
             var participantDetails = await OpenParticipant(details, alias);
             await AppStart.Tap(participantDetails.EditParticipantCommand);
             edit = (EditParticipantPageViewModel)AppStart.ShownPage.BindingContext;
-            edit.BravevanDeviceId = "9999";
+            edit.SelectedParticipantGroupIndex = 0;
+            edit.BravevanDeviceId = "x9999";
+            await AppStart.Tap(edit.SaveParticipantCommand);
             await AppStart.Tap(edit.DiscardAndCloseCommand);
             await AppStart.Tap(participantDetails.EditParticipantCommand);
             edit = (EditParticipantPageViewModel)AppStart.ShownPage.BindingContext;
             Assert.Equal("4822", edit.BravevanDeviceId);
+            Assert.Equal(1, edit.SelectedParticipantGroupIndex);
             edit.SelectedParticipantGroupIndex = 0;
             await AppStart.Tap(edit.SaveParticipantCommand);
 

@@ -24,7 +24,7 @@ namespace Bravevan.Droid.Bluetooth.Managers
         public List<DroidBluetoothDevice> ConnectedDevices { get; } = new List<DroidBluetoothDevice>();
         /// <summary>
         /// Order: device limit, callback wiring, GATT connect, characteristic discovery with
-        /// timeout, MTU request, then connection flags.
+        /// timeout, MTU request with the same timeout, then connection flags.
         /// </summary>
         public async Task Connect(IBluetoothDevice device, string[] requiredCharacteristics, CancellationToken ct)
         {
@@ -68,7 +68,7 @@ namespace Bravevan.Droid.Bluetooth.Managers
                 Action<BluetoothGatt, int, GattStatus> onMtuUpdated = null;
                 onMtuUpdated = (BluetoothGatt g, int mtu, GattStatus _status) =>
                 {
-                    // Failed MTU updates are ignored and the wait continues.
+                    // Failed MTU updates are ignored and the wait continues until the timeout.
                     if (_status == GattStatus.Success)
                     {
                         mtuTcs.TrySetResult(null);
@@ -80,7 +80,7 @@ namespace Bravevan.Droid.Bluetooth.Managers
                 {
                     throw new BaseError("Failed to request mtu");
                 }
-                await mtuTcs.Task;
+                await mtuTcs.Task.TimeoutAfter(IBluetoothManager.CharacteristicsDiscoveryTimeout);
             }
             catch
             {

@@ -9,6 +9,7 @@ using System.Windows.Input;
 using Bravevan.DependencyInjection;
 using Bravevan.Logging;
 using Bravevan.Reactive;
+using Bravevan.Studies.Dtos;
 using Bravevan.Studies.Entities;
 using DraviRa.Commands;
 using DraviRa.Managers;
@@ -17,6 +18,7 @@ using DraviRa.States;
 using DraviRa.Util;
 using DraviRa.Views.Controls.ItemPicker;
 using DraviRa.Views.Participants.Edit.i18n;
+using Bravevan.TypeConversion;
 using Bravevan.Types;
 using Bravevan.Util;
 using Xamarin.Forms;
@@ -212,6 +214,9 @@ public partial class EditParticipantPageViewModel : Bravevan.Xamarin.ViewModels.
     {
         // Remove errors this task created
         UiState.UiErrors.RemoveAllOwnedBy(this);
+        // An existing participant is changed on a copy, so a save that fails leaves the one in
+        // the study state as it was.
+        if (Participant.Id != null) Participant = Participant.Convert<StudyParticipantDto>().Convert<StudyParticipant>();
 
         if (string.IsNullOrEmpty(Alias))
             RaisePageUiError(nameof(Alias), Content.AliasMustBeSet);
@@ -302,7 +307,7 @@ public partial class EditParticipantPageViewModel : Bravevan.Xamarin.ViewModels.
         existing.Add(uiError);
         // Throwing here ends the calling method, so SaveParticipant stops at the first failed
         // check and never reaches Commit or navigation; only one error per save is raised, and
-        // fields assigned before the throw stay changed on Participant.
+        // fields assigned before the throw stay changed on the page's copy of Participant.
         throw uiError;
     }
 }
